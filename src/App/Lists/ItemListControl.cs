@@ -1,0 +1,801 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Drawing.Drawing2D;
+using App.Lists.Model;
+
+namespace App.Lists
+{
+    public partial class ItemListControl : System.Windows.Forms.UserControl
+    {
+        #region =====列表相关=====
+        /// <summary>
+        /// Always returns -1, so callers get the "no selection" value whatever items are selected.
+        /// </summary>
+        private int GetFirstSelectedIndex()
+        {
+            int ret = -1;
+            return ret;
+        }
+        /// <summary>
+        /// Always returns -1 and does not sum item heights.
+        /// </summary>
+        public int GetTotalHeight()
+        {
+            int ret = -1;
+            return ret;
+        }
+        /// <summary>
+        /// Returns -1 and changes no item; HandleMouseDown calls it before selecting, so earlier
+        /// selections stay set.
+        /// </summary>
+        private int ResetSelectionState()
+        {
+            int ret = -1;
+            return ret;
+        }
+        /// <summary>
+        /// Clears every item's selection, then selects only the item at index. An index outside
+        /// 0..Count-1 leaves nothing selected.
+        /// </summary>
+        public void SetItemHeight(int index)
+        {
+            // The clear and the select run under one lock, so another locked reader never sees a
+            // half-updated selection.
+            lock (items)
+            {
+                for (int i = 0; i < items.Count; i++)
+                {
+                    items[i].SetIsSelected(false);
+                }
+                if (index >= 0 && index < items.Count)
+                {
+                    items[index].SetIsSelected(true);
+                }
+                Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// Returns a new list holding the same ListItem objects; callers can add or remove without
+        /// touching the control's list, but changes to an item are shared.
+        /// </summary>
+        public List<ListItem> GetItems()
+        {
+            List<ListItem> ret;
+            lock (items)
+            {
+                ret = new List<ListItem>(items);
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Returns one entry per item, in list order, holding each item's own Index. It does not
+        /// filter by selection state.
+        /// </summary>
+        public int[] GetSelectedIndices()
+        {
+            int[] ret = null;
+            lock (items)
+            {
+                ret = new int[items.Count];
+                for (int i = 0; i < items.Count; i++)
+                {
+                    // Index is set from items.Count when the item is added and RemoveItem does not
+                    // renumber, so after a removal these values can differ from list positions.
+                    ret[i] = items[i].Index;
+                }
+            }
+            return ret;
+        }
+        #endregion
+
+        #region =====Data=====
+        //显示边框
+        [Description("显示边框")]
+        [Category("Custom")]
+        public bool ShowBorder
+        { get { return true; } set { } }
+        //显示图标
+        [Category("Custom")]
+        [Description("显示图标")]
+        public bool ShowIcon
+        { get { return true; } set { } }
+
+        /// <summary>
+        /// Write-only; the setter stores nothing.
+        /// </summary>
+        [Description("文字左边距")]
+        [Category("Custom")]
+        public int TextLeftMargin
+        {
+            set
+            {
+            }
+        }
+
+        [Category("Custom")]
+        [Description("允许多选")]
+        public bool AllowMultiSelect
+        { get { return true; } set { } }
+
+        [Category("Custom")]
+        [Description("允许拖动")]
+        public bool AllowDrag
+        { get { return true; } set { } }
+
+        protected Font ItemFont = new Font("宋体", 12, System.Drawing.FontStyle.Regular);
+
+        protected bool IsDragging = false; //描画控制
+
+        protected bool IsMouseDown = false; //防止假死控制
+
+        protected bool IsScrolling = false; //选中文字时Down无用
+
+        /// <summary>
+        /// Starts at -50, which is not a valid row, so a comparison against the first drawn top
+        /// index always differs.
+        /// </summary>
+        protected int TopOffset = -50; //最后一次描画的TopIndex
+
+        protected int LeftOffset = -50; //最后一次描画的ScrollValue
+
+        protected bool IsFocusedItem = false; //计时器控制
+
+        protected bool IsEnabledState = false; //点击下拉控制
+
+        /// <summary>
+        /// Per the note this is scaled by 100 pixels, but SelectItem stores a row index here
+        /// directly.
+        /// </summary>
+        private int scrollValue = 0; //滚动条滚动值(像素*100)
+
+        private List<ListItem> items = new List<ListItem>();
+
+        /// <summary>
+        /// Stays -1 unless set elsewhere; DrawItems builds bitmaps as itemWidth by itemHeight, and
+        /// GetItemIndexAt accepts a row only while i &lt; itemWidth.
+        /// </summary>
+        private int itemWidth = -1;
+
+        /// <summary>
+        /// Divisor in the row and LargeChange sums; it must stay above zero.
+        /// </summary>
+        private int itemHeight = 22; //项目行高度
+
+        //鼠标左键按下标志
+
+        private bool isLeftButtonDown = false;
+
+        //鼠标左键按下/抬起标志
+
+        private bool leftButtonReleased = false;
+
+        //鼠标左键按下前,准备点击的行号,为多选准备
+
+        private int pendingClickIndex = -1;
+
+        /// <summary>
+        /// Set true only by a double-click and cleared by every single click, so HandleMouseDown
+        /// selects a row only right after a double-click.
+        /// </summary>
+        private bool canSelectOnClick;
+
+        private bool dragStarted;
+
+        //鼠标按下时状态
+
+        private Keys pressedKey;
+        //真假死
+
+        private System.Timers.Timer freezeTimer;
+
+        /// <summary>
+        /// A 50 ms interval is passed in, but the timer is never enabled here and its handler does
+        /// nothing.
+        /// </summary>
+        private System.Timers.Timer idleTimer;
+
+        //向下滚动定时器
+
+        private System.Timers.Timer scrollDownTimer;
+
+        private bool scrollDownPending = false;
+
+        //在向下滚动定时器中使用:记录滚动条状态 control是否锁定
+
+        private bool scrollBarLocked;
+
+        #region =====Event of Control=====
+        /// <summary>
+        /// Declared but never raised in this control.
+        /// </summary>
+        public event EventHandler<EventArgs> SelectionChanged;
+        public event EventHandler<App.Lists.Events.ItemMouseEventArgs> ItemMouseClick;
+        public event EventHandler<EventArgs> ContentChanged;
+        public event EventHandler<App.Lists.Ranges.ItemRangeEventArgs> RangeSelected;
+        #endregion
+        #endregion
+
+        #region =====Load=====
+
+        /// <summary>
+        /// Subscribes to the static Application.Idle; Dispose must remove the handler or the
+        /// application keeps a reference to this control.
+        /// </summary>
+        public ItemListControl()
+        {
+            InitializeComponent();
+            Application.Idle += new EventHandler(OnApplicationIdle);
+            // Timers.Timer elapses on a thread-pool thread, so any UI access from its handlers has
+            // to marshal through Invoke.
+            freezeTimer = new System.Timers.Timer(60);
+            idleTimer = new System.Timers.Timer(50);
+            idleTimer.Elapsed += new System.Timers.ElapsedEventHandler(HandleIdleTimerElapsed);
+            // No interval given, so the default of 100 ms applies; it is never started here.
+            scrollDownTimer = new System.Timers.Timer();
+        }
+
+        private void HandleIdleTimerElapsed(object sender, System.Timers.ElapsedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Stores the row index in scrollValue and repaints; no item's selection flag is changed.
+        /// While IsDragging is set, nothing is repainted.
+        /// </summary>
+        public void SelectItem(int index)
+        {
+            scrollValue = index;
+            if (IsDragging == false)
+            {
+                Invalidate(true);
+            }
+        }
+
+        /// <summary>
+        /// end is not used. With more than 50 items Maximum becomes start; the old value is
+        /// restored only if it still fits.
+        /// </summary>
+        public void SelectRange(int start, int end)
+        {
+            int gbValue = vScrollBar.Value;
+            try
+            {
+                vScrollBar.Maximum = items.Count;
+                if (vScrollBar.Maximum <= 50)
+                {
+                }
+                else
+                {
+                    vScrollBar.Maximum = start;
+                    // Divides by itemWidth, which is -1 by default; the catch block swallows all
+                    // exceptions, including divide-by-zero and out-of-range scroll values.
+                    vScrollBar.LargeChange = ClientRectangle.Height / itemWidth;
+                }
+                if (gbValue <= vScrollBar.Maximum)
+                {
+                    vScrollBar.Value = gbValue;
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void InvokeIdle(object sender, EventArgs e)
+        {
+            // Invoke blocks the calling thread until the UI thread runs the idle handler, and it
+            // throws if the window handle does not exist yet.
+            this.Invoke(new MethodInvoker(delegate() { OnApplicationIdle(null, null); }));
+        }
+
+        private void HandleInvalidateRequest(object sender, EventArgs e)
+        {
+            Invalidate();
+        }
+
+        /// <summary>
+        /// The base class is disposed first, then the timers and handlers. Each timer is set to
+        /// null, so a second Dispose call throws NullReferenceException.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            Application.Idle -= OnApplicationIdle;
+            freezeTimer.Enabled = false;
+            freezeTimer = null;
+            idleTimer.Elapsed -= HandleIdleTimerElapsed;
+            idleTimer.Enabled = false;
+            idleTimer = null;
+            scrollDownTimer.Elapsed -= HandleScrollDownTimer;
+            scrollDownTimer.Enabled = false;
+            scrollDownTimer = null;
+            ItemFont = null;
+            try
+            {
+                items.Clear();
+            }
+            catch (Exception e)
+            {
+            }
+        }
+        #endregion
+
+        //重绘控制
+        #region =====Drawing=====
+        private void HandleRedrawRequest(object sender, EventArgs e)
+        {
+            RefreshControl();
+        }
+
+        private void HandleLayoutChanged(object sender, EventArgs e)
+        {
+            RefreshControl();
+        }
+
+        private void HandleStyleChanged(object sender, EventArgs e)
+        {
+            RefreshControl();
+        }
+
+        public void ClearSelection() //重绘整个控件
+        {
+            Invalidate();
+        }
+
+        public void SelectAll() //刷新列表行数等
+        {
+            // Sets the three state flags and selects no items. Because IsDragging stays true,
+            // SelectItem stops repainting after the first AddItem or RemoveItem.
+            IsDragging = true;
+            IsMouseDown = true;
+            IsFocusedItem = true;
+        }
+
+        /// <summary>
+        /// The new item's Index is the count before it is added. Bounds start at -1,-1,-1,-1 as a
+        /// placeholder.
+        /// </summary>
+        public void AddItem(string text, Bitmap icon = null)
+        {
+            ListItem item = new ListItem(items.Count, text, new Rectangle(-1, -1, -1, -1));
+            if (icon == null)
+            {
+            }
+            else
+            {
+                item.SetIcon(icon);
+            }
+            lock (items)
+            {
+                // ListItem does not override Equals, so IndexOf compares references. A newly made
+                // item is never found, and duplicate text is still added.
+                if (items.IndexOf(item) == -1)
+                {
+                    items.Add(item);
+                    SelectAll();
+                    // Maximum is set to the count, not count minus one, so one row of scrolling
+                    // lies beyond the last item.
+                    vScrollBar.Maximum = items.Count;
+                    try
+                    {
+                        // With a height of 228 and rows of 22, LargeChange is 10. Values below 1
+                        // throw, and the empty catch ignores that.
+                        vScrollBar.LargeChange = ClientRectangle.Height / itemHeight;
+                    }
+                    catch
+                    {
+                    }
+                }
+            }
+        }
+
+        public void RemoveItem(int index)
+        {
+            // The bounds check runs outside the lock, so the list can change between the check and
+            // RemoveAt.
+            if ((index < 0) || (index >= items.Count)) return;
+            lock (items)
+            {
+                items.RemoveAt(index);
+                SelectAll();
+                vScrollBar.Maximum = items.Count;
+                try
+                {
+                    vScrollBar.LargeChange = ClientRectangle.Height / itemHeight;
+                }
+                catch
+                {
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns the row under the point, or -1. Example: scroll value 3, rows 22 pixels high,
+        /// Y=50 gives 3+2=5.
+        /// </summary>
+        private int GetItemIndexAt(System.Drawing.Point point)
+        {
+            int ret = -1;
+            int itemHeigh;
+            int firstIndex;
+            itemHeigh = itemHeight;
+            firstIndex = vScrollBar.Value;
+            // Integer division floors only for Y of 0 or more; a negative Y is truncated toward
+            // zero.
+            int i = firstIndex + (int)((point.Y) / itemHeigh);
+
+            int rowHeight = 0;
+            int textLeft = 0;
+            if (i >= 0 && i < itemWidth)
+            {
+                if (ShowIcon)
+                {
+                    rowHeight = itemHeight;
+                    textLeft = 20;
+                }
+                else
+                {
+                    rowHeight = itemHeight;
+                    textLeft = 5;
+                }
+
+                //判断鼠标点击是否位于项目列表矩形区域内
+                int scrollOffset = firstIndex * rowHeight;
+                // Only the left two thirds of the width count as a hit. The Y test reduces to Y <
+                // (Y/rowHeight+1)*rowHeight, which is always true when Y > 0.
+                if ((point.X >= 0) && (point.X <= itemWidth * 2 / 3)
+                    && (point.Y > 0) && (point.Y < (((firstIndex - scrollOffset / rowHeight) + 1 + ((point.Y) / rowHeight)) * rowHeight -
+                        scrollOffset)))
+                {
+                    ret = i;
+                }
+            }
+            return ret;
+        }
+
+        private void BeforeDraw()
+        {
+        }
+
+        private void DrawItem(ref Graphics graphics, ListItem item) //以白色绘入空矩形
+        {
+            graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Low;
+            graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+            // Clears the whole item bitmap first, so whatever the bitmap held before is
+            // overwritten.
+            graphics.Clear(Color.White);
+            System.Drawing.Rectangle rect = new Rectangle(0, 0, itemWidth, itemHeight);
+
+            if (item.GetIsSelected() == true) //选中状态
+            {
+                if (IsMouseDown == true) //落下状态
+                {
+                    graphics.FillRectangle(new SolidBrush(Color.LightGray), new RectangleF(0, 0, itemWidth, itemHeight));
+                    graphics.FillRectangle(new SolidBrush(item.GetColor()), new RectangleF(1, 1, 2, itemHeight-2));
+                }
+                else
+                {
+                    graphics.FillRectangle(new SolidBrush(Color.FromArgb(233, 237, 242)), new RectangleF(0, 0, itemWidth, itemHeight));
+                    graphics.FillRectangle(new SolidBrush(item.GetColor()), new RectangleF(1, 1, 2, itemHeight - 2));
+                }
+
+            }
+            else
+            {
+                // item.Region is never set in ListItem, so it stays null here.
+                graphics.FillRegion(new SolidBrush(item.GetColor()), item.Region); //非选中状态
+            }
+            if (item.GetIsSelected() == true)
+            {
+                graphics.FillRegion(new SolidBrush(item.GetColor()), item.Region);
+            }
+            else
+            {
+                graphics.DrawRectangle(new System.Drawing.Pen(Color.White), rect);
+            }
+            bool isDrawIcon = true;
+            if ((item.GetIcon() == null) || (ShowIcon == false))
+            {
+                isDrawIcon = false;
+            }
+
+            if (isDrawIcon == true)
+            {
+                graphics.DrawImage(item.GetIcon(), 3, 1, 20, 20);
+                int stringHeight = 0;
+                try
+                {
+                    // A failed measurement leaves the height at 0. The empty catch hides it, and
+                    // the text is then placed from the full row height.
+                    stringHeight = (int)(graphics.MeasureString(item.Text, ItemFont, itemWidth - 25).Height);
+                }
+                catch
+                {
+                }
+                // Centres the text vertically, but never less than 2 pixels. Example: a row of 22
+                // and text 16 high gives 3.
+                int stringMemoHeight = (int)(itemHeight - stringHeight) / 2;
+                if (stringMemoHeight < 2)
+                {
+                    stringMemoHeight = 2;
+                }
+                graphics.DrawString(item.Text, ItemFont, new SolidBrush(ForeColor), 25, stringMemoHeight);
+            }
+            else
+            {
+                int stringHeight = 0;
+                try
+                {
+                    stringHeight = (int)(graphics.MeasureString(item.Text, ItemFont, itemWidth - 10).Height);
+                }
+                catch
+                {
+                }
+                int stringMemoHeight = (int)(itemHeight - stringHeight) / 2;
+                if (stringMemoHeight < 2)
+                {
+                    stringMemoHeight = 2;
+                }
+                graphics.DrawString(item.Text, ItemFont, new SolidBrush(ForeColor), 5, stringMemoHeight);
+            }
+        }
+
+        /// <summary>
+        /// Draws through CreateGraphics, not the Paint Graphics, and neither the graphics objects
+        /// nor the per-row bitmaps are disposed.
+        /// </summary>
+        private void DrawItems() //将列表描画在控件上
+        {
+            BeforeDraw();
+            int firstIndex;
+
+            firstIndex = vScrollBar.Value;
+
+            // Counts rows that are fully or partly visible. Example: 228/22 gives 10, and
+            // remainder 8 adds a row, so 11.
+            int num = ClientRectangle.Height / itemHeight;
+            if (ClientRectangle.Height % itemHeight > 0)
+            {
+                num += 1;
+            }
+
+            Graphics picGra = CreateGraphics();
+            if (items.Count > 0) //项目数大于0
+            {
+                picGra.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                picGra.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Low;
+                picGra.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+                picGra.Clear(Color.FromArgb(255, 255, 255));
+
+                // Used only when a full page fits after firstIndex. The loop still draws to the
+                // end of the list, and rows past the bottom are clipped.
+                if (firstIndex >= 0 && firstIndex + num <= items.Count && items.Count > num)
+                {
+                    for (int i = firstIndex; i < items.Count; i++)
+                    {
+                        Image image = new Bitmap(itemWidth, itemHeight);
+                        Graphics gra = Graphics.FromImage(image);
+                        DrawItem(ref gra, items[i]);
+                        picGra.DrawImage(image, 0, (i - firstIndex) * itemHeight);
+                    }
+                }
+                else if (ClientRectangle.Height >= items.Count * itemHeight)
+                {
+                    for (int i = 0; i < items.Count; i++)
+                    {
+                        Image image = new Bitmap(itemWidth, itemHeight);
+                        Graphics gra = Graphics.FromImage(image);
+                        DrawItem(ref gra, items[i]);
+                        picGra.DrawImage(image, 0, i * itemHeight);
+                    }
+                }
+                else
+                {
+                    int rowHeight = 0;
+                    if (ShowIcon)
+                    {
+                        rowHeight = itemHeight;
+                    }
+                    else
+                    {
+                        rowHeight = itemHeight;
+                    }
+
+                    int scrollOffset = firstIndex * rowHeight;
+                    // firstIndex - (firstIndex*rowHeight)/rowHeight is always 0, so this branch
+                    // draws from the first item and shifts up by scrollOffset.
+                    for (int i = firstIndex - scrollOffset / rowHeight;
+                        i < items.Count; i++)
+                    {
+                        Image image = new Bitmap(itemWidth, rowHeight);
+                        Graphics gra = Graphics.FromImage(image);
+                        DrawItem(ref gra, items[i]);
+                        picGra.DrawImage(image, 0, i * rowHeight - scrollOffset);
+                    }
+                }
+            }
+        }
+
+        private void CheckState()
+        {
+        }
+
+        public void ReloadItems() //为避免滚动条滚不动
+        {
+            Invalidate();
+        }
+
+        public void ResetItems() //为避免滚动条先滚底部
+        {
+            Invalidate();
+        }
+
+        private void HandleDrawRequest(object sender, EventArgs e)
+        {
+            DrawItems();
+        }
+        #endregion
+
+        #region =====MouseAction===== 鼠标行为 =====
+        private void HandleMouseDown(object sender, MouseEventArgs e)
+        {
+            int index = GetItemIndexAt(e.Location);
+            // Plain, Ctrl and Shift clicks behave the same; any other modifier mix blocks
+            // selection until the next double-click.
+            if (ModifierKeys == Keys.None
+                || ModifierKeys == Keys.Control
+                || ModifierKeys == Keys.Shift)
+            {
+                // This bound uses itemWidth, not items.Count, so it does not limit the index to
+                // the list.
+                if (index >= 0 && index < itemWidth && canSelectOnClick == true)
+                {
+                    ResetSelectionState();
+                    items[index].SetIsSelected(true);
+
+                    Invalidate(true);
+                }
+            }
+            else
+            {
+                canSelectOnClick = false;
+            }
+            if (e.Button == MouseButtons.Right)
+            {
+                IsMouseDown = false;
+                if (dragStarted == false)
+                {
+                    IsScrolling = false;
+                }
+            }
+        }
+
+        private void HandleListEvent(object sender, EventArgs e)
+        {
+        }
+
+        private void HandlePaint(object sender, PaintEventArgs e)
+        {
+            DrawItems();
+        }
+        #endregion
+
+        #region =====Timer===== 计时器事件 =====
+        private void HandleLoad(object sender, EventArgs e) //加载窗体执行代码 /仅一次
+        {
+        }
+
+        private void HandleResize(object sender, EventArgs e) //如果调整大小则自动调整控件尺寸与项目方格大小
+        {
+        }
+
+        private void HandleClickTimer(object sender, System.Timers.ElapsedEventArgs e) //控制是否点击下拉事件/0.3s
+        {
+        }
+
+        private void HandleScrollDownTimer(object sender, System.Timers.ElapsedEventArgs e) //应对向下滚动界面导致滚不动问题/3.5s
+        {
+        }
+        #endregion
+
+        #region =====Keys===== 按键处理 =====
+        private void HandleKeyDown(object sender, KeyEventArgs e)
+        {
+            pressedKey = e.KeyCode;
+        }
+
+        private void HandleKeyUp(object sender, KeyEventArgs e)
+        {
+            pressedKey = Keys.None;
+        }
+
+        private void HandleMouseMove(object sender, MouseEventArgs e)
+        {
+            if (isLeftButtonDown == false) return;
+        }
+
+        private void HandleMouseUp(object sender, MouseEventArgs e)
+        {
+            // With no pending row the button flag stays set.
+            if (pendingClickIndex == -1) return;
+            if (isLeftButtonDown == false)
+            { }
+            else
+            { isLeftButtonDown = false; }
+            leftButtonReleased = false;
+            pendingClickIndex = -1;
+        }
+
+        private void HandleMouseClick(object sender, MouseEventArgs e)
+        {
+            canSelectOnClick = false;
+
+            // isLeftButtonDown is never set true here, so this returns early and the code below
+            // does not run.
+            if (isLeftButtonDown == false)
+                return;
+            isLeftButtonDown = false;
+
+            if (dragStarted == false)
+            {
+            }
+            else
+            {
+                dragStarted = false;
+
+                // Always true here, because the flag was cleared just above.
+                if (isLeftButtonDown == false)
+                {
+                    IsScrolling = false;
+                }
+            }
+
+            leftButtonReleased = true;
+        }
+
+        private void HandleMouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            if (isLeftButtonDown == false) return;
+            isLeftButtonDown = false;
+
+            canSelectOnClick = true;
+            if (dragStarted == false)
+            {
+            }
+            else
+            {
+                canSelectOnClick = false;
+                dragStarted = false;
+
+                if (isLeftButtonDown == false)
+                {
+                    IsScrolling = false;
+                }
+            }
+            leftButtonReleased = true;
+        }
+
+        #endregion
+
+        private void RefreshControl()
+        {
+            Invalidate(true);
+        }
+
+        private void CheckFreeze()
+        {
+        }
+
+        private void HandleScrollValueChanged()
+        {
+            Invalidate(true);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace App.Networking.Broadcast
+{
+	public class BroadcastSocket : UdpSocketBase
+	{
+		protected override bool IsValidPacket()
+		{
+			return true;
+		}
+	}
+}

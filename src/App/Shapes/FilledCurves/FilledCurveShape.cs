@@ -1,0 +1,61 @@
+using System.Drawing.Drawing2D;
+using System.Drawing;
+using System;
+
+namespace App.Shapes.FilledCurves
+{
+	/// <summary>
+	/// Ellipse drawn with an optional fill in BaseColor under its outline.
+	/// </summary>
+	public class FilledCurveShape : App.Shapes.Curves.CurveShape, App.Display.Contracts.IColorDisplay
+	{
+		protected Color BaseColor;
+
+		public FilledCurveShape(Point[] points, Color sc, float tip)
+			: base(points, sc, tip)
+		{
+		}
+
+		/// <summary>
+		///面绘制函数
+		/// </summary>
+		public void Draw2(Graphics graphics)
+		{
+			// The fill is skipped only for Color.Transparent itself; other colours with zero alpha
+			// still call FillEllipse.
+			if (BaseColor != Color.Transparent)
+			{
+				graphics.FillEllipse(new SolidBrush(BaseColor), Points[0].X, Points[0].Y, Math.Abs(Points[1].X - Points[0].X), Math.Abs(Points[1].Y -Points[0].Y));
+			}
+		}
+
+		public new Color TintColor(){
+			return BaseColor;
+		}
+
+		public new void set_FillColor(Color color){
+			BaseColor=color;
+		}
+
+		public override
+		void Draw(Graphics graphics)
+		{
+			Draw2(graphics);
+			base.Draw(graphics);
+		}
+
+		public override
+		void Draw(Graphics graphics, double scale)
+		{
+			// The fill is drawn unscaled while the outline is scaled, so they match only at scale
+			// 1.
+			Draw2(graphics);
+			Point[] scaledPoints=new Point[2];
+			scaledPoints[0] = new Point((int)(0.5 + Points[0].X * 1.0 / scale),(int)( 0.5 +Points[0].Y * 1.0 / scale));
+			scaledPoints[1] = new Point((int)(0.5 + Points[1].X * 1.0 / scale), (int)(0.5 + Points[1].Y * 1.0 / scale));
+			graphics.DrawEllipse(new Pen(this.Color), scaledPoints[0].X, scaledPoints[0].Y, Math.Abs(scaledPoints[1].X - scaledPoints[0].X), Math.Abs(scaledPoints[1].Y - scaledPoints[0].Y));
+
+		}
+
+	}
+}

@@ -1,0 +1,62 @@
+using System.Drawing.Drawing2D;
+using System.Drawing;
+using System;
+
+namespace App.Shapes.FilledFreeforms
+{
+	/// <summary>
+	/// Rectangle drawn with an optional fill in BaseColor under its outline.
+	/// </summary>
+	public class FilledFreeformShape : App.Shapes.Freeforms.FreeformShape, App.Display.Contracts.IColorDisplay
+	{
+		protected Color BaseColor;
+
+		public FilledFreeformShape(Point[] points, Color sc, float tip)
+			: base(points, sc, tip)
+		{
+		}
+
+		/// <summary>
+		///面绘制函数
+		/// </summary>
+		public void Draw2(Graphics graphics)
+		{
+			// A default Color is not Color.Transparent, so the fill runs until set_FillColor sets
+			// Transparent; it is always drawn unscaled.
+			if (BaseColor != Color.Transparent)
+			{
+				graphics.FillRectangle(new SolidBrush(BaseColor), Points[0].X, Points[0].Y, Math.Abs(Points[1].X - Points[0].X), Math.Abs(Points[1].Y -Points[0].Y));
+			}
+		}
+
+		public new Color TintColor(){
+			return BaseColor;
+		}
+
+		public new void set_FillColor(Color color){
+			BaseColor=color;
+		}
+
+		public override
+		void Draw(Graphics graphics)
+		{
+			// The fill goes first so that the outline is drawn over it.
+			Draw2(graphics);
+			base.Draw(graphics);
+		}
+
+		public override
+		void Draw(Graphics graphics, double scale)
+		{
+			// The fill stays at full size while the outline is scaled, so the two do not line up
+			// when scale is not 1.
+			Draw2(graphics);
+			Point[] scaledPoints=new Point[2];
+			scaledPoints[0] = new Point((int)(0.5 + Points[0].X * 1.0 / scale),(int)( 0.5 +Points[0].Y * 1.0 / scale));
+			scaledPoints[1] = new Point((int)(0.5 + Points[1].X * 1.0 / scale), (int)(0.5 + Points[1].Y * 1.0 / scale));
+			graphics.DrawRectangle(new Pen(this.Color), scaledPoints[0].X, scaledPoints[0].Y, Math.Abs(scaledPoints[1].X - scaledPoints[0].X),Math.Abs(scaledPoints[1].Y - scaledPoints[0].Y));
+
+		}
+
+	}
+}

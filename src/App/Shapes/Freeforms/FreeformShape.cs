@@ -1,0 +1,61 @@
+using System.Drawing.Drawing2D;
+using System.Drawing;
+using System;
+
+namespace App.Shapes.Freeforms
+{
+	public class FreeformShape : App.Shapes.Shape
+	{
+		/// <summary>
+		/// 构造函数
+		/// </summary>
+		public FreeformShape(Point[] points, Color sc, float tip)
+		{
+			Points = points;
+			Color = sc;
+		}
+
+		public override
+		void SetPoints(Point[] points)
+		{
+			Points = points;
+		}
+
+		/// <summary>
+		/// Points[0] is taken as the top-left corner and the absolute differences as the size; the
+		/// box therefore misplaces when Points[1] lies above or to the left.
+		/// </summary>
+		public override
+		void Draw(Graphics graphics)
+		{
+			graphics.DrawRectangle(new Pen(this.Color), Points[0].X, Points[0].Y, Math.Abs(Points[1].X - Points[0].X),Math.Abs(Points[1].Y - Points[0].Y));
+		}
+
+		/// <summary>
+		/// Each coordinate is divided by p and rounded by adding 0.5 and truncating; for example,
+		/// 15 with p 2 gives 8.
+		/// </summary>
+		public override
+		void Draw(Graphics graphics, double p)
+		{
+			Point[] points =new Point[2];
+            points[0] = new Point((int)(0.5 + Points[0].X * 1.0 / p),(int)( 0.5 +Points[0].Y * 1.0 / p));
+			points[1] = new Point((int)(0.5 + Points[1].X * 1.0 / p), (int)(0.5 + Points[1].Y * 1.0 / p));
+			graphics.DrawRectangle(new Pen(this.Color), points[0].X, points[0].Y, Math.Abs(points[1].X - points[0].X),Math.Abs(points[1].Y - points[0].Y));
+		}
+
+		/// <summary>
+		/// Scales about point: each coordinate keeps its offset from point divided by p, so point
+		/// itself stays in place.
+		/// </summary>
+		public override
+		void Draw(Graphics graphics, double p, Point point)
+		{
+			Point[] points = new Point[2];
+			points[0] = new Point((int)(0.5 + (Points[0].X - point.X) * 1.0 / p + point.X), (int)(0.5 + (Points[0].Y - point.Y) * 1.0 / p + point.Y));
+			points[1] = new Point((int)(0.5 + (Points[1].X - point.X) * 1.0 / p + point.X), (int)(0.5 + (Points[1].Y - point.Y) * 1.0 / p + point.Y));
+			graphics.DrawRectangle(new Pen(this.Color), points[0].X, points[0].Y, Math.Abs(points[1].X - points[0].X),Math.Abs(points[1].Y - points[0].Y));
+		}
+
+    }
+}

@@ -1,0 +1,137 @@
+using CICuvH7ITxZLWQSY8iM;
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using TimedModel;
+using ZeobJhw93RS98hgshZV;
+
+namespace ImageCheckBoxLib
+{
+	public partial class ImageCheckBox : UserControl
+	{
+		private string labelText;
+
+		private bool hovered;
+
+		private bool pressed;
+
+		private bool bordered;
+
+		public EventHandler<MouseEventArgs> LeftClick;
+
+		public EventHandler<MouseEventArgs> RightClick;
+
+		public EventHandler<MouseEventArgs> MiddleClick;
+
+		public EventHandler<EventArgs> ValueChanged;
+
+		private IContainer components;
+
+		private GroupBox groupBox;
+
+		public PictureBox preview;
+
+		private CheckBox checkBox;
+
+		/// <summary>
+		/// The getter trims while the setter stores the value as given, so reading back " A " gives
+		/// "A".
+		/// </summary>
+		public string Text
+		{
+			get
+			{
+				return this.checkBox.Text.Trim();
+			}
+			set
+			{
+				this.checkBox.Text = value;
+				this.checkBox.Update();
+			}
+		}
+
+		public Image GetPicture()
+		{
+			return this.preview.Image;
+		}
+
+		public void SetPicture(Image value)
+		{
+			this.preview.Image = value;
+		}
+
+		public bool Checked
+		{
+			get
+			{
+				return this.checkBox.Checked;
+			}
+			set
+			{
+				this.checkBox.Checked = value;
+			}
+		}
+
+		public ImageCheckBox()
+		{
+			this.InitializeComponent();
+		}
+
+		private void cb_CheckedChanged(object sender, EventArgs e)
+		{
+			bool flag = this.ValueChanged != null;
+			if (flag)
+			{
+				this.ValueChanged(this, e);
+			}
+		}
+
+		/// <summary>
+		/// Fires LeftClick on every mouse move over the preview, not on a click.
+		/// </summary>
+		private void preview_MouseMove(object sender, MouseEventArgs e)
+		{
+			bool flag = this.LeftClick != null;
+			if (flag)
+			{
+				this.LeftClick(this, e);
+			}
+		}
+
+		/// <summary>
+		/// Fires RightClick on release of any mouse button; handlers must check e.Button
+		/// themselves.
+		/// </summary>
+		private void preview_MouseUp(object sender, MouseEventArgs e)
+		{
+			bool flag = this.RightClick != null;
+			if (flag)
+			{
+				this.RightClick(this, e);
+			}
+		}
+
+		/// <summary>
+		/// Fires MiddleClick on press of any mouse button; handlers must check e.Button themselves.
+		/// </summary>
+		private void preview_MouseDown(object sender, MouseEventArgs e)
+		{
+			bool flag = this.MiddleClick != null;
+			if (flag)
+			{
+				this.MiddleClick(this, e);
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			bool flag = disposing && this.components != null;
+			if (flag)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

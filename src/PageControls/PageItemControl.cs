@@ -1,0 +1,259 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace PageControls
+{
+    /// <summary>
+    /// Self-drawn list entry for one page, holding its text, check state and colours.
+    /// </summary>
+    public class PageItemControl : UserControl
+    {
+        private EventHandler<MouseEventArgs> m_MouseClicked = null;
+        public event EventHandler<MouseEventArgs> MouseClicked
+        {
+            // Removing before adding keeps one subscription per handler, so a click is never
+            // reported twice to the same handler.
+            add
+            {
+                m_MouseClicked -= value;
+                m_MouseClicked += value;
+            }
+
+            remove
+            {
+                m_MouseClicked -= value;
+            }
+        }
+
+        private EventHandler<EventArgs> m_ValueChanged = null;
+        public event EventHandler<EventArgs> ValueChanged
+        {
+            add
+            {
+                m_ValueChanged -= value;
+                m_ValueChanged += value;
+            }
+
+            remove
+            {
+                m_ValueChanged -= value;
+            }
+        }
+
+        /// <summary>
+        /// Static, so this event is shared by every instance, and its handlers stay referenced
+        /// until they are removed.
+        /// </summary>
+        private static EventHandler<EventArgs> m_ListControlItemChecked = null;
+        private static event EventHandler<EventArgs> ListControlItemChecked
+        {
+            add
+            {
+                m_ListControlItemChecked -= value;
+                m_ListControlItemChecked += value;
+            }
+
+            remove
+            {
+                m_ListControlItemChecked -= value;
+            }
+        }
+
+        public Font GetFont()
+        {
+            return m_Font;
+        }
+
+        public void SetFont(Font a)
+        {
+            m_Font = a;
+        }
+
+        public Color GetBackColor()
+        {
+            return m_BackColor;
+        }
+
+        public void SetBackColor(Color a)
+        {
+            m_BackColor = a;
+        }
+
+        public Color GetBorderColor()
+        {
+            return LabelBackground;
+        }
+
+        /// <summary>
+        /// The old brush is disposed before being replaced so GDI handles do not pile up with each
+        /// colour change. The border colour is held in LabelBackground.
+        /// </summary>
+        public void SetBorderColor(Color a)
+        {
+            LabelBackground = a;
+            if (brush_BackLabel != null)
+                brush_BackLabel.Dispose();
+
+            brush_BackLabel = new SolidBrush(LabelBackground);
+        }
+
+        /// <summary>
+        /// Hides Control.Text; the value is kept in m_Text and not passed to the base control.
+        /// </summary>
+        public string Text
+        {
+            get
+            {
+                return m_Text;
+            }
+
+            set
+            {
+                m_Text = value;
+            }
+        }
+
+        public bool Checked
+        {
+            get
+            {
+                return m_Checked;
+            }
+
+            set
+            {
+                m_Checked = value;
+            }
+        }
+
+        public bool Enable
+        {
+            get
+            {
+                return enable;
+            }
+
+            set
+            {
+                enable = value;
+            }
+        }
+
+        public Color GetHighlightColor()
+        {
+            return m_ForeColor;
+        }
+
+        /// <summary>
+        /// Same replace-and-dispose pattern as the border brush, keeping ForeBrush in step with
+        /// m_ForeColor.
+        /// </summary>
+        public void SetHighlightColor(Color a)
+        {
+            m_ForeColor = a;
+            if (ForeBrush != null)
+                ForeBrush.Dispose();
+
+            ForeBrush = new SolidBrush(m_ForeColor);
+        }
+
+        private Boolean m_IsUp;
+        private Bitmap bitmap_ItemSelected;
+        private Bitmap bitmap_ItemUnSelect;
+        /// <summary>
+        /// Text area starts at x=43, just right of the label area, which spans x=5 to 38, leaving a
+        /// 5-pixel gap.
+        /// </summary>
+        private RectangleF rectangleF_Text = new RectangleF(43, 5, 120, 25);
+        private RectangleF rectangleF_Label = new RectangleF(5, 5, 33, 25);
+        private StringFormat stringFormat_ItemText = new StringFormat();
+        private System.Drawing.Drawing2D.LinearGradientBrush linearGradientBrush_Back;
+        private Font m_Font;
+        private Font font_Label;
+        private Color m_BackColor;
+        private Color m_ForeColor;
+        private SolidBrush ForeBrush;
+        private SolidBrush brush_Text;
+        private string m_Text;
+        private Boolean m_Checked;
+        private Boolean enable;
+        private string label1_Text;
+        private bool enable_Label;
+        private string Checked_Text;
+        private Boolean Checked_Label;
+        private Color LabelBackground;
+        private SolidBrush brush_BackLabel;
+        private System.Windows.Forms.TextBox textBox_Text;
+        private System.ComponentModel.IContainer components = null;
+
+        public PageItemControl()
+        {
+            InitializeComponent();
+        }
+
+        private void ListBoxItem_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void ListBoxItem_MouseDown(object sender, EventArgs e)
+        {
+        }
+
+        private void textBox_Text_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+        }
+
+        private void Label_Text_MouseDown(object sender, EventArgs e)
+        {
+        }
+
+        private void Label_Text_MouseUp(object sender, EventArgs e)
+        {
+        }
+
+        private void Label_Text_DoubleClick(object sender, EventArgs e)
+        {
+        }
+
+        private void ListBoxItem_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+        }
+
+        private void ListBoxItem_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+        {
+        }
+
+        private void ListBoxItem_MouseUp(object sender, EventArgs e)
+        {
+        }
+
+        public void RedrawContent()
+        {
+        }
+
+        public void ResetColors()
+        {
+        }
+
+        public void ToggleChecked()
+        {
+        }
+
+        /// <summary>
+        /// Only the components container is disposed here; the brushes, fonts and bitmaps are
+        /// separate fields and are not released by this method.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+                components.Dispose();
+
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+        }
+    }
+}
