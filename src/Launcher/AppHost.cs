@@ -1,4 +1,5 @@
 using System.Threading;
+using uPy2BmEUwTKdTwDQs3e;
 using System.Windows.Forms;
 
 namespace Launcher

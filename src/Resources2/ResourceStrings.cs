@@ -5,6 +5,7 @@ using System.Text;
 using System.Reflection.Emit;
 using System.Runtime.ExceptionServices;
 using System.Timers;
+using Bootstrap2;
 namespace Resources2
 {
 	/// <summary>

@@ -10,7 +10,7 @@ namespace App.Localization
         /// <summary>
         /// 获取语言。
         /// </summary>
-        public static AppLanguage Language { get { return null; } }
+        public static AppLanguage Language { get { return instance; } }
         /// <summary>
         /// Created once during type initialization; because the class is sealed, no subclass can
         /// change language behaviour.

@@ -1,0 +1,41 @@
+// Stand-in for the obfuscator's runtime: the program's own strings are hidden behind these calls.
+// It decodes nothing: every lookup returns an empty string, and every flag check answers false.
+namespace Bootstrap2
+{
+	public static class RuntimeBootstrap
+	{
+		public static void Initialize()
+		{
+		}
+
+		public static void dQOoyhw3Oa2()
+		{
+			Initialize();
+		}
+
+		public static bool CheckFlag(int id)
+		{
+			return false;
+		}
+
+		public static bool XpvoqUvqRZT(int id)
+		{
+			return CheckFlag(id);
+		}
+
+		public static bool CheckToken(int id)
+		{
+			return CheckFlag(id);
+		}
+
+		public static string GetString(int key)
+		{
+			return "";
+		}
+
+		public static string d29oqcSGRmh(int key)
+		{
+			return GetString(key);
+		}
+	}
+}

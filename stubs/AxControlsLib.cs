@@ -1,0 +1,11 @@
+// Stand-in for the vendor's control library (AxControlsLib): only the controls the program names.
+namespace AxControlsLib
+{
+	public class RGBWAdjustPanel
+	{
+	}
+
+	public class IntTextBox
+	{
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for an obfuscated vendor library that holds the capture window.
+namespace GupYm4kcL2AWmQ62ZdL
+{
+	public class CaptureForm
+	{
+	}
+}

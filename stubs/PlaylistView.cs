@@ -1,0 +1,7 @@
+// Stand-in for the vendor's playlist view library (PlaylistView).
+namespace PlaylistView
+{
+	public class PlaylistEditorView
+	{
+	}
+}

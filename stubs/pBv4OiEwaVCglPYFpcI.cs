@@ -1,0 +1,7 @@
+// Stand-in for an obfuscated vendor library: AppSettings names ServiceHost only as a field type.
+namespace pBv4OiEwaVCglPYFpcI
+{
+	public class ServiceHost
+	{
+	}
+}
