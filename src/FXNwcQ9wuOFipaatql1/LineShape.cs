@@ -44,8 +44,8 @@ namespace FXNwcQ9wuOFipaatql1 {
         }
 
         /// <summary>
-        /// Only Y is divided by scale while X stays as it is; for example, (10,40) with scale 2
-        /// draws at (10,20).
+        /// Both coordinates are divided by scale; for example, (10,40) with scale 2 draws at
+        /// (5,20).
         /// </summary>
         public override
         void Draw(System.Drawing.Graphics graphics, double scale) {
@@ -54,31 +54,31 @@ namespace FXNwcQ9wuOFipaatql1 {
             pen.StartCap = StartCap;
             pen.EndCap = EndCap;
             System.Drawing.Point start = new System.Drawing.Point(
-                StartPoint.X,
+                (int)System.Math.Round(1.0 * StartPoint.X / scale),
                 (int)System.Math.Round
                 (1.0 * StartPoint.Y / scale)
                 );
             System.Drawing.Point end = new System.Drawing.Point(
-                EndPoint.X,
+                (int)System.Math.Round(1.0 * EndPoint.X / scale),
                 (int)System.Math.Round(1.0 * EndPoint.Y / scale)
                 );
             graphics.DrawLine(pen, start, end);
         }
 
         /// <summary>
-        /// Both coordinates are divided by scale and origin is not used. Caps are not set here, so
-        /// lines drawn this way lose their end styles.
+        /// Both coordinates are scaled about origin. Caps are not set here, so lines drawn this
+        /// way lose their end styles.
         /// </summary>
         public override
         void Draw(Graphics graphics, double scale, Point origin) {
             Pen pen = new Pen(this.Color);
             pen.DashStyle = Dash;
             Point start = new Point(
-                (int)System.Math.Round(StartPoint.X * 1.0 / scale),
-                (int)System.Math.Round(StartPoint.Y * 1.0 / scale));
+                (int)System.Math.Round((StartPoint.X - origin.X) * 1.0 / scale + origin.X),
+                (int)System.Math.Round((StartPoint.Y - origin.Y) * 1.0 / scale + origin.Y));
             Point end = new Point(
-                (int)System.Math.Round(EndPoint.X * 1.0 / scale),
-                (int)System.Math.Round(EndPoint.Y * 1.0 / scale));
+                (int)System.Math.Round((EndPoint.X - origin.X) * 1.0 / scale + origin.X),
+                (int)System.Math.Round((EndPoint.Y - origin.Y) * 1.0 / scale + origin.Y));
             graphics.DrawLine(pen, start, end);
         }
 

@@ -29,17 +29,11 @@ namespace App.Regions.Batches
         }
 
         /// <summary>
-        /// Both branches append value, so the collection only ever grows through this method.
+        /// Removes the first occurrence of the batch value; a batch that is not in the list
+        /// changes nothing.
         /// </summary>
         public void RemoveRegions(System.Drawing.Region[] value) {
-            if(List.Count == 0)
-            {
-                List.Add(value);
-            }
-            else
-            {
-                List.Add(value);
-            }
+            List.Remove(value);
         }
 
         public void RemoveBatchAt(int value) {

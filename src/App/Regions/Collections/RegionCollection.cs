@@ -36,18 +36,10 @@ namespace App.Regions.Collections
         }
 
         /// <summary>
-        /// Both branches add, so despite the name this never removes and always appends value,
-        /// including duplicates.
+        /// Removes the first occurrence of value; a value that is not in the list changes nothing.
         /// </summary>
         public void RemoveRegion(System.Drawing.Region value) {
-            if(List.Count == 0)
-            {
-                List.Add(value);
-            }
-            else
-            {
-                List.Add(value);
-            }
+            List.Remove(value);
         }
     }
 }

@@ -22,10 +22,10 @@ namespace App.Shapes.FilledFreeforms
 		public void Draw2(Graphics graphics)
 		{
 			// A default Color is not Color.Transparent, so the fill runs until set_FillColor sets
-			// Transparent; it is always drawn unscaled.
+			// Transparent.
 			if (BaseColor != Color.Transparent)
 			{
-				graphics.FillRectangle(new SolidBrush(BaseColor), Points[0].X, Points[0].Y, Math.Abs(Points[1].X - Points[0].X), Math.Abs(Points[1].Y -Points[0].Y));
+				graphics.FillRectangle(new SolidBrush(BaseColor), Math.Min(Points[0].X, Points[1].X), Math.Min(Points[0].Y, Points[1].Y), Math.Abs(Points[1].X - Points[0].X), Math.Abs(Points[1].Y -Points[0].Y));
 			}
 		}
 
@@ -48,13 +48,16 @@ namespace App.Shapes.FilledFreeforms
 		public override
 		void Draw(Graphics graphics, double scale)
 		{
-			// The fill stays at full size while the outline is scaled, so the two do not line up
-			// when scale is not 1.
-			Draw2(graphics);
 			Point[] scaledPoints=new Point[2];
 			scaledPoints[0] = new Point((int)(0.5 + Points[0].X * 1.0 / scale),(int)( 0.5 +Points[0].Y * 1.0 / scale));
 			scaledPoints[1] = new Point((int)(0.5 + Points[1].X * 1.0 / scale), (int)(0.5 + Points[1].Y * 1.0 / scale));
-			graphics.DrawRectangle(new Pen(this.Color), scaledPoints[0].X, scaledPoints[0].Y, Math.Abs(scaledPoints[1].X - scaledPoints[0].X),Math.Abs(scaledPoints[1].Y - scaledPoints[0].Y));
+			Rectangle box = new Rectangle(Math.Min(scaledPoints[0].X, scaledPoints[1].X), Math.Min(scaledPoints[0].Y, scaledPoints[1].Y), Math.Abs(scaledPoints[1].X - scaledPoints[0].X), Math.Abs(scaledPoints[1].Y - scaledPoints[0].Y));
+			// The fill is scaled with the outline, so the two line up at any scale.
+			if (BaseColor != Color.Transparent)
+			{
+				graphics.FillRectangle(new SolidBrush(BaseColor), box);
+			}
+			graphics.DrawRectangle(new Pen(this.Color, LineWidth), box);
 
 		}
 

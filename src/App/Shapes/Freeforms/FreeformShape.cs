@@ -13,6 +13,7 @@ namespace App.Shapes.Freeforms
 		{
 			Points = points;
 			Color = sc;
+			LineWidth = tip;
 		}
 
 		public override
@@ -22,13 +23,12 @@ namespace App.Shapes.Freeforms
 		}
 
 		/// <summary>
-		/// Points[0] is taken as the top-left corner and the absolute differences as the size; the
-		/// box therefore misplaces when Points[1] lies above or to the left.
+		/// The rectangle has the two points as opposite corners.
 		/// </summary>
 		public override
 		void Draw(Graphics graphics)
 		{
-			graphics.DrawRectangle(new Pen(this.Color), Points[0].X, Points[0].Y, Math.Abs(Points[1].X - Points[0].X),Math.Abs(Points[1].Y - Points[0].Y));
+			graphics.DrawRectangle(new Pen(this.Color, LineWidth), Math.Min(Points[0].X, Points[1].X), Math.Min(Points[0].Y, Points[1].Y), Math.Abs(Points[1].X - Points[0].X),Math.Abs(Points[1].Y - Points[0].Y));
 		}
 
 		/// <summary>
@@ -41,7 +41,7 @@ namespace App.Shapes.Freeforms
 			Point[] points =new Point[2];
             points[0] = new Point((int)(0.5 + Points[0].X * 1.0 / p),(int)( 0.5 +Points[0].Y * 1.0 / p));
 			points[1] = new Point((int)(0.5 + Points[1].X * 1.0 / p), (int)(0.5 + Points[1].Y * 1.0 / p));
-			graphics.DrawRectangle(new Pen(this.Color), points[0].X, points[0].Y, Math.Abs(points[1].X - points[0].X),Math.Abs(points[1].Y - points[0].Y));
+			graphics.DrawRectangle(new Pen(this.Color, LineWidth), Math.Min(points[0].X, points[1].X), Math.Min(points[0].Y, points[1].Y), Math.Abs(points[1].X - points[0].X),Math.Abs(points[1].Y - points[0].Y));
 		}
 
 		/// <summary>
@@ -54,7 +54,7 @@ namespace App.Shapes.Freeforms
 			Point[] points = new Point[2];
 			points[0] = new Point((int)(0.5 + (Points[0].X - point.X) * 1.0 / p + point.X), (int)(0.5 + (Points[0].Y - point.Y) * 1.0 / p + point.Y));
 			points[1] = new Point((int)(0.5 + (Points[1].X - point.X) * 1.0 / p + point.X), (int)(0.5 + (Points[1].Y - point.Y) * 1.0 / p + point.Y));
-			graphics.DrawRectangle(new Pen(this.Color), points[0].X, points[0].Y, Math.Abs(points[1].X - points[0].X),Math.Abs(points[1].Y - points[0].Y));
+			graphics.DrawRectangle(new Pen(this.Color, LineWidth), Math.Min(points[0].X, points[1].X), Math.Min(points[0].Y, points[1].Y), Math.Abs(points[1].X - points[0].X),Math.Abs(points[1].Y - points[0].Y));
 		}
 
     }

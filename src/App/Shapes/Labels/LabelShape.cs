@@ -197,10 +197,9 @@ namespace App.Shapes.Labels
 			{
 				graphics.FillPath(new SolidBrush(FillColor), drawing2DHelper.GetPath());
 			}
-			drawing2DHelper.Draw(new Pen(Color), graphics);
+			drawing2DHelper.Draw(new Pen(Color, LineWidth), graphics);
 			if (Text != null)
 			{
-				// The label text call returns at once, so the Text value is never drawn.
 				DrawLabelText(graphics, new Rectangle(0, Points[0].Y - 10
 					, (int)(0 + Math.Abs(Points[1].X - Points[0].X) / 2)
 					, Math.Abs(Points[1].Y - Points[0].Y)));
@@ -248,13 +247,13 @@ namespace App.Shapes.Labels
 				graphics.FillPath(new SolidBrush(FillColor), drawing2DHelper.GetPath());
 			// TextColor's alpha decides whether the outline is drawn, but the pen uses Color.
 			if (TextColor.A != 0)
-				drawing2DHelper.Draw(new Pen(Color), graphics);
+				drawing2DHelper.Draw(new Pen(Color, LineWidth), graphics);
 		}
 
 
 		private void DrawLabelText(Graphics graphics, Rectangle rrf)
 		{
-			return;
+			graphics.DrawString(Text, SystemFonts.DefaultFont, new SolidBrush(TextColor), rrf);
 		}
 	}
 }

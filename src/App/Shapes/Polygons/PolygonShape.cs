@@ -9,13 +9,11 @@ namespace App.Shapes.Polygons
 	/// </summary>
 	public class PolygonShape : App.Shapes.Shape
 	{
-		/// <summary>
-		/// The tip argument is not stored, so LineWidth is left at zero.
-		/// </summary>
 		public PolygonShape(Point[] points, Color sc, float tip)
 		{
 			Points = points;
 			Color = sc;
+			LineWidth = tip;
 		}
 
 		public override
@@ -27,36 +25,39 @@ namespace App.Shapes.Polygons
 		public override
 		void Draw(Graphics graphics)
 		{
-			graphics.DrawCurve(new Pen(this.Color), Points);
+			graphics.DrawCurve(new Pen(this.Color, LineWidth), Points);
 		}
 
 		/// <summary>
-		/// Rotates every point about Points[0] by angle degrees, then draws a curve through them;
-		/// pi is taken as 3.14, so for example 90 degrees turns by slightly less.
+		/// Rotates every point about Points[0] by angle degrees, then draws a curve through them.
 		/// </summary>
 		public override
 		void Draw(Graphics graphics, double angle)
 		{
-			Point[] rotated = new Point[Points.Length];
-			double cosValue = Math.Cos(angle * 3.14 / 180);
-			double sinValue = Math.Sin(angle * 3.14 / 180);
-			int dx, dy;
-			int index = 0;
-			// Points[0] maps onto itself, since its dx and dy are both zero.
-			while (index < rotated.Length)
-			{
-				dx = Points[index].X - Points[0].X;
-				dy = Points[index].Y - Points[0].Y;
-				rotated[index].X = (int)(dx * cosValue - dy * sinValue + Points[0].X);
-				rotated[index].Y = (int)(dx * sinValue + dy * cosValue + Points[0].Y);
-				index++;
-			}
-			graphics.DrawCurve(new Pen(this.Color), rotated);
+			Draw(graphics, angle, Points[0]);
 		}
 
+		/// <summary>
+		/// Rotates every point about point by angle degrees, then draws a curve through them.
+		/// </summary>
 		public override
 		void Draw(Graphics graphics, double angle, Point point)
 		{
+			Point[] rotated = new Point[Points.Length];
+			double cosValue = Math.Cos(angle * Math.PI / 180);
+			double sinValue = Math.Sin(angle * Math.PI / 180);
+			int dx, dy;
+			int index = 0;
+			// point maps onto itself, since its dx and dy are both zero.
+			while (index < rotated.Length)
+			{
+				dx = Points[index].X - point.X;
+				dy = Points[index].Y - point.Y;
+				rotated[index].X = (int)(dx * cosValue - dy * sinValue + point.X);
+				rotated[index].Y = (int)(dx * sinValue + dy * cosValue + point.Y);
+				index++;
+			}
+			graphics.DrawCurve(new Pen(this.Color, LineWidth), rotated);
 		}
 	}
 }

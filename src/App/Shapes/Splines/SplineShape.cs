@@ -16,6 +16,7 @@ namespace App.Shapes.Splines
 		{
 			Points = points;
 			Color = sc;
+			LineWidth = tip;
 		}
 
 		public override
@@ -33,38 +34,32 @@ namespace App.Shapes.Splines
 		void Draw(Graphics graphics)
 		{
 			// The arc starts at 180 degrees and sweeps 180, so only the top half shows.
-			graphics.DrawArc(new Pen(this.Color), Points[0].X - (int)((Math.Pow(Math.Pow(Points[0].X - Points[1].X, 2) + Math.Pow(Points[0].Y - Points[1].Y, 2), 0.5)) / 2),
+			graphics.DrawArc(new Pen(this.Color, LineWidth), Points[0].X - (int)((Math.Pow(Math.Pow(Points[0].X - Points[1].X, 2) + Math.Pow(Points[0].Y - Points[1].Y, 2), 0.5)) / 2),
 				Points[0].Y - (int)((Math.Pow(Math.Pow(Points[0].X - Points[1].X, 2) + Math.Pow(Points[0].Y - Points[1].Y, 2), 0.5)) / 2),
 				(int)Math.Pow(Math.Pow(Points[0].X - Points[1].X, 2) + Math.Pow(Points[0].Y - Points[1].Y, 2), 0.5),
 				(int)Math.Pow(Math.Pow(Points[0].X - Points[1].X, 2) + Math.Pow(Points[0].Y - Points[1].Y, 2), 0.5), 180, 180);
 		}
 
 		/// <summary>
-		/// The scale argument is not applied; the output matches the unscaled Draw.
+		/// Both points are divided by scale before the arc is drawn.
 		/// </summary>
 		public override
 		void Draw(Graphics graphics, double scale)
 		{
-			graphics.DrawArc(new Pen(this.Color), Points[0].X - (int)((Math.Pow(Math.Pow(Points[0].X - Points[1].X, 2) + Math.Pow(Points[0].Y - Points[1].Y, 2), 0.5)) / 2),
-				Points[0].Y - (int)((Math.Pow(Math.Pow(Points[0].X - Points[1].X, 2) + Math.Pow(Points[0].Y - Points[1].Y, 2), 0.5)) / 2),
-				(int)Math.Pow(Math.Pow(Points[0].X - Points[1].X, 2) + Math.Pow(Points[0].Y - Points[1].Y, 2), 0.5),
-				(int)Math.Pow(Math.Pow(Points[0].X - Points[1].X, 2) + Math.Pow(Points[0].Y - Points[1].Y, 2), 0.5), 180, 180);
+			Draw(graphics, scale, new Point(0, 0));
 		}
 
 		public override
 		void Draw(Graphics graphics, double scale, Point point)
 		{
-			// The size is the larger signed difference, so it is negative or zero when Points[1]
-			// lies below and to the right of Points[0].
-			float num1 = (float)Math.Max(Points[0].X - Points[1].X, Points[0].Y - Points[1].Y);
-			StartPoint = new Point(Points[0].X - (int)(num1 / 2), Points[0].Y - (int)(num1 / 2));
-			EndPoint = Points[1];
+			// Both points are scaled about point; the arc is centred on the first, with the
+			// distance between them as its diameter.
+			StartPoint = new Point((int)(0.5 + (Points[0].X - point.X) * 1.0 / scale + point.X), (int)(0.5 + (Points[0].Y - point.Y) * 1.0 / scale + point.Y));
+			EndPoint = new Point((int)(0.5 + (Points[1].X - point.X) * 1.0 / scale + point.X), (int)(0.5 + (Points[1].Y - point.Y) * 1.0 / scale + point.Y));
+			float num1 = (float)Math.Pow(Math.Pow(StartPoint.X - EndPoint.X, 2) + Math.Pow(StartPoint.Y - EndPoint.Y, 2), 0.5);
 			int x = (int)num1;
 			int y = (int)num1;
-			// Multiplying by 360 and then dividing by 360 leaves the value unchanged.
-			int width = x * 360 / 360;
-			int height = y * 360 / 360;
-			graphics.DrawArc(new Pen(this.Color), StartPoint.X, StartPoint.Y, width, height, (180), (180));
+			graphics.DrawArc(new Pen(this.Color, LineWidth), StartPoint.X - (int)(num1 / 2), StartPoint.Y - (int)(num1 / 2), x, y, (180), (180));
 		}
 
 	}

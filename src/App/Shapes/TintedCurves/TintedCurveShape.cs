@@ -20,12 +20,12 @@ namespace App.Shapes.TintedCurves
 		public override
 		void Draw(Graphics graphics)
 		{
-			Rectangle rectangle=new Rectangle(Points[0].X, Points[0].Y, Math.Abs(Points[1].X - Points[0].X),Math.Abs(Points[1].Y - Points[0].Y));
+			Rectangle rectangle=new Rectangle(Math.Min(Points[0].X, Points[1].X), Math.Min(Points[0].Y, Points[1].Y), Math.Abs(Points[1].X - Points[0].X),Math.Abs(Points[1].Y - Points[0].Y));
 			Drawing2DHelper helper=new Drawing2DHelper(10,rectangle,false,Color);
 			helper.Rotation=0.0f;
 			helper.SetDrawingSize((int)(0.5+Bounds.Width),(int)(0.5+Bounds.Height));
-			graphics.DrawPath(new Pen(Color),helper.GetPath());
-			helper.Draw(new Pen(Color),graphics);
+			graphics.DrawPath(new Pen(Color, LineWidth),helper.GetPath());
+			helper.Draw(new Pen(Color, LineWidth),graphics);
 		}
 
 		public override
@@ -34,12 +34,12 @@ namespace App.Shapes.TintedCurves
 			Point[] scaledPoints=new Point[2];
 			scaledPoints[0] = new Point((int)(0.5 + Points[0].X * 1.0 / scale),(int)( 0.5 +Points[0].Y * 1.0 / scale));
 			scaledPoints[1] = new Point((int)(0.5 + Points[1].X * 1.0 / scale), (int)(0.5 + Points[1].Y * 1.0 / scale));
-			Rectangle rectangle=new Rectangle(scaledPoints[0].X, scaledPoints[0].Y, Math.Abs(scaledPoints[1].X - scaledPoints[0].X),Math.Abs(scaledPoints[1].Y - scaledPoints[0].Y));
+			Rectangle rectangle=new Rectangle(Math.Min(scaledPoints[0].X, scaledPoints[1].X), Math.Min(scaledPoints[0].Y, scaledPoints[1].Y), Math.Abs(scaledPoints[1].X - scaledPoints[0].X),Math.Abs(scaledPoints[1].Y - scaledPoints[0].Y));
 			Drawing2DHelper helper=new Drawing2DHelper(10,rectangle,false,Color);
 			helper.Rotation=0.0f;
 			helper.SetDrawingSize((int)(0.5+Bounds.Width),(int)(0.5+Bounds.Height));
-			graphics.DrawPath(new Pen(Color),helper.GetPath());
-			helper.Draw(new Pen(Color),graphics);
+			graphics.DrawPath(new Pen(Color, LineWidth),helper.GetPath());
+			helper.Draw(new Pen(Color, LineWidth),graphics);
 			// Only the scaled draw fills with Tint, and it is the only overload that disposes the
 			// helper.
 			helper.FillDraw(new SolidBrush(Tint),graphics,Bounds.Width,Bounds.Height);
