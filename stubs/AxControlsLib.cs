@@ -8,4 +8,8 @@ namespace AxControlsLib
 	public class IntTextBox
 	{
 	}
+
+	public class BasicTextBox : System.Windows.Forms.TextBox
+	{
+	}
 }

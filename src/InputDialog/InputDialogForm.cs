@@ -13,6 +13,7 @@ namespace InputDialog
         {
             InitializeComponent();
             initialValue = data;
+            textBoxName.Text = initialValue;
         }
 
         /// <summary>

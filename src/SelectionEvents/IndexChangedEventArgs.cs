@@ -10,6 +10,7 @@ namespace SelectionEvents
     {
         public IndexChangedEventArgs(int index)
         {
+            this.index = index;
         }
 
         public int Index { get { return index; } set { index = value; } }

@@ -11,6 +11,9 @@ namespace WindowEvents
     {
         public SizeChangedEventArgs(Point location, int width, int height)
         {
+            Location = location;
+            Width = width;
+            Height = height;
         }
 
         public Point Location { get { return location; } private set { location = value; } }

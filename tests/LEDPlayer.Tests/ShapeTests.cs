@@ -31,7 +31,7 @@ namespace LEDPlayer.Tests
 			shapes.AddShape(new LineShape(new Point(20, 10), new Point(100, 10), Color.Blue, DashStyle.Solid, LineCap.Flat, LineCap.Flat));
 			shapes.AddShape(new CurveShape(new[] { new Point(100, 100), new Point(20, 20) }, Color.Red, 1));
 			FilledCurveShape filledEllipse = new FilledCurveShape(new[] { new Point(120, 20), new Point(200, 100) }, Color.Black, 1);
-			filledEllipse.set_FillColor(Color.Lime);
+			((App.Display.Contracts.IColorDisplay)filledEllipse).set_FillColor(Color.Lime);
 			shapes.AddShape(filledEllipse);
 			FilledFreeformShape filledRectangle = new FilledFreeformShape(new[] { new Point(200, 200), new Point(120, 120) }, Color.Black, 1);
 			filledRectangle.set_FillColor(Color.Yellow);
