@@ -88,40 +88,27 @@ namespace ImageCheckBoxLib
 		}
 
 		/// <summary>
-		/// Fires LeftClick on every mouse move over the preview, not on a click.
-		/// </summary>
-		private void preview_MouseMove(object sender, MouseEventArgs e)
-		{
-			bool flag = this.LeftClick != null;
-			if (flag)
-			{
-				this.LeftClick(this, e);
-			}
-		}
-
-		/// <summary>
-		/// Fires RightClick on release of any mouse button; handlers must check e.Button
-		/// themselves.
+		/// A press and release over the preview is a click: LeftClick, RightClick or MiddleClick
+		/// by the button released.
 		/// </summary>
 		private void preview_MouseUp(object sender, MouseEventArgs e)
 		{
-			bool flag = this.RightClick != null;
+			if (!this.pressed)
+			{
+				return;
+			}
+			this.pressed = false;
+			EventHandler<MouseEventArgs> click = e.Button == MouseButtons.Left ? this.LeftClick : e.Button == MouseButtons.Right ? this.RightClick : e.Button == MouseButtons.Middle ? this.MiddleClick : null;
+			bool flag = click != null;
 			if (flag)
 			{
-				this.RightClick(this, e);
+				click(this, e);
 			}
 		}
 
-		/// <summary>
-		/// Fires MiddleClick on press of any mouse button; handlers must check e.Button themselves.
-		/// </summary>
 		private void preview_MouseDown(object sender, MouseEventArgs e)
 		{
-			bool flag = this.MiddleClick != null;
-			if (flag)
-			{
-				this.MiddleClick(this, e);
-			}
+			this.pressed = true;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -144,8 +144,6 @@ namespace ItemList
                 System.Drawing.Point point = this.PointToClient(System.Windows.Forms.Cursor.Position);
                 for (int i = 0; i < this.items.Length; i++)
                 {
-                    // Hit tests add scrollBar.Value to X, while the drawn outlines are not
-                    // shifted. So hits match what is drawn only while the scroll value is 0.
                     if (this.items[i].ReadClipRegion().IsVisible(new Point(point.X + scrollBar.Value, point.Y)))
                     {
                         this.Focus();
@@ -510,9 +508,9 @@ namespace ItemList
             {
                 // Row height uses Width / visibleCount, not itemSize, so rows are spaced by a
                 // different step than columns. Example: Width 200, visibleCount 8 gives 25 px per
-                // row while cells are 19 px, leaving a 6 px gap. Every item is given the same text
-                // "1".
-                ListItems.ListItem item = new ListItems.ListItem(i, "1", new System.Drawing.Rectangle(10 + (itemSize * j), 25 + (Width / visibleCount * k), itemSize, itemSize));
+                // row while cells are 19 px, leaving a 6 px gap. Each item is labelled with its
+                // number, from 1.
+                ListItems.ListItem item = new ListItems.ListItem(i, (i + 1).ToString(), new System.Drawing.Rectangle(10 + (itemSize * j), 25 + (Width / visibleCount * k), itemSize, itemSize));
                 items[i] = item;
                 ++j;
 
@@ -537,6 +535,8 @@ namespace ItemList
         {
             if (p.ReadClipRegion().IsVisible(this.ClientRectangle))
             {
+                // Hit tests add scrollBar.Value to X, so everything is drawn shifted left by it.
+                g.TranslateTransform(-scrollBar.Value, 0);
                 System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.LightGray);
                 pen.EndCap = System.Drawing.Drawing2D.LineCap.Square;
                 pen.Width = 2;
@@ -561,10 +561,8 @@ namespace ItemList
                     // of 3, so a 19 px cell gives font size 6.
                     int fontSize = Math.Max(1, p.ReadHitBounds().Width / Math.Max(1, startMax * 2 - 1));
 
-                    // The text box is moved left by the scroll value, but the outline and fill
-                    // below are not, so only the label follows the scrollbar. The 20 px band sits
-                    // on the bottom edge of the item bounds.
-                    g.DrawString(p.Text, new System.Drawing.Font("Arial", fontSize, System.Drawing.FontStyle.Regular), new System.Drawing.SolidBrush(System.Drawing.Color.LightGray), new System.Drawing.RectangleF(p.ReadBounds().X - scrollBar.Value, p.ReadBounds().Y + p.ReadBounds().Height - 20, p.ReadBounds().Width, 20));
+                    // The 20 px band sits on the bottom edge of the item bounds.
+                    g.DrawString(p.Text, new System.Drawing.Font("Arial", fontSize, System.Drawing.FontStyle.Regular), new System.Drawing.SolidBrush(System.Drawing.Color.LightGray), new System.Drawing.RectangleF(p.ReadBounds().X, p.ReadBounds().Y + p.ReadBounds().Height - 20, p.ReadBounds().Width, 20));
 
 
                     g.DrawRectangle(pen, p.ReadHitBounds());
@@ -583,6 +581,7 @@ namespace ItemList
                     System.Drawing.Rectangle r = new Rectangle(p.ReadHitBounds().X + 1, p.ReadHitBounds().Y + 1, p.ReadHitBounds().Width - 2, p.ReadHitBounds().Height - 2);
                     g.DrawRectangle(pen, r);
                 }
+                g.ResetTransform();
             }
         }
 
@@ -722,17 +721,17 @@ namespace ListItems
         {
             get
             {
-                return checkedState;
+                return ReadChecked();
             }
             set
             {
-                checkedState = value;
+                WriteChecked(value);
             }
         }
 
         /// <summary>
-        /// ReadChecked and WriteChecked use a different field from the Checked property, so the two
-        /// never affect each other. The control only uses ReadChecked and WriteChecked.
+        /// The control uses ReadChecked and WriteChecked; the Checked property reads and writes the
+        /// same state.
         /// </summary>
         public bool ReadChecked()
         {

@@ -198,10 +198,24 @@ namespace PageControls
 
         private void ListBoxItem_MouseDown(object sender, EventArgs e)
         {
+            m_IsUp = false;
         }
 
+        /// <summary>
+        /// Enter keeps the new text and raises ValueChanged; Escape drops it.
+        /// </summary>
         private void textBox_Text_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter && e.KeyCode != Keys.Escape)
+                return;
+            textBox_Text.Visible = false;
+            if (e.KeyCode == Keys.Enter)
+            {
+                m_Text = textBox_Text.Text;
+                if (m_ValueChanged != null)
+                    m_ValueChanged(this, EventArgs.Empty);
+            }
+            Invalidate();
         }
 
         private void Label_Text_MouseDown(object sender, EventArgs e)
@@ -216,28 +230,68 @@ namespace PageControls
         {
         }
 
+        /// <summary>
+        /// Opens the text for renaming in place.
+        /// </summary>
         private void ListBoxItem_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            textBox_Text.Text = m_Text;
+            textBox_Text.Visible = true;
+            textBox_Text.SelectAll();
+            textBox_Text.Focus();
         }
 
+        /// <summary>
+        /// The label box, then the text, in the highlight colour and framed while checked.
+        /// </summary>
         private void ListBoxItem_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
+            e.Graphics.Clear(m_BackColor);
+            e.Graphics.FillRectangle(brush_BackLabel, rectangleF_Label);
+            if (label1_Text != null)
+                e.Graphics.DrawString(label1_Text, font_Label, brush_Text, rectangleF_Label, stringFormat_ItemText);
+            if (m_Text != null)
+                e.Graphics.DrawString(m_Text, m_Font, m_Checked ? ForeBrush : brush_Text, rectangleF_Text, stringFormat_ItemText);
+            if (m_Checked)
+                e.Graphics.DrawRectangle(new Pen(m_ForeColor, 2), 1, 1, Width - 2, Height - 2);
         }
 
+        /// <summary>
+        /// A press and release is a click: it toggles the check and raises MouseClicked.
+        /// </summary>
         private void ListBoxItem_MouseUp(object sender, EventArgs e)
         {
+            if (m_IsUp)
+                return;
+            m_IsUp = true;
+            ToggleChecked();
+            if (m_MouseClicked != null)
+                m_MouseClicked(this, (MouseEventArgs)e);
         }
 
         public void RedrawContent()
         {
+            Invalidate();
         }
 
         public void ResetColors()
         {
+            SetBackColor(Color.White);
+            SetBorderColor(Color.LightGray);
+            SetHighlightColor(Color.RoyalBlue);
+            brush_Text = new SolidBrush(Color.Black);
+            Invalidate();
         }
 
+        /// <summary>
+        /// Flips the check and raises ValueChanged.
+        /// </summary>
         public void ToggleChecked()
         {
+            m_Checked = !m_Checked;
+            if (m_ValueChanged != null)
+                m_ValueChanged(this, EventArgs.Empty);
+            Invalidate();
         }
 
         /// <summary>
@@ -254,6 +308,32 @@ namespace PageControls
 
         private void InitializeComponent()
         {
+            this.textBox_Text = new System.Windows.Forms.TextBox();
+            this.SuspendLayout();
+            // 
+            // textBox_Text
+            // 
+            this.textBox_Text.Location = new System.Drawing.Point(43, 5);
+            this.textBox_Text.Name = "textBox_Text";
+            this.textBox_Text.Size = new System.Drawing.Size(120, 25);
+            this.textBox_Text.Visible = false;
+            this.textBox_Text.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox_Text_KeyDown);
+            // 
+            // PageItemControl
+            // 
+            this.Controls.Add(this.textBox_Text);
+            this.DoubleBuffered = true;
+            this.Name = "PageItemControl";
+            this.Size = new System.Drawing.Size(170, 35);
+            this.m_Font = this.font_Label = this.Font;
+            this.stringFormat_ItemText.LineAlignment = StringAlignment.Center;
+            this.ResetColors();
+            this.Load += new System.EventHandler(this.ListBoxItem_Load);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.ListBoxItem_Paint);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ListBoxItem_MouseDown);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ListBoxItem_MouseUp);
+            this.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.ListBoxItem_MouseDoubleClick);
+            this.ResumeLayout(false);
         }
     }
 }

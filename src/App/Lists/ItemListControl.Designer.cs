@@ -25,6 +25,17 @@ namespace App.Lists
             this.vScrollBar.TabIndex = 0;
             this.vScrollBar.ValueChanged += new System.EventHandler((sender, e) => this.HandleScrollValueChanged());
 
+            this.Load += new System.EventHandler(this.HandleLoad);
+            this.Resize += new System.EventHandler(this.HandleResize);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.HandlePaint);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.HandleMouseDown);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.HandleMouseUp);
+            this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.HandleMouseClick);
+            this.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.HandleMouseDoubleClick);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.HandleMouseMove);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.HandleKeyUp);
+
 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

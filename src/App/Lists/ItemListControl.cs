@@ -13,28 +13,39 @@ namespace App.Lists
     {
         #region =====列表相关=====
         /// <summary>
-        /// Always returns -1, so callers get the "no selection" value whatever items are selected.
+        /// Returns the first selected row, or -1 when no row is selected.
         /// </summary>
         private int GetFirstSelectedIndex()
         {
             int ret = -1;
+            for (int i = 0; i < items.Count && ret == -1; i++)
+            {
+                if (items[i].GetIsSelected()) ret = i;
+            }
             return ret;
         }
         /// <summary>
-        /// Always returns -1 and does not sum item heights.
+        /// The height of all rows together.
         /// </summary>
         public int GetTotalHeight()
         {
-            int ret = -1;
+            int ret = items.Count * itemHeight;
             return ret;
         }
         /// <summary>
-        /// Returns -1 and changes no item; HandleMouseDown calls it before selecting, so earlier
-        /// selections stay set.
+        /// Returns the first row selected so far, or -1. HandleMouseDown calls it before selecting:
+        /// unless AllowMultiSelect is set and Ctrl or Shift is held, every row is deselected.
         /// </summary>
         private int ResetSelectionState()
         {
-            int ret = -1;
+            int ret = GetFirstSelectedIndex();
+            if (!AllowMultiSelect || (pressedKey != Keys.ControlKey && pressedKey != Keys.ShiftKey))
+            {
+                for (int i = 0; i < items.Count; i++)
+                {
+                    items[i].SetIsSelected(false);
+                }
+            }
             return ret;
         }
         /// <summary>
@@ -99,15 +110,17 @@ namespace App.Lists
         [Description("显示边框")]
         [Category("Custom")]
         public bool ShowBorder
-        { get { return true; } set { } }
+        { get { return showBorder; } set { showBorder = value; } }
+        private bool showBorder = true;
         //显示图标
         [Category("Custom")]
         [Description("显示图标")]
         public bool ShowIcon
-        { get { return true; } set { } }
+        { get { return showIcon; } set { showIcon = value; } }
+        private bool showIcon = true;
 
         /// <summary>
-        /// Write-only; the setter stores nothing.
+        /// Write-only.
         /// </summary>
         [Description("文字左边距")]
         [Category("Custom")]
@@ -115,18 +128,22 @@ namespace App.Lists
         {
             set
             {
+                textLeftMargin = value;
             }
         }
+        private int textLeftMargin;
 
         [Category("Custom")]
         [Description("允许多选")]
         public bool AllowMultiSelect
-        { get { return true; } set { } }
+        { get { return allowMultiSelect; } set { allowMultiSelect = value; } }
+        private bool allowMultiSelect = true;
 
         [Category("Custom")]
         [Description("允许拖动")]
         public bool AllowDrag
-        { get { return true; } set { } }
+        { get { return allowDrag; } set { allowDrag = value; } }
+        private bool allowDrag = true;
 
         protected Font ItemFont = new Font("宋体", 12, System.Drawing.FontStyle.Regular);
 
@@ -157,8 +174,7 @@ namespace App.Lists
         private List<ListItem> items = new List<ListItem>();
 
         /// <summary>
-        /// Stays -1 unless set elsewhere; DrawItems builds bitmaps as itemWidth by itemHeight, and
-        /// GetItemIndexAt accepts a row only while i &lt; itemWidth.
+        /// Stays -1 until HandleResize sets it; DrawItems builds bitmaps as itemWidth by itemHeight.
         /// </summary>
         private int itemWidth = -1;
 
@@ -211,9 +227,6 @@ namespace App.Lists
         private bool scrollBarLocked;
 
         #region =====Event of Control=====
-        /// <summary>
-        /// Declared but never raised in this control.
-        /// </summary>
         public event EventHandler<EventArgs> SelectionChanged;
         public event EventHandler<App.Lists.Events.ItemMouseEventArgs> ItemMouseClick;
         public event EventHandler<EventArgs> ContentChanged;
@@ -245,6 +258,19 @@ namespace App.Lists
         }
 
         /// <summary>
+        /// Once the application is idle after rows were added or removed, the list is repainted
+        /// in one go.
+        /// </summary>
+        private void OnApplicationIdle(object sender, EventArgs e)
+        {
+            if (IsDragging)
+            {
+                IsDragging = false;
+                Invalidate(true);
+            }
+        }
+
+        /// <summary>
         /// Stores the row index in scrollValue and repaints; no item's selection flag is changed.
         /// While IsDragging is set, nothing is repainted.
         /// </summary>
@@ -273,9 +299,9 @@ namespace App.Lists
                 else
                 {
                     vScrollBar.Maximum = start;
-                    // Divides by itemWidth, which is -1 by default; the catch block swallows all
-                    // exceptions, including divide-by-zero and out-of-range scroll values.
-                    vScrollBar.LargeChange = ClientRectangle.Height / itemWidth;
+                    // The catch block swallows all exceptions, including out-of-range scroll
+                    // values.
+                    vScrollBar.LargeChange = ClientRectangle.Height / itemHeight;
                 }
                 if (gbValue <= vScrollBar.Maximum)
                 {
@@ -391,6 +417,7 @@ namespace App.Lists
                     catch
                     {
                     }
+                    if (ContentChanged != null) ContentChanged(this, EventArgs.Empty);
                 }
             }
         }
@@ -412,6 +439,7 @@ namespace App.Lists
                 catch
                 {
                 }
+                if (ContentChanged != null) ContentChanged(this, EventArgs.Empty);
             }
         }
 
@@ -432,7 +460,7 @@ namespace App.Lists
 
             int rowHeight = 0;
             int textLeft = 0;
-            if (i >= 0 && i < itemWidth)
+            if (i >= 0 && i < items.Count)
             {
                 if (ShowIcon)
                 {
@@ -489,7 +517,6 @@ namespace App.Lists
             }
             else
             {
-                // item.Region is never set in ListItem, so it stays null here.
                 graphics.FillRegion(new SolidBrush(item.GetColor()), item.Region); //非选中状态
             }
             if (item.GetIsSelected() == true)
@@ -548,10 +575,10 @@ namespace App.Lists
         }
 
         /// <summary>
-        /// Draws through CreateGraphics, not the Paint Graphics, and neither the graphics objects
-        /// nor the per-row bitmaps are disposed.
+        /// Draws on the graphics it is given; the per-row bitmaps and their graphics are not
+        /// disposed.
         /// </summary>
-        private void DrawItems() //将列表描画在控件上
+        private void DrawItems(Graphics picGra) //将列表描画在控件上
         {
             BeforeDraw();
             int firstIndex;
@@ -566,7 +593,6 @@ namespace App.Lists
                 num += 1;
             }
 
-            Graphics picGra = CreateGraphics();
             if (items.Count > 0) //项目数大于0
             {
                 picGra.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -639,7 +665,7 @@ namespace App.Lists
 
         private void HandleDrawRequest(object sender, EventArgs e)
         {
-            DrawItems();
+            DrawItems(CreateGraphics());
         }
         #endregion
 
@@ -647,18 +673,32 @@ namespace App.Lists
         private void HandleMouseDown(object sender, MouseEventArgs e)
         {
             int index = GetItemIndexAt(e.Location);
-            // Plain, Ctrl and Shift clicks behave the same; any other modifier mix blocks
-            // selection until the next double-click.
+            if (e.Button == MouseButtons.Left)
+            {
+                isLeftButtonDown = true;
+                pendingClickIndex = index;
+                canSelectOnClick = true;
+            }
+            // Plain, Ctrl and Shift clicks select; any other modifier mix blocks selection until
+            // the next left press.
             if (ModifierKeys == Keys.None
                 || ModifierKeys == Keys.Control
                 || ModifierKeys == Keys.Shift)
             {
-                // This bound uses itemWidth, not items.Count, so it does not limit the index to
-                // the list.
-                if (index >= 0 && index < itemWidth && canSelectOnClick == true)
+                if (index >= 0 && index < items.Count && canSelectOnClick == true)
                 {
-                    ResetSelectionState();
+                    int anchor = ResetSelectionState();
                     items[index].SetIsSelected(true);
+                    // Shift selects every row from the first one selected so far to this one.
+                    if (AllowMultiSelect && pressedKey == Keys.ShiftKey && anchor >= 0)
+                    {
+                        for (int i = Math.Min(anchor, index); i <= Math.Max(anchor, index); i++)
+                        {
+                            items[i].SetIsSelected(true);
+                        }
+                        if (RangeSelected != null) RangeSelected(this, new App.Lists.Ranges.ItemRangeEventArgs(Math.Min(anchor, index), Math.Max(anchor, index)));
+                    }
+                    if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty);
 
                     Invalidate(true);
                 }
@@ -683,7 +723,7 @@ namespace App.Lists
 
         private void HandlePaint(object sender, PaintEventArgs e)
         {
-            DrawItems();
+            DrawItems(e.Graphics);
         }
         #endregion
 
@@ -694,6 +734,8 @@ namespace App.Lists
 
         private void HandleResize(object sender, EventArgs e) //如果调整大小则自动调整控件尺寸与项目方格大小
         {
+            itemWidth = Math.Max(1, ClientRectangle.Width - vScrollBar.Width);
+            Invalidate(true);
         }
 
         private void HandleClickTimer(object sender, System.Timers.ElapsedEventArgs e) //控制是否点击下拉事件/0.3s
@@ -736,9 +778,12 @@ namespace App.Lists
         private void HandleMouseClick(object sender, MouseEventArgs e)
         {
             canSelectOnClick = false;
+            int index = GetItemIndexAt(e.Location);
+            if (index >= 0 && ItemMouseClick != null)
+            {
+                ItemMouseClick(this, new App.Lists.Events.ItemMouseEventArgs(e.Button, index));
+            }
 
-            // isLeftButtonDown is never set true here, so this returns early and the code below
-            // does not run.
             if (isLeftButtonDown == false)
                 return;
             isLeftButtonDown = false;

@@ -108,8 +108,17 @@ namespace Controls.ItemList
             }
         }
 
+        /// <summary>
+        /// The clicked region becomes the only selected one.
+        /// </summary>
         private void OnItemClicked(object sender, EventArgs e)
         {
+            for (int i = 0; i < this.items.Count; i++)
+            {
+                this.items[i].SetIsSelected(this.items[i] == sender);
+            }
+            this.SelectionChanged(this, e);
+            this.itemPanel.Invalidate();
         }
 
         /// <summary>
@@ -134,7 +143,7 @@ namespace Controls.ItemList
 
         /// <summary>
         /// Disposes every region before the list is cleared. Afterwards exactly one default item
-        /// remains, added without renumbering.
+        /// remains.
         /// </summary>
         public void RedrawItems()
         {
@@ -152,6 +161,11 @@ namespace Controls.ItemList
 
         private void OnPanelMouseDown(object sender, MouseEventArgs e)
         {
+            FolderItem item = this.GetItemAt(e.Location);
+            if ((item != null) && (item.Clicked != null))
+            {
+                item.Clicked(item, e);
+            }
         }
 
         /// <summary>
@@ -222,6 +236,7 @@ namespace Controls.ItemList
         {
             FolderItem item = new FolderItem(left, top, width, height, folderName);
             this.items.Add(item);
+            this.ClearItems();
         }
 
         private void OnPanelChanged(object sender, EventArgs e)
@@ -291,6 +306,22 @@ namespace Controls.ItemList
         private void OnPanelPaint(object sender, PaintEventArgs e)
         {
             this.OnPaint(e);
+        }
+
+        /// <summary>
+        /// Draws each region with its folder name; the selected one is highlighted.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Graphics graphics = e.Graphics;
+            for (int i = 0; i < this.items.Count; i++)
+            {
+                FolderItem item = this.items[i];
+                graphics.FillRectangle(item.GetIsSelected() ? Brushes.SteelBlue : Brushes.DimGray, item.Left, item.Top, item.Width, item.Height);
+                graphics.DrawRectangle(Pens.White, item.Left, item.Top, item.Width - 1, item.Height - 1);
+                this.DrawItemText(ref graphics, item, 0);
+            }
         }
 
         /// <summary>

@@ -31,12 +31,12 @@ namespace App.Lists.Model
         public void SetBounds(System.Drawing.Rectangle value)
         {
             bounds = value;
+            Region = new System.Drawing.Region(value);
         }
 
         private System.Drawing.Region region;
         /// <summary>
-        /// It has only a private setter, and this class never calls it, so Region is always null.
-        /// Anything that fills this region needs a non-null value.
+        /// The region of the bounds, set with them.
         /// </summary>
         public System.Drawing.Region Region
         {

@@ -1,0 +1,4 @@
+// Stand-in for the vendor's timed model library (TimedModel), which ImageCheckBox imports and does not use.
+namespace TimedModel
+{
+}
