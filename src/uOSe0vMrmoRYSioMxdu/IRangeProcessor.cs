@@ -6,7 +6,7 @@ namespace uOSe0vMrmoRYSioMxdu
     internal interface IRangeProcessor
     {
         void SetRange(int p0, int p1);
-        int GetValueAt(int p0);
+        int GetValue(int p0);
         void GetBounds(out int p0, out int p1);
     }
 }

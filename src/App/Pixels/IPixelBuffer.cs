@@ -8,6 +8,6 @@ namespace App.Pixels
     {
         void SetPixel(byte p0, byte p1, byte p2, byte p3);
         void GetPixel(out byte p0, out byte p1, out byte p2, out byte p3);
-        void GetSize(out int p0, out int p1);
+        void GetPixelPosition(out int p0, out int p1);
     }
 }

@@ -13,6 +13,10 @@ namespace Audio.Codecs
 
         private int channelCount;
 
+        protected AudioChannel()
+        {
+        }
+
         public AudioChannel(AudioFormat product)
         {
             this.format = product;

@@ -71,8 +71,7 @@ namespace Imaging.ColorPalette
 
         public virtual bool Equals(RgbColor other)
         {
-            // The result also depends on base.Equals, which is object equality here.
-            return (base.Equals(other) && (((this.PositionY == other.PositionY) && ((this.PositionX == other.PositionX) && (this.red == other.red))) && ((this.green == other.green) && (this.blue == other.blue) && (this.white == other.white))));
+            return ((other != null) && (((this.PositionY == other.PositionY) && ((this.PositionX == other.PositionX) && (this.red == other.red))) && ((this.green == other.green) && (this.blue == other.blue) && (this.white == other.white))));
         }
 
         protected class StringTable

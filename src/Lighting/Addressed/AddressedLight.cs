@@ -13,28 +13,34 @@ namespace Lighting.Addressed
         }
 
         protected AddressedLight(FZi6GJgLHt25hLVBhb.AudioFormat enumDatatype, int nChannelCount, int nRowCount)
+            : base(enumDatatype, nChannelCount, nRowCount)
         {
         }
 
 		public bool AutoAddressing
 		{
-            // Always true. Only code in the same assembly may assign it, and assigning has no
-            // effect; m_bAutoAddressing is not used.
-            get { return true; }
-			internal set {}
+            // Only code in the same assembly may assign it.
+            get { return m_bAutoAddressing; }
+			internal set { m_bAutoAddressing = value; }
 		}
 
 		
  
+        /// <summary>
+        /// The base unit's bytes, then one byte for the flag: any value but 0 turns it on.
+        /// </summary>
         override public void Write(byte[] bValue, int nbegin, int len)
         {
+            base.Write(bValue, nbegin, len);
+            AutoAddressing = bValue[nbegin + 4] != 0;
         }
         override public void LoadFromXml(XmlDocument xmlParent, XmlElement xe)
         {
-
+            base.LoadFromXml(xmlParent, xe);
         }
         override public void SaveToXml(XmlElement xe)
         {
+            base.SaveToXml(xe);
         }
 
      	/// <summary>
@@ -44,8 +50,7 @@ namespace Lighting.Addressed
         /// <returns>true是近似相等</returns>
         override public bool Equals(AudioChannel drCurrent)
         {
-            // Returns true for any argument, null included, the same result as ExtendedLight.
-            return true;
+            return base.Equals(drCurrent) && AutoAddressing == ((AddressedLight)drCurrent).AutoAddressing;
         }
 
         protected class AddressedStrings

@@ -16,19 +16,43 @@ namespace Lighting.Channels {
 		//点分布列数数组
 		private int[] m_arrPixelRow;
 		/// <summary>
-		/// Reads always yield null and assignments are discarded. m_arrPixelRow is not used by this
-		/// property.
+		/// The column count of each row.
 		/// </summary>
 		public int[] SelfChannelCount {
-			get { return null; }
-			set { }
+			get { return m_arrPixelRow; }
+			set { m_arrPixelRow = value; }
 		}
 
+	/// <summary>
+	/// nRowCount rows of nColCount columns each, spanning nChannelCount channels.
+	/// </summary>
 	public ChannelDevice(FZi6GJgLHt25hLVBhb.AudioFormat enumDatatype, int nChannelCount, int nRowCount, int nColCount)
-    {}
+    {
+		Owner = enumDatatype;
+		ChannelSpan = nChannelCount;
+		m_arrPixelRow = new int[nRowCount];
+		for (int i = 0; i < nRowCount; i++)
+			m_arrPixelRow[i] = nColCount;
+	}
 
+	/// <summary>
+	/// Reads the column count of each row, one byte a row, from nbegin.
+	/// </summary>
 public void Write(byte[] bValue, int nbegin, int len)
-    {}
+    {
+		for (int i = 0; i < m_arrPixelRow.Length; i++)
+			m_arrPixelRow[i] = bValue[nbegin + i];
+	}
+
+	public void aNrgHjgKwy(byte[] bValue, int nbegin)
+	{
+		Write(bValue, nbegin, bValue.Length - nbegin);
+	}
+
+	public void jJLgHJjtR7(System.Xml.XmlElement xe)
+	{
+		SaveXml(xe);
+	}
 
                public void LoadXml(System.Xml.XmlDocument xmlParent, System.Xml.XmlElement xe)
       {}
@@ -39,11 +63,11 @@ public void Write(byte[] bValue, int nbegin, int len)
 
 
 		/// <summary>
-		/// Returns true for any argument, null included, so any two units compare as equal. Only
-		/// this method is virtual here; Write, LoadXml and SaveXml are not.
+		/// Units with the same channels and rows compare equal. Only this method is virtual here;
+		/// Write, LoadXml and SaveXml are not.
 		/// </summary>
 		public virtual bool Equals(ChannelDevice drCurrent){
-			return true;
+			return drCurrent != null && StartChannel == drCurrent.StartChannel && ChannelSpan == drCurrent.ChannelSpan && System.Linq.Enumerable.SequenceEqual(m_arrPixelRow, drCurrent.m_arrPixelRow);
 		}
         #endregion
 

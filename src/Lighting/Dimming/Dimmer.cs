@@ -9,21 +9,22 @@ namespace Lighting.Dimming
         ///水平偏移
         private int m_xoffset;
 
-        /// <summary>
-        /// Always returns 0, whatever SetLevel was given. Neither GetLevel nor SetLevel touches
-        /// m_xoffset.
-        /// </summary>
         public int GetLevel()
         {
-            return 0;
+            return m_xoffset;
         }
 
         public void SetLevel(int value)
         {
+            m_xoffset = value;
         }
 
+        /// <summary>
+        /// Reads the level as a 4-byte int at nbegin, low byte first.
+        /// </summary>
         public override void Write(byte[] bValue, int nbegin, int len)
         {
+            SetLevel(System.BitConverter.ToInt32(bValue, nbegin));
         }
 
         public override void LoadFromXml(XmlDocument xmlParent, XmlElement xe)
@@ -41,8 +42,7 @@ namespace Lighting.Dimming
         /// <returns>true是近似相等</returns>
         public override bool Equals(AudioChannel drCurrent)
         {
-            // Reports approximate equality for every argument, null included.
-            return true;
+            return base.Equals(drCurrent) && GetLevel() == ((Dimmer)drCurrent).GetLevel();
         }
 
         protected class DimmerStrings

@@ -8,23 +8,30 @@ using Imaging.ColorPalette;
 namespace Lighting.Extended
 {
     /// <summary>
-    /// Takes the RGBW channels from RgbwColor and adds pixel and stream-cursor access. The
-    /// overrides below do not call the base versions.
+    /// Takes the RGBW channels from RgbwColor and adds pixel and stream-cursor access.
     /// </summary>
     public class ExtendedLight : RgbwColor, IPixelBuffer, IStreamCursor
     {
         private int m_nStateWithoutSignal;
-        private RgbColor m_Currrent;
+        private RgbColor m_Currrent = new RgbColor(0, 0);
 
         public ExtendedLight()
         {
         }
 
+        public ExtendedLight(int index)
+        {
+        }
+
         /// <summary>
-        /// Protected, so only derived units pass a format and sizes. None of the values is stored.
+        /// Protected, so only derived units pass a format and sizes: the current pixel spans
+        /// nChannelCount cells in each of nRowCount rows.
         /// </summary>
         protected ExtendedLight(FZi6GJgLHt25hLVBhb.AudioFormat enumDatatype, int nChannelCount, int nRowCount)
         {
+            format = enumDatatype;
+            ChannelCount = nChannelCount;
+            m_Currrent = new RgbColor(nChannelCount, nRowCount);
         }
 
         /// <summary>
@@ -32,27 +39,34 @@ namespace Lighting.Extended
         /// </summary>
          public int StateWithoutSignal
          {
-             // Always reads 0 whatever was set; m_nStateWithoutSignal is not used.
-             get { return 0; }
-             set { }
+             get { return m_nStateWithoutSignal; }
+             set { m_nStateWithoutSignal = value; }
          }
 
          public RgbColor Current
          {
-             // Always null here, so callers must handle null. Only this class and derived types
-             // may assign it.
-             get { return null; }
-             protected set { }
+             // Only this class and derived types may assign it.
+             get { return m_Currrent; }
+             protected set { m_Currrent = value; }
          }
 
         override public void Write(byte[] bValue, int nbegin, int len)
         {
+            base.Write(bValue, nbegin, len);
         }
+        /// <summary>
+        /// The colour as RgbwColor writes it, and the no-signal state in a StateWithoutSignal
+        /// child, as SignalChannel writes it.
+        /// </summary>
         override public void LoadFromXml(XmlDocument xmlParent, XmlElement xe)
         {
+            base.LoadFromXml(xmlParent, xe);
+            xe.AppendChild(xmlParent.CreateElement("StateWithoutSignal")).InnerText = System.Convert.ToString(StateWithoutSignal);
         }
         override public void SaveToXml(XmlElement xe)
         {
+            base.SaveToXml(xe);
+            StateWithoutSignal = System.Convert.ToInt32(xe.SelectSingleNode("StateWithoutSignal").InnerText);
         }
         /// <summary>
         /// 判定两个数据单元是否近似相等
@@ -61,7 +75,7 @@ namespace Lighting.Extended
         /// <returns>true是近似相等</returns>
         override public bool Equals(AudioChannel drCurrent)
         {
-            return true;
+            return base.Equals(drCurrent) && StateWithoutSignal == ((ExtendedLight)drCurrent).StateWithoutSignal;
         }
 		
 		
@@ -74,6 +88,10 @@ namespace Lighting.Extended
 		/// <param name="w">亮度</param>
         public void SetPixel(byte r, byte g, byte b, byte w)
         {
+            Current.RCurrent = r;
+            Current.GCurrent = g;
+            Current.BCurrent = b;
+            Current.WCurrent = w;
         }
 				
 		/// <summary>
@@ -85,24 +103,21 @@ namespace Lighting.Extended
 		/// <param name="w">亮度</param>
         public void GetPixel(out byte r, out byte g, out byte b, out byte w)
         {
-			// Out parameters must be assigned before returning, so every channel reports 0
-			// whatever SetPixel received.
-			r=0;
-			g=0;
-			b=0;
-			w=0;
+			r=Current.RCurrent;
+			g=Current.GCurrent;
+			b=Current.BCurrent;
+			w=Current.WCurrent;
         }
 				
         public void Seek(int body)
         {
+            // Seek and GetPosition map onto the no-signal state, as in SignalChannel.
+            StateWithoutSignal = body;
         }
 		
-		/// <summary>
-		/// Returns 0 after any Seek, so the position never reflects the argument given.
-		/// </summary>
 		public int GetPosition()
         {
-            return 0;
+            return StateWithoutSignal;
         }
 
         /// <summary>
@@ -112,9 +127,8 @@ namespace Lighting.Extended
 		/// <param name="col">列</param>
         public void GetPixelPosition(out int row, out int col)
         {
-            // Both coordinates are always 0.
-            row = 0;
-            col=0;
+            row = Current.PositionY;
+            col = Current.PositionX;
         }
 
         protected class ExtendedStrings

@@ -18,25 +18,28 @@ namespace Lighting.Gamma
         /// </summary>
         private byte m_bGammaType;
         /// <summary>
-        /// Per the field's own note, 0 selects linear grey and 1 selects gamma 2.2. The getter
-        /// always returns 0, so reads always report linear.
+        /// Per the field's own note, 0 selects linear grey and 1 selects gamma 2.2.
         /// </summary>
         public byte GammaType
         {
-            get { return 0; }
-            set { }
+            get { return m_bGammaType; }
+            set { m_bGammaType = value; }
         }
 
-        private RgbColor m_Currrent;
+        private RgbColor m_Currrent = new RgbColor(0, 0);
         public RgbColor Current
         {
-            // Always returns null. Only this class and derived types may set it.
-            get { return null; }
-            protected set { }
+            // Only this class and derived types may set it.
+            get { return m_Currrent; }
+            protected set { m_Currrent = value; }
         }
 
+        /// <summary>
+        /// Reads the correction type from the byte at nbegin.
+        /// </summary>
         override public void Write(byte[] bValue, int nbegin, int len)
         {
+            GammaType = bValue[nbegin];
         }
 
         override public void LoadFromXml(XmlDocument xmlParent, XmlElement xe)
@@ -54,8 +57,7 @@ namespace Lighting.Gamma
         /// <returns>true是近似相等</returns>
         override public bool Equals(AudioChannel drCurrent)
         {
-            // Every comparison succeeds, null argument included.
-            return (true);
+            return (base.Equals(drCurrent) && GammaType == ((GammaLight)drCurrent).GammaType);
         }
 
 
@@ -68,6 +70,10 @@ namespace Lighting.Gamma
         /// <param name="w">亮度</param>
         public void SetPixel(byte r, byte g, byte b, byte w)
         {
+            Current.RCurrent = r;
+            Current.GCurrent = g;
+            Current.BCurrent = b;
+            Current.WCurrent = w;
         }
 
         /// <summary>
@@ -79,12 +85,10 @@ namespace Lighting.Gamma
         /// <param name="w">亮度</param>
         public void GetPixel(out byte r, out byte g, out byte b, out byte w)
         {
-            // All four outputs are set to 0 because out parameters must be assigned. Values passed
-            // to SetPixel are not returned.
-            r = 0;
-            g = 0;
-            b = 0;
-            w = 0;
+            r = Current.RCurrent;
+            g = Current.GCurrent;
+            b = Current.BCurrent;
+            w = Current.WCurrent;
         }
 
         /// <summary>
@@ -94,9 +98,8 @@ namespace Lighting.Gamma
         /// <param name="col">列</param>
         public void GetPixelPosition(out int row, out int col)
         {
-            // The position always reads as row 0, column 0.
-            row = 0;
-            col = 0;
+            row = Current.PositionY;
+            col = Current.PositionX;
         }
 
         protected class GammaStrings

@@ -8,51 +8,60 @@ namespace Lighting.Rgbw
     {
         ///红色通道
         private byte m_bRValue;
-        /// <summary>
-        /// Each channel getter returns 0 whatever was assigned, and the setters store nothing, so a
-        /// value written is not read back.
-        /// </summary>
         public byte Red
         {
-            get { return 0; }
-            set { }
+            get { return m_bRValue; }
+            set { m_bRValue = value; }
         }
         ///绿色通道
         private byte m_bGValue;
         public byte Green
         {
-            get { return 0; }
-            set { }
+            get { return m_bGValue; }
+            set { m_bGValue = value; }
         }
         //蓝色通道
         private byte m_bBValue;
         public byte Blue
         {
-            get { return 0; }
-            set { }
+            get { return m_bBValue; }
+            set { m_bBValue = value; }
         }
         //Alpha通道
         private byte m_bWValue;
         public byte White
         {
-            get { return 0; }
-            set { }
+            get { return m_bWValue; }
+            set { m_bWValue = value; }
         }
 
         /// <summary>
-        /// Takes a buffer, start index and length but reads no bytes. No bounds are checked, so an
-        /// out-of-range slice raises nothing.
+        /// Reads 4 bytes at nbegin in R, G, B, W order, as RgbColor writes them.
         /// </summary>
         public override void Write(byte[] bValue, int nbegin, int len)
         {
+            Red = bValue[nbegin];
+            Green = bValue[nbegin + 1];
+            Blue = bValue[nbegin + 2];
+            White = bValue[nbegin + 3];
         }
 
+        /// <summary>
+        /// Writes the colour as the attribute "lineColor" of eight hex digits, RRGGBBWW, as
+        /// RgbColor does.
+        /// </summary>
         public override void LoadFromXml(XmlDocument xmlParent, XmlElement xe)
         {
+            xe.SetAttribute("lineColor", Red.ToString("X2") + Green.ToString("X2") + Blue.ToString("X2") + White.ToString("X2"));
         }
 
         public override void SaveToXml(XmlElement xe)
         {
+            string lineColor = xe.GetAttribute("lineColor");
+            Red = System.Convert.ToByte(lineColor.Substring(0, 2), 0x10);
+            Green = System.Convert.ToByte(lineColor.Substring(2, 2), 0x10);
+            Blue = System.Convert.ToByte(lineColor.Substring(4, 2), 0x10);
+            White = System.Convert.ToByte(lineColor.Substring(6, 2), 0x10);
         }
 
         /// <summary>
@@ -62,8 +71,8 @@ namespace Lighting.Rgbw
         /// <returns>true是近似相等</returns>
         public override bool Equals(AudioChannel drCurrent)
         {
-            // Any argument, null included, counts as approximately equal.
-            return true;
+            RgbwColor other = drCurrent as RgbwColor;
+            return base.Equals(drCurrent) && Red == other.Red && Green == other.Green && Blue == other.Blue && White == other.White;
         }
 
         protected class RgbwStrings

@@ -14,20 +14,26 @@ namespace Lighting.Stepped
 
         public byte StepValue
         {
-            // Always reads 0 whatever was assigned; m_bStepValue is not read.
-            get { return 0; }
-            set { }
+            get { return m_bStepValue; }
+            set { m_bStepValue = value; }
         }
 
 
+        /// <summary>
+        /// The base unit's bytes, then one byte for the step value.
+        /// </summary>
         override public void Write(byte[] bValue, int nbegin, int len)
         {
+            base.Write(bValue, nbegin, len);
+            StepValue = bValue[nbegin + 5];
         }
         override public void LoadFromXml(XmlDocument xmlParent, XmlElement xe)
         {
+            base.LoadFromXml(xmlParent, xe);
         }
         override public void SaveToXml(XmlElement xe)
         {
+            base.SaveToXml(xe);
         }
 
         /// <summary>
@@ -37,8 +43,7 @@ namespace Lighting.Stepped
         /// <returns>true是近似相等</returns>
         override public bool Equals(AudioChannel drCurrent)
         {
-            // Returns true for any argument, null included.
-            return true;
+            return base.Equals(drCurrent) && StepValue == ((SteppedLight)drCurrent).StepValue;
         }
 
         protected class SteppedStrings

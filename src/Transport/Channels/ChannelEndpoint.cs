@@ -88,9 +88,8 @@ namespace Transport.Channels
                     throw new Exception();
                 }
                 this.currentPlus = aryLoop[0];
-                // Byte 1 is skipped. The protocol type is read from byte 2, and the handler is
-                // given the same array starting from offset 2.
-                this.protocolType = aryLoop[2];
+                // The protocol type is byte 1, and the handler is given the address from offset 2.
+                this.protocolType = aryLoop[1];
                 // This throws if no handler was set with SetHandler, because the field starts as
                 // null. The catch below replaces that error with the generic message.
                 controlCommandStructData.aNrgHjgKwy(aryLoop, 2);
@@ -106,6 +105,12 @@ namespace Transport.Channels
         public override void LoadFromXml(XmlDocument doc, XmlElement parent)
         {
             base.LoadFromXml(doc, parent);
+            parent.SetAttribute("CurrentPlus", Convert.ToString(this.currentPlus));
+            parent.SetAttribute("ProtocolType", Convert.ToString(this.protocolType));
+            if (controlCommandStructData != null)
+            {
+                controlCommandStructData.LoadXml(doc, (XmlElement)parent.AppendChild(doc.CreateElement("ControlCommandStructData")));
+            }
         }
 
         public override void SaveToXml(XmlElement element)
@@ -125,8 +130,7 @@ namespace Transport.Channels
 
         public override bool Equals(AudioChannel other)
         {
-            // Any two instances compare equal, whatever their settings.
-            return true;
+            return base.Equals(other) && this.currentPlus == ((ChannelEndpoint)other).currentPlus && this.protocolType == ((ChannelEndpoint)other).protocolType;
         }
         
         public void SetRange(int W, int H)

@@ -84,6 +84,11 @@ namespace Transport.Frames
         public override void LoadFromXml(XmlDocument doc, XmlElement parent)
         {
             base.LoadFromXml(doc, parent);
+            parent.SetAttribute("TransmitMode", Convert.ToString(this.transmitMode));
+            if (controlCommandStructData != null)
+            {
+                controlCommandStructData.LoadXml(doc, (XmlElement)parent.AppendChild(doc.CreateElement("ControlCommandStructData")));
+            }
         }
 
         public override void SaveToXml(XmlElement element)
@@ -101,8 +106,7 @@ namespace Transport.Frames
 
         public override bool Equals(AudioChannel other)
         {
-            // Any two instances compare equal, whatever their transmit mode.
-            return true;
+            return base.Equals(other) && this.transmitMode == ((TransmitChannel)other).transmitMode;
         }
         
         public void SetRange(int W, int H)
