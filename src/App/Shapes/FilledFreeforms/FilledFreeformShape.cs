@@ -52,12 +52,12 @@ namespace App.Shapes.FilledFreeforms
 			scaledPoints[0] = new Point((int)(0.5 + Points[0].X * 1.0 / scale),(int)( 0.5 +Points[0].Y * 1.0 / scale));
 			scaledPoints[1] = new Point((int)(0.5 + Points[1].X * 1.0 / scale), (int)(0.5 + Points[1].Y * 1.0 / scale));
 			Rectangle box = new Rectangle(Math.Min(scaledPoints[0].X, scaledPoints[1].X), Math.Min(scaledPoints[0].Y, scaledPoints[1].Y), Math.Abs(scaledPoints[1].X - scaledPoints[0].X), Math.Abs(scaledPoints[1].Y - scaledPoints[0].Y));
-			// The fill is scaled with the outline, so the two line up at any scale.
+			// The fill is scaled as the base scales the outline, so the two line up at any scale.
 			if (BaseColor != Color.Transparent)
 			{
 				graphics.FillRectangle(new SolidBrush(BaseColor), box);
 			}
-			graphics.DrawRectangle(new Pen(this.Color, LineWidth), box);
+			base.Draw(graphics, scale);
 
 		}
 
