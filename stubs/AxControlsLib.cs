@@ -1,7 +1,7 @@
 // Stand-in for the vendor's control library (AxControlsLib): only the controls the program names.
 namespace AxControlsLib
 {
-	public class RGBWAdjustPanel
+	public class RGBWAdjustPanel : System.Windows.Forms.UserControl
 	{
 	}
 

@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using LEDPlayer.Animation;
 using Startup.Configuration;
 
 namespace LT13cD9St0EGyKr32rk
@@ -14,6 +16,16 @@ namespace LT13cD9St0EGyKr32rk
 		/// </summary>
 		internal const string SettingsFileName = "LEDPlayer.settings";
 
+		/// <summary>
+		/// The further key=value lines of the settings file.
+		/// </summary>
+		internal static Dictionary<string, string> Settings;
+
+		/// <summary>
+		/// The one link to the LED controller, handed to each window or service that takes one.
+		/// </summary>
+		internal static PacketSender PacketSender;
+
 		public static void Run()
 		{
 			Application.EnableVisualStyles();
@@ -24,9 +36,23 @@ namespace LT13cD9St0EGyKr32rk
 		internal static PlayerShell.MainForm Start()
 		{
 			string path = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, SettingsFileName);
-			Program.FBB7WtaABKA1EBAkZW8 = File.ReadAllLines(path)[0];
+			string[] lines = File.ReadAllLines(path);
+			Program.FBB7WtaABKA1EBAkZW8 = lines[0];
+			Settings = new Dictionary<string, string>();
+			for (int i = 1; i < lines.Length; i++)
+			{
+				int equals = lines[i].IndexOf('=');
+				if (equals > 0)
+					Settings[lines[i].Substring(0, equals).Trim()] = lines[i].Substring(equals + 1).Trim();
+			}
+			PacketSender = new PacketSender(IntSetting("DisplayWidth"), IntSetting("DisplayHeight"), IntSetting("HttpPort"));
 			AppSettings.ShellForm = new PlayerShell.MainForm();
 			return AppSettings.ShellForm;
+		}
+
+		internal static int IntSetting(string key)
+		{
+			return int.Parse(Settings[key]);
 		}
 	}
 }

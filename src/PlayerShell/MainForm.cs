@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using LT13cD9St0EGyKr32rk;
 using Startup.Configuration;
 
 namespace PlayerShell
@@ -17,6 +18,7 @@ namespace PlayerShell
 			this.windowsMenu.DropDownItems.Add("Schedule", null, this.OpenSchedule);
 			this.windowsMenu.DropDownItems.Add("Name prompt", null, this.OpenNamePrompt);
 			this.windowsMenu.DropDownItems.Add("Port picker", null, this.OpenPortPicker);
+			this.windowsMenu.DropDownItems.Add("Network settings", null, this.OpenNetworkSettings);
 			this.mainMenu.Items.Add(this.windowsMenu);
 			this.MainMenuStrip = this.mainMenu;
 			this.Controls.Add(this.mainMenu);
@@ -46,6 +48,23 @@ namespace PlayerShell
 		{
 			using (ComboPickerApp.ComboPickerDialog picker = new ComboPickerApp.ComboPickerDialog(0))
 				picker.ShowDialog(this);
+		}
+
+		/// <summary>
+		/// The controller is made once, on the program's controller link and this machine's network
+		/// interface; each use shows the settings window again with the values refreshed.
+		/// </summary>
+		private void OpenNetworkSettings(object sender, EventArgs e)
+		{
+			if (AppSettings.CaptureController == null)
+			{
+				Tamir.IPLib.PcapDevice device = new Tamir.IPLib.PcapDevice();
+				AppSettings.CaptureController = new Networking.Capture.CaptureController();
+				AppSettings.CaptureController.StartCapture(AppBootstrap.PacketSender, device, new BitStream.BitStreamWriter(device, AppBootstrap.IntSetting("HostPort")));
+				AppSettings.CaptureForm = AppSettings.CaptureController.GetCaptureSession();
+			}
+			AppSettings.CaptureController.RefreshDevices();
+			AppSettings.CaptureForm.Show();
 		}
 
 		private MenuStrip mainMenu;

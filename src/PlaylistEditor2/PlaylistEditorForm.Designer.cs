@@ -93,6 +93,8 @@ namespace PlaylistEditor2
             this.flowLayoutPanelSendedSetting.BackColor = System.Drawing.Color.Transparent;
             this.flowLayoutPanelSendedSetting.Controls.Add(this.labelBasicSetting);
             this.flowLayoutPanelSendedSetting.Controls.Add(this.comboBoxSetting);
+            this.flowLayoutPanelSendedSetting.Controls.Add(this.imageCheckBoxSearch);
+            this.flowLayoutPanelSendedSetting.Controls.Add(this.buttonBack);
             this.flowLayoutPanelSendedSetting.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.flowLayoutPanelSendedSetting.Location = new System.Drawing.Point(0, 0);
             this.flowLayoutPanelSendedSetting.Name = "flowLayoutPanelSendedSetting";
@@ -128,6 +130,10 @@ namespace PlaylistEditor2
             // 
             // flowLayoutPanelBottomWidget
             // 
+            this.flowLayoutPanelBottomWidget.Controls.Add(this.labelBig);
+            this.flowLayoutPanelBottomWidget.Controls.Add(this.trackBarScale);
+            this.flowLayoutPanelBottomWidget.Controls.Add(this.labelSmall);
+            this.flowLayoutPanelBottomWidget.Controls.Add(this.labelScreenView);
             this.flowLayoutPanelBottomWidget.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.flowLayoutPanelBottomWidget.FlowDirection = System.Windows.Forms.FlowDirection.RightToLeft;
             this.flowLayoutPanelBottomWidget.Location = new System.Drawing.Point(0, 578);
@@ -155,12 +161,15 @@ namespace PlaylistEditor2
             this.treeViewScreen.ItemHeight = 22;
             this.treeViewScreen.Location = new System.Drawing.Point(3, 17);
             this.treeViewScreen.Name = "treeViewScreen";
+            this.treeViewScreen.Nodes.Add(new System.Windows.Forms.TreeNode("屏幕"));
             this.treeViewScreen.Size = new System.Drawing.Size(362, 147);
             this.treeViewScreen.TabIndex = 8;
             // 
             // labelProperties
             // 
             this.groupBoxProperties.BackColor = System.Drawing.Color.Transparent;
+            this.groupBoxProperties.Controls.Add(this.brightChannel2ColorGreen);
+            this.groupBoxProperties.Controls.Add(this.customChannel4Platform1);
             this.groupBoxProperties.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBoxProperties.Location = new System.Drawing.Point(3, 161);
             this.groupBoxProperties.Name = "labelProperties";
@@ -171,7 +180,6 @@ namespace PlaylistEditor2
             // 
             // trackBarScale
             // 
-            this.trackBarScale.BackColor = System.Drawing.Color.Transparent;
             this.trackBarScale.Location = new System.Drawing.Point(62, 0);
             this.trackBarScale.Margin = new System.Windows.Forms.Padding(0);
             this.trackBarScale.Maximum = 150;
@@ -213,6 +221,7 @@ namespace PlaylistEditor2
             this.treeViewChannel.ItemHeight = 22;
             this.treeViewChannel.Location = new System.Drawing.Point(3, 17);
             this.treeViewChannel.Name = "treeViewChannel";
+            this.treeViewChannel.Nodes.Add(new System.Windows.Forms.TreeNode("通道"));
             this.treeViewChannel.SelectedImageIndex = 2;
             this.treeViewChannel.Size = new System.Drawing.Size(362, 147);
             this.treeViewChannel.TabIndex = 17;
@@ -350,6 +359,9 @@ namespace PlaylistEditor2
             // LEDPlayer
             // 
             this.ClientSize = new System.Drawing.Size(1153, 644);
+            this.Controls.Add(this.groupBoxProperties);
+            this.Controls.Add(this.treeViewChannel);
+            this.Controls.Add(this.treeViewScreen);
             this.Controls.Add(this.flowLayoutPanelLinkageSet);
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.flowLayoutPanelBottomWidget);
@@ -359,6 +371,7 @@ namespace PlaylistEditor2
             this.Name = "LEDPlayer";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "02-00-00-00-00-01";
+            this.Load += new System.EventHandler(this.PlaylistEditorForm_Load);
             this.flowLayoutPanelSendedSetting.ResumeLayout(false);
             this.flowLayoutPanelSendedSetting.PerformLayout();
             this.groupBoxProperties.ResumeLayout(false);

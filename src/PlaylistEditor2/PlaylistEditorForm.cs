@@ -46,6 +46,24 @@ namespace PlaylistEditor2
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The editor starts docked in its host form; RefreshDevices undocks it and shows it.
+        /// </summary>
+        public PlaylistEditorForm(Form hostForm) : this()
+        {
+            TopLevel = false;
+            Dock = DockStyle.Fill;
+            Parent = hostForm;
+        }
+
+        /// <summary>
+        /// The back button (返回), which closes the window.
+        /// </summary>
+        internal Button InputPortButton
+        {
+            get { return buttonBack; }
+        }
+
         private void PlaylistEditorForm_Load(object sender, EventArgs e)
         {
             TreeViewHelper.ApplyStyle(treeViewChannel.Nodes);
@@ -71,11 +89,13 @@ namespace PlaylistEditor2
         }
 
         /// <summary>
-        /// Requires deviceLink to be set beforehand, since it is used without a null check. The
-        /// column names are cleared first so repeated binds do not duplicate them.
+        /// Keeps rpdata as the controller link and makes the client on it. The column names are
+        /// cleared first so repeated binds do not duplicate them.
         /// </summary>
         internal void BindConnection(PacketSender rpdata)
         {
+            packetSender = rpdata;
+            EnsureDeviceLink();
             screenWidth = rpdata.Width;
             screenHeight = rpdata.High;
             columnNames.Clear();

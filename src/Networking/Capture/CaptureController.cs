@@ -97,6 +97,7 @@ namespace Networking.Capture
             {
                 this.editorForm.Dock = DockStyle.None;
                 this.editorForm.Parent = null;
+                this.editorForm.TopLevel = true;
                 if (!this.editorForm.Visible)
                 {
                     this.editorForm.Show();
@@ -201,6 +202,7 @@ namespace Networking.Capture
             this.packetSender = sender;
             this.device = captureDevice;
             this.streamWriter = writer;
+            this.editorForm.BindConnection(sender);
         }
 
         public CaptureForm GetCaptureSession()

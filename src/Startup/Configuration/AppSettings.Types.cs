@@ -46,4 +46,3 @@ namespace ColorSetupApp { public class ColorSetupForm { } }
 namespace TileLayout { public class MainForm { } }
 namespace App.Playlist.Presentation { internal class PlaylistEditorPresenter { } }
 namespace TextAnimationPresentation { internal class TextAnimationPresenter { } }
-namespace Networking.Capture { internal class CaptureController { } }
