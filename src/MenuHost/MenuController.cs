@@ -16,6 +16,46 @@ namespace MenuHost
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Execute(DrawingCanvas canvas)
 		{
+			this.canvas = canvas;
+		}
+
+		/// <summary>
+		/// The LED display's width in LEDs.
+		/// </summary>
+		public int getWidth()
+		{
+			return width;
+		}
+
+		/// <summary>
+		/// The LED display's height in LEDs.
+		/// </summary>
+		public int getHeight()
+		{
+			return height;
+		}
+
+		/// <summary>
+		/// The cell (column X, row Y) of the canvas's grid under a point of the canvas.
+		/// </summary>
+		public HitInfo HitTest(System.Drawing.Point clientPoint)
+		{
+			System.Drawing.Rectangle grid = canvas.GetGridRect();
+			HitInfo hit = new HitInfo();
+			hit.IsHit = grid.Contains(clientPoint);
+			if (hit.IsHit)
+			{
+				hit.X = (clientPoint.X - grid.X) * width / grid.Width;
+				hit.Y = (clientPoint.Y - grid.Y) * height / grid.Height;
+			}
+			return hit;
+		}
+
+		public class HitInfo
+		{
+			public bool IsHit;
+			public int X;
+			public int Y;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -101,6 +141,13 @@ namespace MenuHost
 		{
 		}
 
+		public MenuController(int width, int height)
+			: this()
+		{
+			this.width = width;
+			this.height = height;
+		}
+
 		#endregion
 		#region Fields
 
@@ -124,6 +171,10 @@ namespace MenuHost
 		/// Starts false until set.
 		/// </summary>
 		public bool IsActive;
+
+		private int width;
+		private int height;
+		private DrawingCanvas canvas;
 
 		#endregion
 	}

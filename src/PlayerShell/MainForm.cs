@@ -19,6 +19,7 @@ namespace PlayerShell
 			this.windowsMenu.DropDownItems.Add("Name prompt", null, this.OpenNamePrompt);
 			this.windowsMenu.DropDownItems.Add("Port picker", null, this.OpenPortPicker);
 			this.windowsMenu.DropDownItems.Add("Network settings", null, this.OpenNetworkSettings);
+			this.windowsMenu.DropDownItems.Add("LED canvas", null, this.OpenLedCanvas);
 			this.mainMenu.Items.Add(this.windowsMenu);
 			this.MainMenuStrip = this.mainMenu;
 			this.Controls.Add(this.mainMenu);
@@ -65,6 +66,21 @@ namespace PlayerShell
 			}
 			AppSettings.CaptureController.RefreshDevices();
 			AppSettings.CaptureForm.Show();
+		}
+
+		/// <summary>
+		/// A window with the LED canvas on a document of the controller's display size; its pixel
+		/// editor is the active one.
+		/// </summary>
+		private void OpenLedCanvas(object sender, EventArgs e)
+		{
+			MenuHost.MenuController document = new MenuHost.MenuController(AppBootstrap.PacketSender.Width, AppBootstrap.PacketSender.High);
+			App.Controls.DrawingCanvas canvas = new App.Controls.DrawingCanvas(document) { Dock = DockStyle.Fill };
+			document.Execute(canvas);
+			Editing.EditorRegistry.ActiveEditor = new Editing.PixelEditor();
+			Form window = new Form { Text = "LED canvas", ClientSize = new Size(400, 300) };
+			window.Controls.Add(canvas);
+			window.Show(this);
 		}
 
 		private MenuStrip mainMenu;

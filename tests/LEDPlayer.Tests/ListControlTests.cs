@@ -11,7 +11,7 @@ namespace LEDPlayer.Tests
 	public class ListControlTests
 	{
 		// Calls a control's protected On... method, as the window system does for a mouse or key action.
-		static void Raise(Control control, string method, EventArgs e)
+		internal static void Raise(Control control, string method, EventArgs e)
 		{
 			typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
 		}

@@ -53,35 +53,45 @@ namespace App.Controls
 			this.SizeMode = PictureBoxSizeMode.CenterImage;
 		}
 
+		/// <summary>
+		/// The rectangle that the grid is painted in and that the document's hit test maps.
+		/// </summary>
+		internal Rectangle GetGridRect()
+		{
+			Rectangle gridRect = new Rectangle();
+			// The centre arguments are the centre of the square before it grows (CalculateGridRect
+			// grows it about that centre): 16 for the 32 square, 32 for the 64 square.
+			CalculateGridRect(ref gridRect, controller.getWidth(), controller.getHeight(), ((controller.getWidth() <= 8) ? 16 : 32), (controller.getWidth() <= 8) ? 16 : 32
+				);
+			return gridRect;
+		}
+
 		private void OnCanvasPaint(object sender, PaintEventArgs e)
 		{
 			//根据驱动板类型处理界面上的显示
-			Rectangle gridRect = new Rectangle();
-			// The centre arguments are half the display size, with 8 as the floor below 16; for a
-			// 32 by 16 display they are 16 and 8.
-			CalculateGridRect(ref gridRect, controller.getWidth(), controller.getHeight(), ((controller.getWidth() < 16) ? 8 : controller.getWidth() / 2), (controller.getHeight() < 16) ? 8 : controller.getHeight() / 2
-				);
+			Rectangle gridRect = GetGridRect();
 			SolidBrush brush = new SolidBrush(Color.Black);
-			// The grid is always drawn as 64 by 64 pixels from the computed corner, whatever size
-			// CalculateGridRect works out.
-			e.Graphics.DrawRectangle(Pens.Black, gridRect.X, gridRect.Y, 64, 64);
-			e.Graphics.FillRectangle(brush, gridRect.X, gridRect.Y, 64, 64);
+			// The grid fills the computed rectangle with one cell per LED of the display.
+			e.Graphics.DrawRectangle(Pens.Black, gridRect);
+			e.Graphics.FillRectangle(brush, gridRect);
 			int row, column;
 			// Every fourth line is black and the others gray, so cells show in groups of four; for
 			// example, rows 4, 8 and 12 are black.
-			for (row = 1; row <= 64; row++)
+			for (row = 1; row <= controller.getHeight(); row++)
 			{
+				int y = gridRect.Y + row * gridRect.Height / controller.getHeight();
 				if (row % 4 == 0)
-					e.Graphics.DrawLine(Pens.Black, gridRect.X, gridRect.Y + row, gridRect.X + 64, gridRect.Y + row);
+					e.Graphics.DrawLine(Pens.Black, gridRect.X, y, gridRect.Right, y);
 				else
-					e.Graphics.DrawLine(Pens.Gray, gridRect.X, gridRect.Y + row, gridRect.X + 64, gridRect.Y + row);
+					e.Graphics.DrawLine(Pens.Gray, gridRect.X, y, gridRect.Right, y);
 			}
-			for (column = 1; column <= 64; column++)
+			for (column = 1; column <= controller.getWidth(); column++)
 			{
+				int x = gridRect.X + column * gridRect.Width / controller.getWidth();
 				if (column % 4 == 0)
-					e.Graphics.DrawLine(Pens.Black, gridRect.X + column, gridRect.Y, gridRect.X + column, gridRect.Y + 64);
+					e.Graphics.DrawLine(Pens.Black, x, gridRect.Y, x, gridRect.Bottom);
 				else
-					e.Graphics.DrawLine(Pens.Gray, gridRect.X + column, gridRect.Y, gridRect.X + column, gridRect.Y + 64);
+					e.Graphics.DrawLine(Pens.Gray, x, gridRect.Y, x, gridRect.Bottom);
 			}
 			//处理界面上绘制的内容
 			if (shapes.Count > 0)
@@ -157,7 +167,7 @@ namespace App.Controls
 			MenuHost.MenuController.HitInfo hit = controller.HitTest(this.PointToClient(MousePosition));
 			if (hit.IsHit == true && e.Button == System.Windows.Forms.MouseButtons.Left)
 			{
-				(Editing.EditorRegistry.GetActiveEditor() as Editing.PixelEditor).SetPixel(e.Y, e.X, controller.getWidth(),
+				(Editing.EditorRegistry.GetActiveEditor() as Editing.PixelEditor).SetPixel(hit.Y, hit.X, controller.getWidth(),
 					controller.getHeight(), this.SizeMode, hit.X, hit.Y);
 			}
 		}

@@ -46,3 +46,4 @@ namespace ColorSetupApp { public class ColorSetupForm { } }
 namespace TileLayout { public class MainForm { } }
 namespace App.Playlist.Presentation { internal class PlaylistEditorPresenter { } }
 namespace TextAnimationPresentation { internal class TextAnimationPresenter { } }
+namespace Overlay { public class OverlayControl { } }
