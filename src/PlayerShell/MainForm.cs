@@ -20,6 +20,7 @@ namespace PlayerShell
 			this.windowsMenu.DropDownItems.Add("Port picker", null, this.OpenPortPicker);
 			this.windowsMenu.DropDownItems.Add("Network settings", null, this.OpenNetworkSettings);
 			this.windowsMenu.DropDownItems.Add("LED canvas", null, this.OpenLedCanvas);
+			this.windowsMenu.DropDownItems.Add("Grey levels", null, this.OpenGreyLevels);
 			this.mainMenu.Items.Add(this.windowsMenu);
 			this.MainMenuStrip = this.mainMenu;
 			this.Controls.Add(this.mainMenu);
@@ -81,6 +82,12 @@ namespace PlayerShell
 			Form window = new Form { Text = "LED canvas", ClientSize = new Size(400, 300) };
 			window.Controls.Add(canvas);
 			window.Show(this);
+		}
+
+		private void OpenGreyLevels(object sender, EventArgs e)
+		{
+			using (App.Selection.MainForm dialog = new App.Selection.MainForm())
+				dialog.ShowDialog(this);
 		}
 
 		private MenuStrip mainMenu;

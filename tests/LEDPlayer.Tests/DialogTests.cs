@@ -1,9 +1,12 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ComboPickerApp;
 using DateRanges;
 using InputDialog;
+using LT13cD9St0EGyKr32rk;
 using Xunit;
 
 namespace LEDPlayer.Tests
@@ -78,6 +81,23 @@ namespace LEDPlayer.Tests
 				Click(Find<Button>(picker, "button1"));
 				Assert.Equal(DialogResult.OK, picker.DialogResult);
 			}
+		}
+
+		[Fact]
+		public void GreyLevelsSelectTheStoredValuesAndTheDefaultForAMissingOrBadKey()
+		{
+			AppBootstrap.Start().Dispose();
+			string file = Path.GetTempFileName();
+			File.WriteAllText(file, "GreenGrayValue=abc\r\nRedGrayValue=12\r\nColdWhiteGrayValue=255\r\n");
+			AppBootstrap.Settings["GrayValueFile"] = file;
+			using (App.Selection.MainForm dialog = new App.Selection.MainForm())
+			{
+				dialog.Show();
+				Assert.Equal(new object[] { 12, 0, 0, 255 }, new[] { "comboBox1", "comboBox2", "comboBox3", "comboBox4" }.Select(name => Find<ComboBox>(dialog, name).SelectedItem).ToArray());
+				Click(Find<Button>(dialog, "button1"));
+				Assert.Equal(DialogResult.OK, dialog.DialogResult);
+			}
+			File.Delete(file);
 		}
 	}
 }

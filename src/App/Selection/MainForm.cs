@@ -27,6 +27,29 @@ namespace App.Selection
         {
         }
 
+        /// <summary>
+        /// Each channel is written as one byte, so each list holds the levels 0 to 255; then the
+        /// stored values of the grey-value file next to the exe are selected.
+        /// </summary>
+        private void OnLoad(object sender, EventArgs e)
+        {
+            this.grayLevels = new int[256];
+            for (int level = 0; level < this.grayLevels.Length; level++)
+                this.grayLevels[level] = level;
+            foreach (ComboBox comboBox in new[] { this.redComboBox, this.greenComboBox, this.blueComboBox, this.whiteComboBox })
+            {
+                foreach (int level in this.grayLevels)
+                    comboBox.Items.Add(level);
+            }
+            this.LoadGrayValues(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, LT13cD9St0EGyKr32rk.AppBootstrap.Settings["GrayValueFile"]));
+        }
+
+        private void OnOkClick(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
         private void LoadGrayValues(string path)
         {
             // If the file is missing, nothing is read and the current selections stay as they are.
@@ -159,6 +182,7 @@ namespace App.Selection
             this.okButton.TabIndex = 12;
             this.okButton.Text = global::LEDPlayer_SWSendRecCard.Dhl4HkcWArh8m3Eov4.S6SnK2RCNZzi4CyQc00();
             this.okButton.UseVisualStyleBackColor = true;
+            this.okButton.Click += new System.EventHandler(this.OnOkClick);
             // 
             // MainForm
             // 
@@ -174,6 +198,7 @@ namespace App.Selection
             this.Controls.Add(this.redComboBox);
             this.Name = global::LEDPlayer_SWSendRecCard.Dhl4HkcWArh8m3Eov4.ZjKL14X8u2C();
             this.Text = global::LEDPlayer_SWSendRecCard.Dhl4HkcWArh8m3Eov4.jsullmpVRx3HgQ0a8a1();
+            this.Load += new System.EventHandler(this.OnLoad);
             this.ResumeLayout(false);
             this.PerformLayout();
 
