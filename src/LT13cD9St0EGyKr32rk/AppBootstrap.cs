@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using App.Networking.Unicast;
 using LEDPlayer.Animation;
 using Startup.Configuration;
 
@@ -47,6 +48,9 @@ namespace LT13cD9St0EGyKr32rk
 			}
 			PacketSender = new PacketSender(IntSetting("DisplayWidth"), IntSetting("DisplayHeight"), IntSetting("HttpPort"));
 			AppSettings.ShellForm = new PlayerShell.MainForm();
+			// The sensor link, closed when the main window closes (and so is disposed).
+			UnicastSocket sensorSocket = new UnicastSocket(IntSetting("SensorPort"));
+			AppSettings.ShellForm.Disposed += (sender, e) => sensorSocket.Dispose();
 			return AppSettings.ShellForm;
 		}
 

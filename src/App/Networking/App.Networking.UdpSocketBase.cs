@@ -45,15 +45,25 @@ namespace App.Networking
 
 		public UdpSocketBase(int port = 11001)
 		{
-			this.Listen();
 			this.remoteEndPoint = new IPEndPoint(IPAddress.Any, port);
 			this.port = port;
 			this.localEndPoint = null;
+			this.Listen();
 		}
 
+		/// <summary>
+		/// Opens the client on the port and starts the receive loop.
+		/// </summary>
 		public void Listen()
 		{
 			SensorHub.Instance.Disconnect();
+			this.client = new UdpClient(this.port);
+			this.ReceiveNext();
+		}
+
+		protected virtual bool ReceiveNext()
+		{
+			return false;
 		}
 
 		public virtual bool CanReceive()
@@ -65,6 +75,7 @@ namespace App.Networking
 		{
 			try
 			{
+				this.isRunning = false;
 				Thread.Sleep(100);
 				if (this.client != null)
 				{

@@ -9,12 +9,20 @@ namespace App.Networking.Unicast
 {
 	public class UnicastSocket : UdpSocketBase
 	{
-		protected override bool IsValidPacket()
+		public UnicastSocket(int port)
+			: base(port)
 		{
-			return true;
 		}
 
-		private bool ReceiveNext()
+		/// <summary>
+		/// Until the box's address is learned every packet is taken; then only the box's.
+		/// </summary>
+		protected override bool IsValidPacket()
+		{
+			return this.localEndPoint == null || this.remoteEndPoint.Address.Equals(this.localEndPoint.Address);
+		}
+
+		protected override bool ReceiveNext()
 		{
 			this.client.BeginReceive(new AsyncCallback(this.ReceiveCallback), null);
 			return true;
@@ -23,6 +31,7 @@ namespace App.Networking.Unicast
 		protected bool ProcessPacket(byte[] buffer)
 		{
 			Trace.WriteLine("向 " + this.localEndPoint + " 发送数据： " + BitConverter.ToString(buffer, 0, buffer.Length).Replace("-", string.Empty));
+			this.client.Send(buffer, buffer.Length, this.localEndPoint);
 			return this.ReceiveNext();
 		}
 
@@ -40,7 +49,8 @@ namespace App.Networking.Unicast
 					{
 						this.localEndPoint = new IPEndPoint(this.remoteEndPoint.Address, this.port);
 					}
-					this.ReceiveNext();
+					// The box has no data yet: ask it for its data, then receive on.
+					this.ProcessPacket(this.BuildDeviceFrame());
 					return;
 				}
 				Trace.WriteLine("从 " + this.remoteEndPoint.ToString() + "  读取数据： " + dataString);
@@ -71,7 +81,8 @@ namespace App.Networking.Unicast
 			}
 			catch (ObjectDisposedException ex)
 			{
-				if (ex.Message.Contains("Socket is closed"))
+				// After Dispose the pending receive ends here, whatever the message says.
+				if (!this.isRunning || ex.Message.Contains("Socket is closed"))
 				{
 					Trace.WriteLine("Socket is closed!");
 				}
