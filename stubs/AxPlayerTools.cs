@@ -16,12 +16,64 @@ namespace AxPlayerTools.API
 	}
 }
 
+namespace AxPlayerTools.Xml
+{
+}
+
 namespace AxPlayerTools.Threading
 {
-	public class ThreadPoolItem
+	/// <summary>
+	/// A named piece of work that runs onRun on its own background thread once started.
+	/// </summary>
+	public class ThreadPoolItem : IDisposable
 	{
+		private readonly string name;
+		private System.Threading.Thread thread;
+
+		public ThreadPoolItem(string name)
+		{
+			this.name = name;
+		}
+
+		public event EventHandler onRun;
+
+		public void Start()
+		{
+			thread = new System.Threading.Thread(() => { if (onRun != null) onRun(this, EventArgs.Empty); }) { IsBackground = true, Name = name };
+			thread.Start();
+		}
+
+		/// <summary>
+		/// Ends the work if it is still running.
+		/// </summary>
+		public void Dispose()
+		{
+			if (thread != null && thread.IsAlive)
+				thread.Abort();
+		}
+
 		public void Close()
 		{
+			Dispose();
+		}
+	}
+
+	public static class ThreadPoolHelper
+	{
+		public static ThreadPoolItem Create(int ownerThreadId, string name)
+		{
+			return new ThreadPoolItem(name);
+		}
+	}
+
+	/// <summary>
+	/// The program's files, named in the settings file (README) and kept next to the exe.
+	/// </summary>
+	public static class FileUse
+	{
+		public static string ScheduleFile
+		{
+			get { return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, LT13cD9St0EGyKr32rk.AppBootstrap.Settings["ScheduleFile"]); }
 		}
 	}
 }

@@ -1,10 +1,52 @@
 // Stand-in for the vendor's playlist model library (AxPlaylistModel): only the types the program names.
+// BrightnessAdjuster applies brightness on the LED controller, a device: it records what it is told.
+using System;
 using System.Windows.Forms;
+using LEDPlayer.Animation;
 
 namespace AxPlaylistModel
 {
 	public class AnimationFileFormat
 	{
+	}
+}
+
+namespace AxPlaylistModel.RDMProject
+{
+}
+
+namespace AxPlaylistModel.Operations
+{
+	public class BrightnessAdjuster
+	{
+		public static BrightnessAdjuster Current;
+
+		private readonly PacketSender sender;
+
+		public BrightnessAdjuster(PacketSender sender)
+		{
+			this.sender = sender;
+		}
+
+		public string TaskName
+		{
+			get { return GetType().Name; }
+		}
+
+		public void ApplyAutoBrightness()
+		{
+			Console.WriteLine("BrightnessAdjuster -> controller port {0}: auto brightness", sender.Port);
+		}
+
+		public void ApplyManualBrightness()
+		{
+			Console.WriteLine("BrightnessAdjuster -> controller port {0}: manual brightness", sender.Port);
+		}
+
+		public void SetGains(float[] gains)
+		{
+			Console.WriteLine("BrightnessAdjuster -> controller port {0}: gains {1}", sender.Port, string.Join(" ", gains));
+		}
 	}
 }
 

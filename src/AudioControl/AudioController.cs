@@ -33,6 +33,11 @@ namespace AudioControl
         /// </summary>
         private AudioController()
         {
+            this.AutoModeEnable = true;
+            this.AutoModeLowerLimit = 0.1f;
+            this.DeviceIndex = 1;
+            this.NoiseLevel = 52;
+            this.SetAudioBox(new AxPlayerTools.Audio.AudioBoxBase());
         }
 
         /// <summary>
@@ -40,12 +45,6 @@ namespace AudioControl
         /// </summary>
         public static AudioController GetInstance()
         {
-            // Every call to GetInstance puts these four settings back to their defaults, so values
-            // set earlier on the shared instance are lost the next time anyone asks for it.
-            AudioController.instance.AutoModeEnable = true;
-            AudioController.instance.AutoModeLowerLimit = 0.1f;
-            AudioController.instance.DeviceIndex = 1;
-            AudioController.instance.NoiseLevel = 52;
             return AudioController.instance;
         }
         #endregion

@@ -2,7 +2,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using App.Networking.Unicast;
+using AudioControl;
+using AxPlayerTools.Audio;
+using AxPlaylistModel.Operations;
 using LEDPlayer.Animation;
+using Scheduling2;
 using Startup.Configuration;
 
 namespace LT13cD9St0EGyKr32rk
@@ -51,6 +55,18 @@ namespace LT13cD9St0EGyKr32rk
 			// The sensor link, closed when the main window closes (and so is disposed).
 			UnicastSocket sensorSocket = new UnicastSocket(IntSetting("SensorPort"));
 			AppSettings.ShellForm.Disposed += (sender, e) => sensorSocket.Dispose();
+			// Auto-dimming from the audio box onto the controller's brightness source, and the
+			// brightness schedule loop; both stop when the main window closes.
+			AudioController audio = AudioController.GetInstance();
+			audio.Source = new AudioSource(PacketSender);
+			BrightnessAdjuster.Current = new BrightnessAdjuster(PacketSender);
+			if (audio.Enable)
+			{
+				audio.StartMonitoring();
+				AppSettings.ShellForm.Disposed += (sender, e) => audio.StopMonitoring();
+			}
+			ScheduleTimer.GetInstance().Start();
+			AppSettings.ShellForm.Disposed += (sender, e) => ScheduleTimer.GetInstance().SetPaused(false);
 			return AppSettings.ShellForm;
 		}
 

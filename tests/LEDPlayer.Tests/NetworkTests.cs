@@ -86,7 +86,7 @@ namespace LEDPlayer.Tests
 				"SensorUploader: upload trigger=True Touch=1 Activity=0 Flag3=1 Value1=10 Value2=20 Value3=30 Value4=40 Value5=50 Value6=60 Value7=70 Value8=80",
 				"SensorUploader: upload trigger=True Touch=0 Activity=1 Flag3=0 Value1=5 Value2=6 Value3=7 Value4=8 Value5=9 Value6=10 Value7=11 Value8=12",
 				"SensorUploader: upload trigger=True Touch=0 Activity=1 Flag3=0 Value1=5 Value2=6 Value3=7 Value4=8 Value5=9 Value6=10 Value7=11 Value8=12",
-			}, uploads.Split(new[] { '\n' }, System.StringSplitOptions.RemoveEmptyEntries).Select(line => line.Trim()));
+			}, Run.Lines(uploads, "SensorUploader"));
 			// The request frame for the box (its last address byte less one) went out to the learned
 			// address on the link's port, here the link itself.
 			Assert.Contains("从 127.0.0.1:" + AppBootstrap.IntSetting("SensorPort") + "  读取数据： E600", trace.ToString());

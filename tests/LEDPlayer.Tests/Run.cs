@@ -28,6 +28,12 @@ namespace LEDPlayer.Tests
 			return output.ToString();
 		}
 
+		// The recorded lines that start with prefix.
+		internal static string[] Lines(string output, string prefix)
+		{
+			return output.Split('\n').Select(line => line.Trim()).Where(line => line.StartsWith(prefix)).ToArray();
+		}
+
 		// Clicks the main window's menu item with this text, as the user does.
 		internal static void Menu(PlayerShell.MainForm main, string text)
 		{

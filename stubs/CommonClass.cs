@@ -1,0 +1,4 @@
+// Stand-in for the vendor's common class library (CommonClass).
+namespace CommonClass.Msg
+{
+}

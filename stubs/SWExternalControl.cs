@@ -1,0 +1,4 @@
+// Stand-in for the vendor's external control library (SWExternalControl): AudioController imports it.
+namespace SWExternalControl
+{
+}
