@@ -37,6 +37,17 @@ namespace AxPlayerTools.Threading
 
 		public event EventHandler onRun;
 
+		/// <summary>
+		/// Raised by the work each time it has sent.
+		/// </summary>
+		public event EventHandler onSEvent;
+
+		internal void RaiseSEvent()
+		{
+			if (onSEvent != null)
+				onSEvent(this, EventArgs.Empty);
+		}
+
 		public void Start()
 		{
 			thread = new System.Threading.Thread(() => { if (onRun != null) onRun(this, EventArgs.Empty); }) { IsBackground = true, Name = name };

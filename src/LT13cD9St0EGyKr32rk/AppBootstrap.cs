@@ -50,7 +50,7 @@ namespace LT13cD9St0EGyKr32rk
 				if (equals > 0)
 					Settings[lines[i].Substring(0, equals).Trim()] = lines[i].Substring(equals + 1).Trim();
 			}
-			PacketSender = new PacketSender(IntSetting("DisplayWidth"), IntSetting("DisplayHeight"), IntSetting("HttpPort"));
+			PacketSender = new PacketSender(IntSetting("DisplayWidth"), IntSetting("DisplayHeight"), IntSetting("HttpPort"), Settings["ObjId"], IntSetting("DeviceModel"));
 			AppSettings.ShellForm = new PlayerShell.MainForm();
 			// The sensor link, closed when the main window closes (and so is disposed).
 			UnicastSocket sensorSocket = new UnicastSocket(IntSetting("SensorPort"));

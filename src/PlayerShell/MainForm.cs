@@ -21,6 +21,7 @@ namespace PlayerShell
 			this.windowsMenu.DropDownItems.Add("Network settings", null, this.OpenNetworkSettings);
 			this.windowsMenu.DropDownItems.Add("LED canvas", null, this.OpenLedCanvas);
 			this.windowsMenu.DropDownItems.Add("Grey levels", null, this.OpenGreyLevels);
+			this.windowsMenu.DropDownItems.Add("Import playlist", null, this.ImportPlaylist);
 			this.mainMenu.Items.Add(this.windowsMenu);
 			this.MainMenuStrip = this.mainMenu;
 			this.Controls.Add(this.mainMenu);
@@ -88,6 +89,21 @@ namespace PlayerShell
 		{
 			using (App.Selection.MainForm dialog = new App.Selection.MainForm())
 				dialog.ShowDialog(this);
+		}
+
+		/// <summary>
+		/// Imports the chosen playlist file into the playlist folder through the controller link.
+		/// </summary>
+		private void ImportPlaylist(object sender, EventArgs e)
+		{
+			using (OpenFileDialog dialog = new OpenFileDialog())
+			{
+				if (dialog.ShowDialog(this) != DialogResult.OK)
+					return;
+				Playlists.PlaylistLoader loader = new Playlists.PlaylistLoader(AppBootstrap.PacketSender, System.IO.Path.GetFileName(dialog.FileName), false);
+				if (!loader.TryOpen(dialog.FileName))
+					loader.StartLoad();
+			}
 		}
 
 		private MenuStrip mainMenu;

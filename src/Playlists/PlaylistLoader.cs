@@ -67,7 +67,7 @@ namespace Playlists
             this.fileData = PlaylistFileReader.ReadFile(path);
             this.xmlHelper = new PlaylistXmlHelper(this.fileData);
             this.encodedData = this.xmlHelper.Encode(
-                  Domain.GetDeviceKey(), Domain.KeyVersion);
+                  CommonClass.Msg.Domain.GetDeviceKey(), CommonClass.Msg.Domain.KeyVersion);
             // The last-but-one argument is 5 for remote loads and 2 for local ones.
             // OutputContext.Current is global, so it affects all later output.
             OutputPath output = new OutputPath(PlayerPaths.RootDirectory, PlayerPaths.PlaylistFolder, this.isRemote ? 5 : 2, true);
@@ -108,6 +108,7 @@ namespace Playlists
                     this.OnLoadFailed(null, null);
                 }
             };
+            this.sendTask.Start();
             this.groups.FindAll(s => s.Data != null).ForEach(s =>
                  {
                      System.Collections.Hashtable groupTable = GroupDataParser.ToHashtable(s.Data, false);
@@ -120,7 +121,7 @@ namespace Playlists
                      // device model is missing or has no columns.
                      if (backgroundType == PlaylistKeys.TemplateType)
                      {
-                         int templateKey = Domain.GetTemplateKey(this.packetSender.GetDeviceSettings().Param.Model);
+                         int templateKey = CommonClass.Msg.Domain.GetTemplateKey(this.packetSender.GetDeviceSettings().Param.Model);
                          var templateTable = s.Data.Get<System.Data.DataTable>(templateKey);
                          if (templateTable == null)
                          {
@@ -189,25 +190,25 @@ namespace Playlists
                          // file and sent, then that file is deleted. After that the RDM keys are
                          // stripped from the group, and the background becomes the matching
                          // info-window type.
-                         string infoFile = backgroundFile.Replace(Domain.GetRdmTableKey(), PlaylistKeys.InfoWindowExtension);
-                         var rdmTable = s.Data.Get<System.Data.DataTable>(Domain.GetRdmTableKey());
+                         string infoFile = backgroundFile.Replace(CommonClass.Msg.Domain.GetRdmTableKey(), PlaylistKeys.InfoWindowExtension);
+                         var rdmTable = s.Data.Get<System.Data.DataTable>(CommonClass.Msg.Domain.GetRdmTableKey());
                          var frameCount = s.Data.Get<int>(RdmKeys.FrameCount);
-                         var layoutTable = s.Data.Get<System.Data.DataTable>(Domain.GetRdmLayoutKey());
-                         var loop = s.Data.Get<bool>(Domain.GetRdmLoopKey());
+                         var layoutTable = s.Data.Get<System.Data.DataTable>(CommonClass.Msg.Domain.GetRdmLayoutKey());
+                         var loop = s.Data.Get<bool>(CommonClass.Msg.Domain.GetRdmLoopKey());
                          var textItems = s.Data.Get<System.Collections.ArrayList>(TextKeys.TextItems);
                          var rdmPath = new OutputPath(PlayerPaths.RootDirectory, PlayerPaths.PlaylistFolder, TextKeys.FilePrefix + CommonClass.Msg.Domain.GetDeviceId(this.packetSender.GetDeviceSettings()) + ChangeAd.Separator + this.packetSender.ObjId + ChangeAd.Separator);
                          var rdmObject = new AxPlaylistModel.RDMAnimationObject();
                          rdmObject.SaveToXml(rdmTable, frameCount, layoutTable, loop, rdmPath);
-                         rdmObject.SaveToRdmFile(rdmPath.GetPath(Domain.RdmExtension));
+                         rdmObject.SaveToRdmFile(rdmPath.GetPath(FileExtensions.Rdm));
                          AxPlaylistModel.AxPlaylistModelHelper.FillTextProperty(s.Data, textItems.ToArray(), 0);
                          CommonClass.Msg.Domain.SendRdmFile(this.packetSender, rdmPath.GetPath(FileExtensions.Rdm), this.isRemote);
                          // This assumes the file was written; File.Delete throws if the directory
                          // is missing.
                          System.IO.File.Delete(rdmPath.GetPath(FileExtensions.Rdm));
-                         s.Data.Items.Remove(Domain.GetRdmTableKey());
+                         s.Data.Items.Remove(CommonClass.Msg.Domain.GetRdmTableKey());
                          s.Data.Items.Remove(RdmKeys.FrameCount);
-                         s.Data.Items.Remove(Domain.GetRdmLayoutKey());
-                         s.Data.Items.Remove(Domain.GetRdmLoopKey());
+                         s.Data.Items.Remove(CommonClass.Msg.Domain.GetRdmLayoutKey());
+                         s.Data.Items.Remove(CommonClass.Msg.Domain.GetRdmLoopKey());
                          s.Data.Items.Remove(TextKeys.TextItems);
                          s.Data.Items.Remove(PlaylistKeys.RdmData);
                          backgroundTable[PlaylistKeys.FileName] = Path.GetFileName(infoFile);
@@ -239,8 +240,8 @@ namespace Playlists
                      }
                  }
             );
-            // The changed groups are written back into the helper before the file bytes are saved.
-            this.xmlHelper.UpdateGroups(this.groups);
+            // The changed groups are written back into the helper, and its bytes are saved.
+            this.fileData = this.xmlHelper.UpdateGroups(this.groups);
             string outputDir = System.IO.Path.Combine(PlayerPaths.RootDirectory, PlayerPaths.PlaylistFolder);
             if (!System.IO.Directory.Exists(outputDir))
             {

@@ -14,6 +14,6 @@ namespace App.Playlists.Xml
         /// <summary>
         /// The list is passed by ref, so the caller's variable may be replaced, not just filled.
         /// </summary>
-        public void ReadGroups(ref List<AxGroupObject> a) { }
+        public void ReadGroups(ref List<AxGroupObject> a) { a = this.AxGroupObjects; }
     }
 }
