@@ -1,8 +1,38 @@
 // Stand-in for the vendor's control library (AxControlsLib): only the controls the program names.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
 namespace AxControlsLib
 {
-	public class RGBWAdjustPanel : System.Windows.Forms.UserControl
+	/// <summary>
+	/// Four values the user can change, red (cqp), green (pdx), blue (TLU) and white (hPA), from 0 to 255;
+	/// ValueChanged follows each change.
+	/// </summary>
+	public class RGBWAdjustPanel : UserControl
 	{
+		private readonly NumericUpDown[] values;
+
+		public RGBWAdjustPanel()
+		{
+			values = Enumerable.Range(0, 4).Select(i => new NumericUpDown { Maximum = 255, Width = 60, Left = 4 + i * 64, Top = 4 }).ToArray();
+			foreach (NumericUpDown value in values)
+			{
+				value.ValueChanged += (sender, e) => { if (ValueChanged != null) ValueChanged(this, e); };
+				Controls.Add(value);
+			}
+			Size = new System.Drawing.Size(264, 32);
+		}
+
+		public event EventHandler ValueChanged;
+
+		public int cqp { get { return (int)values[0].Value; } set { values[0].Value = value; } }
+
+		public int pdx { get { return (int)values[1].Value; } set { values[1].Value = value; } }
+
+		public int TLU { get { return (int)values[2].Value; } set { values[2].Value = value; } }
+
+		public int hPA { get { return (int)values[3].Value; } set { values[3].Value = value; } }
 	}
 
 	public class IntTextBox

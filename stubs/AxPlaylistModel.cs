@@ -33,6 +33,49 @@ namespace AxPlaylistModel
 		Unknown,
 	}
 
+	/// <summary>
+	/// The realtime editor's five modes, one a mode picture.
+	/// </summary>
+	public enum RealtimeMode
+	{
+		Mode1,
+		Mode2,
+		Mode3,
+		Mode4,
+		Mode5,
+	}
+
+	public struct RGBW
+	{
+		public RGBW(int r, int g, int b, int w)
+		{
+			R = r;
+			G = g;
+			B = b;
+			W = w;
+		}
+
+		public int R, G, B, W;
+	}
+
+	/// <summary>
+	/// Values kept in an XML file of the user's, one element a key.
+	/// </summary>
+	public static class UserDataFile
+	{
+		public static string GetValue(string file, string key)
+		{
+			return File.Exists(file) ? (string)XDocument.Load(file).Root.Element(key) : null;
+		}
+
+		public static void SetValue(string file, string key, string value)
+		{
+			XDocument data = File.Exists(file) ? XDocument.Load(file) : new XDocument(new XElement("UserData"));
+			data.Root.SetElementValue(key, value);
+			data.Save(file);
+		}
+	}
+
 	public static class PlaylistKeys
 	{
 		public const string Content = "Content";
@@ -159,6 +202,23 @@ namespace AxPlaylistModel
 
 namespace AxPlaylistModel.Base
 {
+	public class _Item
+	{
+	}
+
+	public class AxAnimationObject : _Item
+	{
+		public AxAnimationObject(string name, string fileName)
+		{
+			Name = name;
+			FileName = fileName;
+		}
+
+		public string Name { get; private set; }
+
+		public string FileName { get; private set; }
+	}
+
 	public class AxGroupObject
 	{
 		public GroupObjectData Data;
@@ -224,7 +284,7 @@ namespace AxPlaylistModel.Xml
 			this.data = data;
 		}
 
-		protected PlaylistXmlHelper()
+		public PlaylistXmlHelper()
 			: this(Encoding.UTF8.GetBytes("<Playlist />"))
 		{
 		}
@@ -240,6 +300,15 @@ namespace AxPlaylistModel.Xml
 					groups = XDocument.Load(new MemoryStream(data)).Root.Elements("Group").Select(ReadGroup).ToList();
 				return groups;
 			}
+		}
+
+		/// <summary>
+		/// The animation of a playlist file: its first group's background.
+		/// </summary>
+		public AxAnimationObject LoadAnimation(string path)
+		{
+			XElement background = XDocument.Load(path).Root.Elements("Group").Elements("Background").FirstOrDefault();
+			return background == null ? null : new AxAnimationObject((string)background.Attribute(PlaylistKeys.Name), (string)background.Attribute(PlaylistKeys.FileName));
 		}
 
 		/// <summary>
@@ -449,6 +518,14 @@ namespace AxPlaylistModel.Tools
 
 	public class ArpScanner
 	{
+	}
+
+	/// <summary>
+	/// The base of a timed control, whose FindNext chooses the next timed item.
+	/// </summary>
+	public abstract class TimedControlBase
+	{
+		protected abstract void FindNext();
 	}
 }
 

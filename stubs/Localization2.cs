@@ -9,6 +9,26 @@ namespace Localization2.Language
 
 namespace Localization2.MVVM
 {
+	public interface ICommand<T>
+	{
+		void Execute(T param);
+	}
+
+	public class DelegateCommand<T> : ICommand<T>
+	{
+		private readonly System.Action<T> action;
+
+		public DelegateCommand(System.Action<T> action)
+		{
+			this.action = action;
+		}
+
+		public void Execute(T param)
+		{
+			action(param);
+		}
+	}
+
 	public class ParamEnvent<T> : System.EventArgs
 	{
 		public ParamEnvent(T param)

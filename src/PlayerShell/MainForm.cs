@@ -22,6 +22,7 @@ namespace PlayerShell
 			this.windowsMenu.DropDownItems.Add("LED canvas", null, this.OpenLedCanvas);
 			this.windowsMenu.DropDownItems.Add("Grey levels", null, this.OpenGreyLevels);
 			this.windowsMenu.DropDownItems.Add("Import playlist", null, this.ImportPlaylist);
+			this.windowsMenu.DropDownItems.Add("Playlist editor", null, this.OpenPlaylistEditor);
 			this.mainMenu.Items.Add(this.windowsMenu);
 			this.MainMenuStrip = this.mainMenu;
 			this.Controls.Add(this.mainMenu);
@@ -104,6 +105,17 @@ namespace PlayerShell
 				if (!loader.TryOpen(dialog.FileName))
 					loader.StartLoad();
 			}
+		}
+
+		/// <summary>
+		/// The editor takes the main window's place until it closes.
+		/// </summary>
+		private void OpenPlaylistEditor(object sender, EventArgs e)
+		{
+			AppSettings.PlaylistEditorPresenter = new App.Playlist.Presentation.PlaylistEditorPresenter();
+			AppSettings.PlaylistEditorPresenter.Initialize(this);
+			this.Hide();
+			AppSettings.PlaylistEditorPresenter.View.Show();
 		}
 
 		private MenuStrip mainMenu;

@@ -44,6 +44,5 @@ namespace Presentation { public class StatusPresenter { } }
 // build"); each line goes when its file comes in.
 namespace ColorSetupApp { public class ColorSetupForm { } }
 namespace TileLayout { public class MainForm { } }
-namespace App.Playlist.Presentation { internal class PlaylistEditorPresenter { } }
 namespace TextAnimationPresentation { internal class TextAnimationPresenter { } }
 namespace Overlay { public class OverlayControl { } }

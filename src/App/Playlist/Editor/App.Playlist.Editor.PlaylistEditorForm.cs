@@ -132,6 +132,24 @@ namespace App.Playlist.Editor
 			this.ExecuteCommand<EventArgs>(this.PlayCommand, EventArgs.Empty);
 		}
 
+		/// <summary>
+		/// The mode pictures stand for the modes in their order.
+		/// </summary>
+		private void ModePictureBox_Click(object sender, EventArgs e)
+		{
+			this.ExecuteCommand<RealtimeMode>(this.SetModeCommand, (RealtimeMode)this.modePanel.Controls.IndexOf((Control)sender));
+		}
+
+		private void FirstColorPanel_ValueChanged(object sender, EventArgs e)
+		{
+			this.ExecuteCommand<RGBW>(this.ApplyColorCommand, new RGBW(this.firstColorPanel.cqp, this.firstColorPanel.pdx, this.firstColorPanel.TLU, this.firstColorPanel.hPA));
+		}
+
+		private void SecondColorPanel_ValueChanged(object sender, EventArgs e)
+		{
+			this.ExecuteCommand<RGBW>(this.ResetColorCommand, new RGBW(this.secondColorPanel.cqp, this.secondColorPanel.pdx, this.secondColorPanel.TLU, this.secondColorPanel.hPA));
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && this.components != null)
@@ -166,10 +184,19 @@ namespace App.Playlist.Editor
 			this.modePanel.Controls.Add(this.modePictureBox3);
 			this.modePanel.Controls.Add(this.modePictureBox4);
 			this.modePanel.Controls.Add(this.modePictureBox5);
+			foreach (PictureBox modePictureBox in this.modePanel.Controls)
+			{
+				modePictureBox.BorderStyle = BorderStyle.FixedSingle;
+				modePictureBox.Click += new EventHandler(this.ModePictureBox_Click);
+			}
+			this.modePanel.AutoSize = true;
 			this.modePanel.Dock = DockStyle.Top;
 			this.modePanel.Name = "modePanel";
 			this.colorPanel.Controls.Add(this.firstColorPanel);
 			this.colorPanel.Controls.Add(this.secondColorPanel);
+			this.firstColorPanel.ValueChanged += new EventHandler(this.FirstColorPanel_ValueChanged);
+			this.secondColorPanel.ValueChanged += new EventHandler(this.SecondColorPanel_ValueChanged);
+			this.colorPanel.AutoSize = true;
 			this.colorPanel.Dock = DockStyle.Top;
 			this.colorPanel.Name = "colorPanel";
 			this.previewGroupBox.Controls.Add(this.colorPanel);
@@ -191,6 +218,7 @@ namespace App.Playlist.Editor
 			base.Controls.Add(this.previewGroupBox);
 			base.Controls.Add(this.buttonPanel);
 			base.Controls.Add(this.statusStrip);
+			base.ClientSize = new System.Drawing.Size(560, 330);
 			base.Name = "PlaylistEditorForm";
 			base.StartPosition = FormStartPosition.CenterScreen;
 			base.ResumeLayout(false);

@@ -141,10 +141,12 @@ namespace App.Playlist.Presentation
 				this.pendingAnimation = animation;
 				this.animations.Clear();
 				this.Refresh(false);
+				this.View.ShowFileName(Path.GetFileName(path));
 			}
 			catch (Exception ex)
 			{
 				Trace.WriteLine(ex.StackTrace);
+				this.View.ShowStatus("动画文件读取失败 " + Path.GetFileName(path));
 				MessageBox.Show("动画文件读取失败 " + Environment.NewLine + Path.GetFileName(path));
 				this.pendingAnimation = null;
 			}

@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Playlist.Presentation;
+using AxPlaylistModel;
+using LT13cD9St0EGyKr32rk;
+using Startup.Configuration;
+using Xunit;
+
+namespace LEDPlayer.Tests
+{
+	public class EditorTests
+	{
+		static object Field(object owner, string name)
+		{
+			return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+		}
+
+		[Fact]
+		public void PlaylistEditorShowsThePlaylistTakesModeAndColoursAndGivesTheMainWindowBack()
+		{
+			using (PlayerShell.MainForm main = AppBootstrap.Start())
+			{
+				main.Show();
+				Run.Menu(main, "Playlist editor");
+				PlaylistEditorPresenter presenter = AppSettings.PlaylistEditorPresenter;
+				App.Playlist.Editor.PlaylistEditorForm editor = presenter.View;
+				Assert.False(main.Visible);
+				Assert.True(editor.Visible);
+				// The default playlist's animation is loaded, so Play can be pressed.
+				Assert.True(DialogTests.Find<Button>(editor, "playButton").Enabled);
+
+				string mine = Path.Combine(Path.GetTempPath(), "mine.xml");
+				File.WriteAllText(mine, "<Playlist><Group><Background Name='Logo' Type='Image' FileName='logo.rdm'/></Group></Playlist>");
+				editor.LoadFileCommand.Execute(mine);
+				Assert.Equal("mine.xml", editor.Controls.Find("buttonPanel", false)[0].Controls.OfType<TextBox>().Single().Text);
+				Assert.Equal("Logo", ((AxPlaylistModel.Base.AxAnimationObject)Field(editor, "animation")).Name);
+
+				// A file that does not parse: the message box is answered, the status says so, the editor stays.
+				File.WriteAllText(mine, "<Playlist>");
+				Timer answer = new Timer { Interval = 200 };
+				answer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(form => form != main && form != editor).ToList().ForEach(form => form.Close());
+				answer.Start();
+				editor.LoadFileCommand.Execute(mine);
+				answer.Stop();
+				Assert.Equal("动画文件读取失败 mine.xml", ((StatusStrip)editor.Controls.Find("statusStrip", false)[0]).Items[0].Text);
+				Assert.True(editor.Visible);
+				File.Delete(mine);
+
+				DialogTests.Click(editor.Controls.Find("modePanel", true)[0].Controls[2]);
+				Assert.Equal(RealtimeMode.Mode3, Field(presenter, "mode"));
+				FlowLayoutPanel colours = (FlowLayoutPanel)editor.Controls.Find("colorPanel", true)[0];
+				((AxControlsLib.RGBWAdjustPanel)colours.Controls[0]).cqp = 40;
+				((AxControlsLib.RGBWAdjustPanel)colours.Controls[1]).hPA = 7;
+				Assert.Equal(new RGBW(40, 0, 0, 0), Field(presenter, "firstColor"));
+				Assert.Equal(new RGBW(0, 0, 0, 7), Field(presenter, "secondColor"));
+
+				editor.Close();
+				Assert.True(main.Visible);
+			}
+		}
+	}
+}
