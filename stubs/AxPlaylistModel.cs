@@ -34,6 +34,17 @@ namespace AxPlaylistModel
 	}
 
 	/// <summary>
+	/// A text effect, which makes a picture animation.
+	/// </summary>
+	public class TextEffectStyle
+	{
+		public SWPictureAnimation.PictureAnimationModel CreateAnimation()
+		{
+			return new SWPictureAnimation.PictureAnimationModel();
+		}
+	}
+
+	/// <summary>
 	/// The realtime editor's five modes, one a mode picture.
 	/// </summary>
 	public enum RealtimeMode

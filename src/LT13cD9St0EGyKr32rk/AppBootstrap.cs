@@ -40,6 +40,8 @@ namespace LT13cD9St0EGyKr32rk
 
 		internal static PlayerShell.MainForm Start()
 		{
+			// The program names its files relative to its own folder.
+			Directory.SetCurrentDirectory(System.AppDomain.CurrentDomain.BaseDirectory);
 			string path = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, SettingsFileName);
 			string[] lines = File.ReadAllLines(path);
 			Program.FBB7WtaABKA1EBAkZW8 = lines[0];

@@ -23,6 +23,7 @@ namespace PlayerShell
 			this.windowsMenu.DropDownItems.Add("Grey levels", null, this.OpenGreyLevels);
 			this.windowsMenu.DropDownItems.Add("Import playlist", null, this.ImportPlaylist);
 			this.windowsMenu.DropDownItems.Add("Playlist editor", null, this.OpenPlaylistEditor);
+			this.windowsMenu.DropDownItems.Add("Realtime animation", null, this.OpenRealtimeAnimation);
 			this.mainMenu.Items.Add(this.windowsMenu);
 			this.MainMenuStrip = this.mainMenu;
 			this.Controls.Add(this.mainMenu);
@@ -116,6 +117,13 @@ namespace PlayerShell
 			AppSettings.PlaylistEditorPresenter.Initialize(this);
 			this.Hide();
 			AppSettings.PlaylistEditorPresenter.View.Show();
+		}
+
+		private void OpenRealtimeAnimation(object sender, EventArgs e)
+		{
+			cC1J6QiokCTVGh4aBfy.RealtimeAnimationPresenter presenter = new cC1J6QiokCTVGh4aBfy.RealtimeAnimationPresenter();
+			presenter.Initialize(this);
+			presenter.Start();
 		}
 
 		private MenuStrip mainMenu;

@@ -190,7 +190,7 @@ namespace cC1J6QiokCTVGh4aBfy
 		{
 			this.animation.FillStyle = fillStyle;
 			this.animation.FirstFrame = Image.FromStream(new MemoryStream(this.currentFrame));
-			this.animation.LastFrame = Image.FromStream(new MemoryStream(this.currentFrame));
+			this.animation.LastFrame = Image.FromStream(new MemoryStream(this.backupLastFrame));
 			this.animation.FirstTime = this.firstTime;
 			this.animation.LastTime = this.lastTime;
 			this.SaveAnimation();

@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -59,6 +61,53 @@ namespace LEDPlayer.Tests
 
 				editor.Close();
 				Assert.True(main.Visible);
+			}
+		}
+
+		static void Picture(string path, Color color)
+		{
+			using (Bitmap picture = new Bitmap(40, 30))
+			{
+				using (Graphics g = Graphics.FromImage(picture))
+					g.Clear(color);
+				picture.Save(path, ImageFormat.Png);
+			}
+		}
+
+		// Opens the realtime window from the menu and gives the colour of its first frame.
+		static Color ShownFrame(PlayerShell.MainForm main)
+		{
+			Run.Menu(main, "Realtime animation");
+			App.Main.MainForm window = main.OwnedForms.OfType<App.Main.MainForm>().Single(form => form.Visible);
+			Assert.False(main.Visible);
+			SWPictureAnimation.PictureShowAnimationControl shown = window.Controls.OfType<SWPictureAnimation.PictureShowAnimationControl>().Single();
+			Color color = ((Bitmap)shown.CurrentFrame).GetPixel(5, 5);
+			window.Close();
+			Assert.True(main.Visible);
+			return color;
+		}
+
+		[Fact]
+		public void RealtimeWindowCopiesTheAssetsOnTheFirstStartAndShowsTheFirstFrame()
+		{
+			using (PlayerShell.MainForm main = AppBootstrap.Start())
+			{
+				main.Show();
+				const string assets = "557b0b3bc70e43ca93102579b667bdee";
+				Directory.CreateDirectory(assets);
+				Picture(Path.Combine(assets, "反转颜色1.jpg"), Color.Red);
+				Picture(Path.Combine(assets, "反转颜色2.jpg"), Color.Blue);
+				File.WriteAllText(Path.Combine(assets, "窗口间隙动画.xml"), "<PictureAnimation FirstTime='0' LastTime='0' PlayCount='1' BackColor='#102030' />");
+				File.WriteAllText("userdata.xml", "<UserData />");
+
+				Assert.Equal(Color.Red.ToArgb(), ShownFrame(main).ToArgb());
+				Assert.False(Directory.Exists(assets));
+				Assert.Equal("TRUE", AxPlaylistModel.UserDataFile.GetValue("userdata.xml", "_Is_FIRST_START_"));
+				Assert.Contains("#102030", File.ReadAllText("main_window_interstitial_animation_info.xml"));
+
+				// Later starts read the copied pictures.
+				Picture("main_window_interstitial_animation_first.png", Color.Lime);
+				Assert.Equal(Color.Lime.ToArgb(), ShownFrame(main).ToArgb());
 			}
 		}
 	}
