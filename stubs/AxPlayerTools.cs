@@ -1,6 +1,35 @@
 // Stand-in for the vendor's player tools library (AxPlayerTools): only the types the program names.
 using System;
+using System.Linq;
 using System.Windows.Forms;
+
+namespace AxPlayerTools
+{
+	public enum CRCType
+	{
+		CRC32,
+		MD5,
+	}
+
+	public static class CrcHelper
+	{
+		/// <summary>
+		/// Writes at offset the checksum (CRC32, 4 bytes little-endian, or MD5, 16 bytes) of all of data
+		/// but the bytes it is written to.
+		/// </summary>
+		public static void AppendChecksum(byte[] data, int offset, CRCType type)
+		{
+			int size = type == CRCType.CRC32 ? 4 : 16;
+			byte[] covered = data.Take(offset).Concat(data.Skip(offset + size)).ToArray();
+			byte[] sum = type == CRCType.CRC32 ? System.IO.Hashing.Crc32.Hash(covered) : System.Security.Cryptography.MD5.Create().ComputeHash(covered);
+			Buffer.BlockCopy(sum, 0, data, offset, size);
+		}
+	}
+}
+
+namespace AxPlayerTools.V10
+{
+}
 
 namespace AxPlayerTools.CT
 {
@@ -78,10 +107,34 @@ namespace AxPlayerTools.Threading
 	}
 
 	/// <summary>
-	/// The program's files, named in the settings file (README) and kept next to the exe.
+	/// The program's files, named in the settings file (README) and kept next to the exe, and the device's
+	/// values from the settings.
 	/// </summary>
 	public static class FileUse
 	{
+		public static string GetRootDirectory()
+		{
+			return AppDomain.CurrentDomain.BaseDirectory;
+		}
+
+		/// <summary>
+		/// A new file name for a resource.
+		/// </summary>
+		public static string MID()
+		{
+			return Guid.NewGuid().ToString("N");
+		}
+
+		public static string GetDeviceKeyHex()
+		{
+			return LT13cD9St0EGyKr32rk.AppBootstrap.Settings["DeviceKey"];
+		}
+
+		public static int MaxItemCount
+		{
+			get { return LT13cD9St0EGyKr32rk.AppBootstrap.IntSetting("MaxItemCount"); }
+		}
+
 		public static string ScheduleFile
 		{
 			get { return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, LT13cD9St0EGyKr32rk.AppBootstrap.Settings["ScheduleFile"]); }

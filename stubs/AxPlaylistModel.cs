@@ -31,16 +31,31 @@ namespace AxPlaylistModel
 	public enum AnimationFileFormat
 	{
 		Unknown,
+		Plain,
+		Encrypted,
+	}
+
+	public enum ComponentKind
+	{
+		Text,
 	}
 
 	/// <summary>
-	/// A text effect, which makes a picture animation.
+	/// A text effect: a picture of the text window's size (384 x 192) that the text is drawn into, which
+	/// makes a picture animation of that picture.
 	/// </summary>
 	public class TextEffectStyle
 	{
+		private readonly System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(384, 192);
+
+		public System.Drawing.Bitmap GetBitmap()
+		{
+			return bitmap;
+		}
+
 		public SWPictureAnimation.PictureAnimationModel CreateAnimation()
 		{
-			return new SWPictureAnimation.PictureAnimationModel();
+			return new SWPictureAnimation.PictureAnimationModel { FirstFrame = bitmap, LastFrame = bitmap };
 		}
 	}
 
@@ -233,6 +248,12 @@ namespace AxPlaylistModel.Base
 	public class AxGroupObject
 	{
 		public GroupObjectData Data;
+
+		public GroupObjectData GroupObjectData
+		{
+			get { return Data; }
+			set { Data = value; }
+		}
 	}
 
 	/// <summary>
@@ -243,6 +264,8 @@ namespace AxPlaylistModel.Base
 	{
 		public Hashtable Content = new Hashtable();
 		public Hashtable Items = new Hashtable(new KeyText());
+		public AnimationFileFormat ComponentTypeInGroup;
+		public RDMProject.ProductTypes ProductType;
 
 		/// <summary>
 		/// The item under key, or the type's default when there is none.
@@ -403,6 +426,17 @@ namespace AxPlaylistModel.Xml
 		}
 	}
 
+	public static class XmlEnumHelper
+	{
+		/// <summary>
+		/// A component's file format: encrypted when the program's encryption setting is on.
+		/// </summary>
+		public static AnimationFileFormat ToFileFormat(ComponentKind kind)
+		{
+			return Startup.Configuration.AppSettings.IsEncryptionEnabled ? AnimationFileFormat.Encrypted : AnimationFileFormat.Plain;
+		}
+	}
+
 	public static class GroupDataParser
 	{
 		/// <summary>
@@ -446,6 +480,10 @@ namespace AxPlaylistModel.Xml
 
 namespace AxPlaylistModel.RDMProject
 {
+	public enum ProductTypes
+	{
+		Text,
+	}
 }
 
 namespace AxPlaylistModel.Operations

@@ -24,6 +24,7 @@ namespace PlayerShell
 			this.windowsMenu.DropDownItems.Add("Import playlist", null, this.ImportPlaylist);
 			this.windowsMenu.DropDownItems.Add("Playlist editor", null, this.OpenPlaylistEditor);
 			this.windowsMenu.DropDownItems.Add("Realtime animation", null, this.OpenRealtimeAnimation);
+			this.windowsMenu.DropDownItems.Add("Text animation", null, this.OpenTextAnimation);
 			this.mainMenu.Items.Add(this.windowsMenu);
 			this.MainMenuStrip = this.mainMenu;
 			this.Controls.Add(this.mainMenu);
@@ -124,6 +125,17 @@ namespace PlayerShell
 			cC1J6QiokCTVGh4aBfy.RealtimeAnimationPresenter presenter = new cC1J6QiokCTVGh4aBfy.RealtimeAnimationPresenter();
 			presenter.Initialize(this);
 			presenter.Start();
+		}
+
+		/// <summary>
+		/// The text window of a new text group.
+		/// </summary>
+		private void OpenTextAnimation(object sender, EventArgs e)
+		{
+			AppSettings.TextAnimationPresenter = new TextAnimationPresentation.TextAnimationPresenter();
+			AppSettings.TextAnimationPresenter.AxGroupObject = new AxPlaylistModel.Base.AxGroupObject { Data = new AxPlaylistModel.Base.GroupObjectData() };
+			AppSettings.TextAnimationPresenter.Initialize(this);
+			AppSettings.TextAnimationPresenter.GetView().Show(this);
 		}
 
 		private MenuStrip mainMenu;

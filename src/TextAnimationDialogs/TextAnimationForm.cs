@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -16,8 +17,18 @@ namespace TextAnimationDialogs
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The window draws the model's text, so drawing the window draws it; what is typed becomes
+        /// the model's text.
+        /// </summary>
         internal void BindModel(TextAnimation.TextAnimationModel model)
         {
+            this.Paint += (sender, e) => TextRenderer.DrawText(e.Graphics, model.Text, this.Font, this.ClientRectangle, this.ForeColor, TextFormatFlags.WordBreak);
+            this.KeyPress += (sender, e) =>
+            {
+                model.Text = e.KeyChar == '\b' ? model.Text.Substring(0, Math.Max(0, model.Text.Length - 1)) : model.Text + e.KeyChar;
+                this.Invalidate();
+            };
         }
 
         protected override void Dispose(bool disposing)

@@ -49,14 +49,12 @@ namespace TextAnimationPresentation
             return this.view;
         }
 
+        /// <summary>
+        /// The model is bound in InitializeModel and the close in BindToView.
+        /// </summary>
         private void SetView(TextAnimationDialogs.TextAnimationForm form)
         {
             this.view = form;
-            if (this.view != null)
-            {
-                this.view.BindModel(this.textModel);
-                this.view.FormClosed += View_FormClosed;
-            }
         }
 
         protected override void BindToView()
@@ -64,8 +62,15 @@ namespace TextAnimationPresentation
             this.GetView().FormClosed += View_FormClosed;
         }
 
+        /// <summary>
+        /// Closing the window saves its text animation and makes the buffers from its content.
+        /// </summary>
         private void View_FormClosed(object sender, FormClosedEventArgs e)
         {
+            this.SaveAnimation();
+            this.BuildFrames();
+            this.BuildBuffers();
+            this.PublishBuffers();
         }
 
         private TextAnimation.TextAnimationModel textModel;
@@ -112,7 +117,8 @@ namespace TextAnimationPresentation
             this.OnAxGroupObjectChanged(this.AxGroupObject.GroupObjectData);
             // The 384x192 frame size must match the client size of TextAnimationForm.
             this.frameImage = new AnimationFiles.AnimationFile(384, 192, PixelFormat.Format32bppArgb);
-            this.SetView(new TextAnimationDialogs.TextAnimationForm());
+            this.textModel = new TextAnimation.TextAnimationModel { ClipRangeWidth = this.frameImage.Width, ClipRangeHeight = this.frameImage.Height };
+            this.GetView().BindModel(this.textModel);
             ResLocate.Register(ResLocate.GetCurrent(), this.AxGroupObject.GroupObjectData);
             this.AxGroupObject.GroupObjectData.ProductType = AxPlaylistModel.RDMProject.ProductTypes.Text;
         }
@@ -217,8 +223,8 @@ namespace TextAnimationPresentation
             this.editorData.CopyTo(this.sendBuffer, this.firstLength + this.secondHeader.Length + mergedBody.Length + this.headerSize);
 
             // The local buffer uses the same layout as the send buffer, with frameData written
-            // after editorData.
-            this.localBuffer = new byte[this.totalLength];
+            // again after editorData, so it is frameData.Length longer.
+            this.localBuffer = new byte[this.totalLength + this.frameData.Length];
             if (this.fileFormat != AxPlaylistModel.AnimationFileFormat.Encrypted)
             {
                 BitConverter.GetBytes(this.totalLength).CopyTo(this.localBuffer, 0);
@@ -226,9 +232,9 @@ namespace TextAnimationPresentation
             this.firstHeader.CopyTo(this.localBuffer, 0 + this.headerSize);
             this.firstBody.CopyTo(this.localBuffer, this.firstHeader.Length + this.headerSize);
             this.secondHeader.CopyTo(this.localBuffer, this.firstLength + this.headerSize);
-            mergedBody.CopyTo(this.localBuffer, this.firstLength + this.secondHeader.Length);
+            mergedBody.CopyTo(this.localBuffer, this.firstLength + this.secondHeader.Length + this.headerSize);
             this.editorData.CopyTo(this.localBuffer, this.firstLength + this.secondHeader.Length + mergedBody.Length + this.headerSize);
-            this.frameData.CopyTo(this.localBuffer, this.firstLength + this.secondHeader.Length + mergedBody.Length + this.editorData.Length);
+            this.frameData.CopyTo(this.localBuffer, this.firstLength + this.secondHeader.Length + mergedBody.Length + this.editorData.Length + this.headerSize);
 
             if (this.fileFormat == AxPlaylistModel.AnimationFileFormat.Encrypted)
             {

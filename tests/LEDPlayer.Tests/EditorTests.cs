@@ -99,6 +99,8 @@ namespace LEDPlayer.Tests
 				Picture(Path.Combine(assets, "反转颜色2.jpg"), Color.Blue);
 				File.WriteAllText(Path.Combine(assets, "窗口间隙动画.xml"), "<PictureAnimation FirstTime='0' LastTime='0' PlayCount='1' BackColor='#102030' />");
 				File.WriteAllText("userdata.xml", "<UserData />");
+				foreach (string copied in Directory.GetFiles(".", "main_window_interstitial_animation_*"))
+					File.Delete(copied);
 
 				Assert.Equal(Color.Red.ToArgb(), ShownFrame(main).ToArgb());
 				Assert.False(Directory.Exists(assets));

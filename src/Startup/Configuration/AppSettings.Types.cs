@@ -44,5 +44,4 @@ namespace Presentation { public class StatusPresenter { } }
 // build"); each line goes when its file comes in.
 namespace ColorSetupApp { public class ColorSetupForm { } }
 namespace TileLayout { public class MainForm { } }
-namespace TextAnimationPresentation { internal class TextAnimationPresenter { } }
 namespace Overlay { public class OverlayControl { } }
