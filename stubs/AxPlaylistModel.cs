@@ -102,6 +102,11 @@ namespace AxPlaylistModel
 		}
 	}
 
+	public class AxAnimationParams
+	{
+		public uint speed, left, top, width, height;
+	}
+
 	public static class PlaylistKeys
 	{
 		public const string Content = "Content";

@@ -3,8 +3,10 @@
 // animation's current frame, the first until FirstTime milliseconds have passed (when that is set), then
 // the last, and stops on StopPlay. PictureXmlHelper keeps an animation's times, play count and back
 // colour in one element: <PictureAnimation FirstTime="ms" LastTime="ms" PlayCount="n" BackColor="#RRGGBB" />.
+using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -36,6 +38,27 @@ namespace SWPictureAnimation
 
 	public class FillColorStyle
 	{
+	}
+
+	/// <summary>
+	/// A special effect, which plug-ins implement.
+	/// </summary>
+	public interface IEffect
+	{
+	}
+
+	/// <summary>
+	/// The registered special effect types, in the order they were added; each registration is recorded.
+	/// </summary>
+	public static class Specialeffectlist
+	{
+		public static Type[] Types = new Type[0];
+
+		public static void AddType(Type type)
+		{
+			Types = Types.Concat(new[] { type }).ToArray();
+			Console.WriteLine("Specialeffectlist: registered {0}", type.Name);
+		}
 	}
 
 	public static class ImageExtensions

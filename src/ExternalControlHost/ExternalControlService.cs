@@ -55,8 +55,16 @@ namespace ExternalControlHost
         private FileTaskQueue fileTaskQueue;
         #endregion
 
+        /// <summary>
+        /// The service prepares its folders, effect plug-ins, controller models and file queue once,
+        /// when it is made.
+        /// </summary>
         private ExternalControlService()
         {
+            EnsureWorkFolders();
+            LoadEffectTypes(Path.Combine(Application.StartupPath, LT13cD9St0EGyKr32rk.AppBootstrap.Settings["PluginFolder"]));
+            InitModels();
+            fileTaskQueue = new FileTaskQueue(PlaylistWorkSpace.AnimationFolder, LT13cD9St0EGyKr32rk.AppBootstrap.PacketSender.Width, LT13cD9St0EGyKr32rk.AppBootstrap.PacketSender.High);
         }
 
         public static ExternalControlService GetInstance()
@@ -561,7 +569,29 @@ namespace ExternalControlHost
         /// <param name="message"></param>
         private void OnCloudMessage(object sender, SWExternalControl.Cloud.CloudMessage message) {}
         private void OnClosing(object sender, System.ComponentModel.CancelEventArgs e) { }
-        private void InitModels() { }
+        /// <summary>
+        /// Makes the controller models and subscribes the handlers to the events they fit.
+        /// </summary>
+        private void InitModels()
+        {
+            cloudModel = new CloudViewModel();
+            appModel = new AppControlModel();
+            portModel = new PortControlModel();
+            dgusModel = new DGUSTouchModel();
+            dmxModel = new DMXControlModel();
+            touch2UModel = new Touch2UModel();
+            foreach (ControlModel model in new ControlModel[] { cloudModel, appModel, portModel, dgusModel, dmxModel, touch2UModel })
+            {
+                model.MessageReceived += OnExternalMessage;
+                model.SystemMessageReceived += OnSystemMessage;
+                model.CheckFlag += OnCheckFlag;
+            }
+            portModel.QueryPort += OnQueryPort;
+            portModel.SetPort += OnSetPort;
+            cloudModel.CloudMessageReceived += OnCloudMessage;
+            cloudModel.TaskFinished += OnTaskFinished;
+            cloudModel.BeforeUpgrade += OnBeforeUpgrade;
+        }
         public void Refresh() { }
         private void RefreshModels() { }
 

@@ -68,6 +68,8 @@ namespace LT13cD9St0EGyKr32rk
 				AppSettings.ShellForm.Disposed += (sender, e) => audio.StopMonitoring();
 			}
 			ScheduleTimer.GetInstance().Start();
+			// The external control service runs with the main window as its host.
+			ExternalControlHost.ExternalControlService.GetInstance().ShowForm(AppSettings.ShellForm, AppSettings.ShellForm.Left, AppSettings.ShellForm.Top);
 			AppSettings.ShellForm.Disposed += (sender, e) => ScheduleTimer.GetInstance().SetPaused(false);
 			return AppSettings.ShellForm;
 		}
