@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace AxControlsLib
 {
 	/// <summary>
-	/// Four values the user can change, red (cqp), green (pdx), blue (TLU) and white (hPA), from 0 to 255;
-	/// ValueChanged follows each change.
+	/// Four values the user can change, red (cqp), green (pdx), blue (TLU) and white (hPA), from 0 up to
+	/// GainForceDominantESB (255 at first); ValueChanged follows each change; aq0PFXAQdy sets all four to 0.
 	/// </summary>
 	public class RGBWAdjustPanel : UserControl
 	{
@@ -21,7 +21,7 @@ namespace AxControlsLib
 				value.ValueChanged += (sender, e) => { if (ValueChanged != null) ValueChanged(this, e); };
 				Controls.Add(value);
 			}
-			Size = new System.Drawing.Size(264, 32);
+			MinimumSize = Size = new System.Drawing.Size(264, 32);
 		}
 
 		public event EventHandler ValueChanged;
@@ -33,6 +33,37 @@ namespace AxControlsLib
 		public int TLU { get { return (int)values[2].Value; } set { values[2].Value = value; } }
 
 		public int hPA { get { return (int)values[3].Value; } set { values[3].Value = value; } }
+
+		public int GainForceDominantESB
+		{
+			get { return (int)values[0].Maximum; }
+			set { foreach (NumericUpDown each in values) each.Maximum = value; }
+		}
+
+		public void aq0PFXAQdy()
+		{
+			foreach (NumericUpDown each in values)
+				each.Value = 0;
+		}
+	}
+
+	/// <summary>
+	/// The colour table: a value for each row and output (nine outputs a row).
+	/// </summary>
+	public class ColorTableEditUC : DataGridView
+	{
+		public ColorTableEditUC()
+		{
+			ColumnCount = 9;
+			AllowUserToAddRows = false;
+		}
+
+		public void DTkBOPi7Rq9(int row, int output, int value)
+		{
+			while (RowCount <= row)
+				Rows.Add();
+			this[output, row].Value = value;
+		}
 	}
 
 	public class IntTextBox

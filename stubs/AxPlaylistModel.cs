@@ -545,10 +545,6 @@ namespace AxPlaylistModel.Operations
 
 namespace AxPlaylistModel.ControlModel
 {
-	public class Channel4ColorModel
-	{
-	}
-
 	public class ColorData
 	{
 	}
@@ -556,6 +552,14 @@ namespace AxPlaylistModel.ControlModel
 
 namespace AxPlaylistModel.Tools
 {
+	/// <summary>
+	/// The brightness of the four channels and the gamma of red and green.
+	/// </summary>
+	public class Channel4ColorModel
+	{
+		public int RBrightness, GBrightness, BBrightness, WBrightness, RGamma, GGamma;
+	}
+
 	/// <summary>
 	/// The vendor's look and language for tree nodes. This stand-in keeps the nodes as the designer made them.
 	/// </summary>
@@ -586,11 +590,21 @@ namespace AxPlaylistModel.Tools
 namespace AxPlaylistModel.UC.Platform
 {
 	/// <summary>
-	/// A channel's platform control; its text info names the sensor the channel is tied to.
+	/// A channel's platform control: a value the user can change, with ValueChanged; its text info names
+	/// the sensor the channel is tied to.
 	/// </summary>
 	public class ChannelPlatform : UserControl
 	{
 		private readonly ChannelTextInfo textInfo = new ChannelTextInfo();
+		private readonly NumericUpDown value = new NumericUpDown { Maximum = 255, Left = 4, Top = 4 };
+
+		public ChannelPlatform()
+		{
+			value.ValueChanged += (sender, e) => { if (ValueChanged != null) ValueChanged(this, e); };
+			Controls.Add(value);
+		}
+
+		public event EventHandler ValueChanged;
 
 		public ChannelTextInfo GetTextInfo()
 		{

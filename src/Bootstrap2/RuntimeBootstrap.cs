@@ -38,4 +38,15 @@ namespace Bootstrap2
 			return GetString(key);
 		}
 	}
+
+	/// <summary>
+	/// The second decoder of hidden strings: it decodes nothing either.
+	/// </summary>
+	public static class jjEqY1f2cMi4F
+	{
+		public static string Txu9hpfUMjh(byte[] data, string key)
+		{
+			return "";
+		}
+	}
 }

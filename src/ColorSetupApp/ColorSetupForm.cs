@@ -641,6 +641,7 @@ namespace ColorSetupApp
 				if (flag2)
 				{
 					this.allAdjustPanel.Enabled = true;
+					this.outputAdjustPanel.Enabled = false;
 					this.allAdjustPanel.GainForceDominantESB = (this.outputAdjustPanel.GainForceDominantESB = 511);
 				}
 				else
@@ -660,9 +661,9 @@ namespace ColorSetupApp
 			PictureBox pictureBox = this.outputBoxes[index];
 			for (int i = 0; i < 9; i++)
 			{
-				// A blue channel of 207 together with Visible marks the green selected box. The
+				// A green channel of 207 together with Visible marks the green selected box. The
 				// first match becomes the one cleared below.
-				bool flag = (int)this.outputBoxes[i].BackColor.B == 207 && this.outputBoxes[i].Visible;
+				bool flag = (int)this.outputBoxes[i].BackColor.G == 207 && this.outputBoxes[i].Visible;
 				if (flag)
 				{
 					this.selectedOutput = i;
@@ -742,7 +743,7 @@ namespace ColorSetupApp
 				// Starts at firstOutput, so boxes below it are never cleared here.
 				for (int i = this.firstOutput; i < 9; i++)
 				{
-					bool flag = (int)this.outputBoxes[i].BackColor.B == 207 && this.outputBoxes[i].Visible;
+					bool flag = (int)this.outputBoxes[i].BackColor.G == 207 && this.outputBoxes[i].Visible;
 					if (flag)
 					{
 						// Clears the green boxes in the colour table and in the swatch panel with

@@ -25,6 +25,8 @@ namespace PlayerShell
 			this.windowsMenu.DropDownItems.Add("Playlist editor", null, this.OpenPlaylistEditor);
 			this.windowsMenu.DropDownItems.Add("Realtime animation", null, this.OpenRealtimeAnimation);
 			this.windowsMenu.DropDownItems.Add("Text animation", null, this.OpenTextAnimation);
+			this.windowsMenu.DropDownItems.Add("Colour settings", null, this.OpenColourSettings);
+			this.windowsMenu.DropDownItems.Add("Colour setup", null, this.OpenColourSetup);
 			this.mainMenu.Items.Add(this.windowsMenu);
 			this.MainMenuStrip = this.mainMenu;
 			this.Controls.Add(this.mainMenu);
@@ -138,6 +140,30 @@ namespace PlayerShell
 			AppSettings.TextAnimationPresenter.GetView().Show(this);
 		}
 
+		/// <summary>
+		/// The dialog writes into the window's colour model, whose values the title shows on each
+		/// change.
+		/// </summary>
+		private void OpenColourSettings(object sender, EventArgs e)
+		{
+			using (ColorDialogs.ColorSettingsForm dialog = new ColorDialogs.ColorSettingsForm(false, this.colorModel))
+			{
+				dialog.ColorChanged += (s, args) => this.Text = string.Format("LEDPlayer - brightness R {0} G {1} B {2} W {3}, gamma R {4} G {5}",
+					this.colorModel.RBrightness, this.colorModel.GBrightness, this.colorModel.BBrightness, this.colorModel.WBrightness, this.colorModel.RGamma, this.colorModel.GGamma);
+				dialog.ShowDialog(this);
+			}
+		}
+
+		/// <summary>
+		/// The colour setup across nine outputs, from the first.
+		/// </summary>
+		private void OpenColourSetup(object sender, EventArgs e)
+		{
+			AppSettings.ColorSetupForm = new ColorSetupApp.ColorSetupForm(0, 0, new int[9], false);
+			AppSettings.ColorSetupForm.ShowDialog(this);
+		}
+
+		private AxPlaylistModel.Tools.Channel4ColorModel colorModel = new AxPlaylistModel.Tools.Channel4ColorModel();
 		private MenuStrip mainMenu;
 		private ToolStripMenuItem windowsMenu;
 		private string lastName = "";

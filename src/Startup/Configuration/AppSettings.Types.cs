@@ -42,6 +42,5 @@ namespace Presentation { public class StatusPresenter { } }
 
 // The first commit holds these types in files that are not yet in the build (README.md, "Not yet in the
 // build"); each line goes when its file comes in.
-namespace ColorSetupApp { public class ColorSetupForm { } }
 namespace TileLayout { public class MainForm { } }
 namespace Overlay { public class OverlayControl { } }
