@@ -66,8 +66,16 @@ namespace AxControlsLib
 		}
 	}
 
-	public class IntTextBox
+	/// <summary>
+	/// A text box for a whole number; its Value is 0 while the text is not one.
+	/// </summary>
+	public class IntTextBox : TextBox
 	{
+		public int Value
+		{
+			get { int value; return int.TryParse(Text, out value) ? value : 0; }
+			set { Text = value.ToString(); }
+		}
 	}
 
 	public class BasicTextBox : System.Windows.Forms.TextBox

@@ -74,6 +74,17 @@ namespace LT13cD9St0EGyKr32rk
 			return AppSettings.ShellForm;
 		}
 
+		/// <summary>
+		/// Writes the settings string and the key=value settings back to the settings file.
+		/// </summary>
+		internal static void SaveSettings()
+		{
+			List<string> lines = new List<string> { Program.FBB7WtaABKA1EBAkZW8 };
+			foreach (KeyValuePair<string, string> setting in Settings)
+				lines.Add(setting.Key + "=" + setting.Value);
+			File.WriteAllLines(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, SettingsFileName), lines);
+		}
+
 		internal static int IntSetting(string key)
 		{
 			return int.Parse(Settings[key]);

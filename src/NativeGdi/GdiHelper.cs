@@ -44,11 +44,14 @@ namespace NativeGdi
             public int Flags;
         }
 
+        /// <summary>
+        /// The native palette entry's order: red, green, blue, flags.
+        /// </summary>
         public struct PaletteEntry
         {
-            public byte Blue;
-            public byte Green;
             public byte Red;
+            public byte Green;
+            public byte Blue;
             public byte Flags;
         }
 
@@ -150,18 +153,37 @@ namespace NativeGdi
         [DllImport("olepro32.dll", CallingConvention = CallingConvention.StdCall, EntryPoint = "OleCreatePictureIndirect", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
         private static extern int OleCreatePictureIndirect(ref PictureParams PicDesc, ref PictureDescription RefIID, int fPictureOwnsHandle, ref Bitmap lpIPicture);
 
+        /// <summary>
+        /// The screen's size and colour depth are read when the helper is made.
+        /// </summary>
+        public GdiHelper()
+        {
+            System.Windows.Forms.Screen screen = System.Windows.Forms.Screen.PrimaryScreen;
+            ScreenWidth = screen.Bounds.Width;
+            ScreenHeight = screen.Bounds.Height;
+            ColorDepth = screen.BitsPerPixel;
+        }
+
+        /// <summary>
+        /// A bitmap of the screen's colour depth.
+        /// </summary>
         public Bitmap CreateBitmap(int nWidth, int nHeight)
         {
-            return default(Bitmap);
+            return new Bitmap(nWidth, nHeight, ColorDepth == 24 ? PixelFormat.Format24bppRgb : PixelFormat.Format32bppArgb);
         }
 
         /// <summary>
         /// AllScreen, the corner coordinates X1, Y1, X2, Y2 and the optional i and j make up the
-        /// capture request. The caller owns the returned Bitmap and must dispose it.
+        /// capture request: the whole screen, or the region from X1, Y1 to X2, Y2. The caller owns
+        /// the returned Bitmap and must dispose it.
         /// </summary>
         public Bitmap CaptureRegion(bool AllScreen, int X1, int Y1, int X2, int Y2, int i = 0, int j = 0)
         {
-            return default(Bitmap);
+            Rectangle region = AllScreen ? new Rectangle(0, 0, ScreenWidth, ScreenHeight) : Rectangle.FromLTRB(X1, Y1, X2, Y2);
+            Bitmap bitmap = CreateBitmap(region.Width, region.Height);
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+                graphics.CopyFromScreen(region.Location, Point.Empty, region.Size);
+            return bitmap;
         }
 
         /// <summary>
@@ -170,24 +192,37 @@ namespace NativeGdi
         /// </summary>
         public static Bitmap CropBitmap(Bitmap bitmap, int X, int Y, int Width, int Height)
         {
-            return default(Bitmap);
+            return bitmap.Clone(new Rectangle(X, Y, Width, Height), bitmap.PixelFormat);
         }
 
         /// <summary>
         /// Static. The returned Bitmap is a separate object that the caller must dispose, as is the
-        /// input.
+        /// input. The picture is scaled smoothly.
         /// </summary>
         public static Bitmap ResizeBitmap(Bitmap OldBit, int Width, int Height)
         {
-            return default(Bitmap);
+            return Scale(OldBit, Width, Height, System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic);
         }
 
         /// <summary>
         /// Static. Width and height are given as lWidth and lHeight. The caller owns the result.
+        /// Each pixel takes the nearest source pixel.
         /// </summary>
         public static Bitmap ResampleBitmap(Bitmap bmap, int lWidth, int lHeight)
         {
-            return default(Bitmap);
+            return Scale(bmap, lWidth, lHeight, System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor);
+        }
+
+        private static Bitmap Scale(Bitmap source, int width, int height, System.Drawing.Drawing2D.InterpolationMode mode)
+        {
+            Bitmap scaled = new Bitmap(width, height, source.PixelFormat);
+            using (Graphics graphics = Graphics.FromImage(scaled))
+            {
+                graphics.InterpolationMode = mode;
+                graphics.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
+                graphics.DrawImage(source, new Rectangle(0, 0, width, height));
+            }
+            return scaled;
         }
     }
 }

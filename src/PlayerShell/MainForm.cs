@@ -27,6 +27,7 @@ namespace PlayerShell
 			this.windowsMenu.DropDownItems.Add("Text animation", null, this.OpenTextAnimation);
 			this.windowsMenu.DropDownItems.Add("Colour settings", null, this.OpenColourSettings);
 			this.windowsMenu.DropDownItems.Add("Colour setup", null, this.OpenColourSetup);
+			this.windowsMenu.DropDownItems.Add("Screen capture", null, this.OpenScreenCapture);
 			this.mainMenu.Items.Add(this.windowsMenu);
 			this.MainMenuStrip = this.mainMenu;
 			this.Controls.Add(this.mainMenu);
@@ -84,6 +85,7 @@ namespace PlayerShell
 			MenuHost.MenuController document = new MenuHost.MenuController(AppBootstrap.PacketSender.Width, AppBootstrap.PacketSender.High);
 			App.Controls.DrawingCanvas canvas = new App.Controls.DrawingCanvas(document) { Dock = DockStyle.Fill };
 			document.Execute(canvas);
+			document.Overlay = new Overlay.OverlayControl(canvas.GetGridRect(), Overlay.OverlayStyle.DottedLine | Overlay.OverlayStyle.ResizeInside);
 			Editing.EditorRegistry.ActiveEditor = new Editing.PixelEditor();
 			Form window = new Form { Text = "LED canvas", ClientSize = new Size(400, 300) };
 			window.Controls.Add(canvas);
@@ -161,6 +163,19 @@ namespace PlayerShell
 		{
 			AppSettings.ColorSetupForm = new ColorSetupApp.ColorSetupForm(0, 0, new int[9], false);
 			AppSettings.ColorSetupForm.ShowDialog(this);
+		}
+
+		/// <summary>
+		/// The capture options with the overlay over the region, both for a region of the
+		/// display's size.
+		/// </summary>
+		private void OpenScreenCapture(object sender, EventArgs e)
+		{
+			AppSettings.GdiHelper = new NativeGdi.GdiHelper();
+			AppSettings.OverlayForm = new OverlayUi.OverlayForm(AppBootstrap.PacketSender.Width, AppBootstrap.PacketSender.High, true);
+			AppSettings.OptionsForm = new OptionsUi.OptionsForm2(AppBootstrap.PacketSender.Width, AppBootstrap.PacketSender.High);
+			AppSettings.OptionsForm.FormClosed += (s, args) => AppSettings.OverlayForm.Close();
+			AppSettings.OptionsForm.Show(this);
 		}
 
 		private AxPlaylistModel.Tools.Channel4ColorModel colorModel = new AxPlaylistModel.Tools.Channel4ColorModel();

@@ -15,7 +15,7 @@ namespace App.Display
         /// The private constructor means instances can only be created inside this class.
         /// </summary>
         ProtectedDisplay() : base() { }
-        public static ProtectedDisplay GetInstance() { return null; }
+        public static ProtectedDisplay GetInstance() { return instance; }
         /// <summary>
         /// The command is passed by ref, so the method may replace the caller's reference.
         /// </summary>

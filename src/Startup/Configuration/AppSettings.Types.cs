@@ -39,8 +39,3 @@ namespace Config2 { public class ConfigSection { } }
 namespace PortLink { public class PortController { } }
 namespace Playback { public class Player { } }
 namespace Presentation { public class StatusPresenter { } }
-
-// The first commit holds these types in files that are not yet in the build (README.md, "Not yet in the
-// build"); each line goes when its file comes in.
-namespace TileLayout { public class MainForm { } }
-namespace Overlay { public class OverlayControl { } }
