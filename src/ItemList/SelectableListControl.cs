@@ -17,7 +17,7 @@ namespace ItemList
         {
             InitializeComponent();
             this.DoubleBuffered = true;
-            BackColor = Color.FromArgb(0x404040);
+            BackColor = Color.FromArgb(255, 0x40, 0x40, 0x40);
             this.ResetItems();
             this.UpdateScroll();
             this.KeyDown += OnKeyDownRemember;

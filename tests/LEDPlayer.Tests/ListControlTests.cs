@@ -52,6 +52,13 @@ namespace LEDPlayer.Tests
 				Assert.Equal(new[] { "content", "content", "content", "content", "content", "content", "selection", "click 1 Left", "range 1-3", "selection", "click 3 Left" }, seen);
 				Assert.Equal(new[] { false, true, true, true }, list.GetItems().ConvertAll(item => item.GetIsSelected()));
 				Assert.Equal(88, list.GetTotalHeight());
+				// Once idle after the adds, the selected rows are drawn selected, not pressed.
+				Application.RaiseIdle(EventArgs.Empty);
+				using (Bitmap drawn = new Bitmap(300, 220))
+				{
+					list.DrawToBitmap(drawn, new Rectangle(0, 0, 300, 220));
+					Assert.Equal(Color.FromArgb(233, 237, 242).ToArgb(), drawn.GetPixel(200, 33).ToArgb());
+				}
 
 				// Without Shift a click selects only its own row; with AllowMultiSelect off Shift adds nothing.
 				list.AllowMultiSelect = false;
@@ -72,9 +79,13 @@ namespace LEDPlayer.Tests
 				Assert.Equal(21, regions.GetVisibleCount());
 				int changes = 0;
 				regions.SelectionChanged += (s, e) => changes++;
+				// The default region answers a click on a new control.
+				Control panel = regions.Controls.Find("itemPanel", true)[0];
+				Raise(panel, "OnMouseDown", Mouse(MouseButtons.Left, 10, 10));
+				Assert.Equal(1, changes);
+				changes = 0;
 				regions.AddItem(300, 0, 280, 70, "second");
 				regions.SetItemBounds(0, 0, 0, 290, 70);
-				Control panel = regions.Controls.Find("itemPanel", true)[0];
 				Raise(panel, "OnMouseDown", Mouse(MouseButtons.Left, 310, 10));
 				Raise(panel, "OnMouseDown", Mouse(MouseButtons.Left, 295, 10));
 				Assert.Equal(1, changes);
@@ -91,6 +102,7 @@ namespace LEDPlayer.Tests
 			using (Form form = new Form())
 			{
 				ItemList.SelectableListControl grid = new ItemList.SelectableListControl();
+				Assert.Equal(255, grid.BackColor.A);
 				form.Controls.Add(grid);
 				form.Show();
 				grid.SetFocusedIndex(8);

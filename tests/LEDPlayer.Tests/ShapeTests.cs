@@ -39,6 +39,7 @@ namespace LEDPlayer.Tests
 			shapes.AddShape(new FreeformShape(new[] { new Point(100, 200), new Point(20, 120) }, Color.Magenta, 5));
 			shapes.AddShape(new SplineShape(new[] { new Point(260, 60), new Point(260, 100) }, Color.Cyan, 1));
 			shapes.AddShape(new DashedRectangleShape(new Rectangle(230, 130, 60, 60), Orange, DashStyle.Dash));
+			shapes.AddShape(new PolygonShape(new[] { new Point(220, 300), new Point(260, 260), new Point(300, 300) }, Color.Green, 1));
 			return shapes;
 		}
 
@@ -69,6 +70,8 @@ namespace LEDPlayer.Tests
 			Assert.False(Near(bitmap, 260 / s, 80 / s, Color.Cyan));
 			Assert.True(Near(bitmap, 260 / s, 130 / s, Orange) || Near(bitmap, 250 / s, 130 / s, Orange));
 			Assert.False(Near(bitmap, 260 / s, 160 / s, Orange));
+			Assert.True(Near(bitmap, 260 / s, 260 / s, Color.Green));
+			Assert.False(Near(bitmap, 260 / s, 300 / s, Color.Green));
 		}
 
 		static Bitmap Canvas(out Graphics graphics)
@@ -83,29 +86,33 @@ namespace LEDPlayer.Tests
 		public void EachShapeDrawsWhereItsPointsSay()
 		{
 			ShapeCollection shapes = Shapes();
-			LabelShape label = new LabelShape(new[] { new Point(20, 230), new Point(100, 300) }, Color.Black, 1);
+			LabelShape label = new LabelShape(new[] { new Point(100, 300), new Point(20, 230) }, Color.Black, 1);
 			label.Bounds = new Rectangle(0, 0, 320, 320);
 			label.FontSize = 10;
 			label.FillColor = Purple;
 			label.TextColor = Color.Red;
 			label.Text = "LED";
-			PolygonShape curve = new PolygonShape(new[] { new Point(220, 300), new Point(260, 260), new Point(300, 300) }, Color.Green, 1);
 			Bitmap bitmap = Canvas(out Graphics g);
 			for (int i = 0; i < shapes.Count; i++)
 				shapes[i].Draw(g);
 			label.Draw(g);
-			curve.Draw(g);
 			CheckShapes(bitmap, 1);
-			// The label fills its ellipse and writes its text in the box that starts at x 0 above it.
+			// The label, its second point above and left of its first, fills its ellipse and writes
+			// its text in its own box.
 			Assert.True(Near(bitmap, 60, 265, Purple));
 			Assert.False(Near(bitmap, 22, 298, Purple));
-			bool text = false;
-			for (int x = 0; x < 40 && !text; x++)
-				for (int y = 220; y < 240 && !text; y++)
-					text = bitmap.GetPixel(x, y).R > 128 && bitmap.GetPixel(x, y).G < 128;
-			Assert.True(text);
-			Assert.True(Near(bitmap, 260, 260, Color.Green));
-			Assert.False(Near(bitmap, 260, 300, Color.Green));
+			Assert.True(Text(bitmap, 20, 230));
+			Assert.False(Text(bitmap, 0, 220));
+		}
+
+		// Whether red text is drawn in the 20 x 20 square at x, y.
+		static bool Text(Bitmap bitmap, int x, int y)
+		{
+			for (int i = x; i < x + 20; i++)
+				for (int j = y; j < y + 20; j++)
+					if (bitmap.GetPixel(i, j).R > 128 && bitmap.GetPixel(i, j).G < 128)
+						return true;
+			return false;
 		}
 
 		[Fact]
@@ -121,6 +128,8 @@ namespace LEDPlayer.Tests
 			CheckShapes(bitmap, 2);
 			Assert.True(Near(bitmap, 30, 130, Purple));
 			Assert.False(Near(bitmap, 60, 260, Purple));
+			// The tint is under the outline.
+			Assert.Equal(Color.Black.ToArgb(), bitmap.GetPixel(30, 110).ToArgb());
 		}
 
 		[Fact]
@@ -131,15 +140,25 @@ namespace LEDPlayer.Tests
 			new LineShape(new Point(100, 100), new Point(300, 100), Color.Blue, DashStyle.Solid, LineCap.Flat, LineCap.Flat).Draw(g, 2, origin);
 			new SplineShape(new[] { new Point(100, 300), new Point(100, 260) }, Color.Cyan, 1).Draw(g, 2, origin);
 			new CurveShape(new[] { new Point(300, 300), new Point(220, 220) }, Color.Red, 1).Draw(g, 2, origin);
-			// The curve's overload turns its points about the point it is given.
-			new PolygonShape(new[] { new Point(200, 250), new Point(250, 250), new Point(300, 250) }, Color.Green, 1).Draw(g, 90, new Point(200, 250));
+			new PolygonShape(new[] { new Point(300, 300), new Point(200, 250), new Point(300, 200) }, Color.Green, 1).Draw(g, 2, origin);
+			FilledCurveShape ellipse = new FilledCurveShape(new[] { new Point(300, 100), new Point(220, 20) }, Color.Black, 1);
+			ellipse.set_FillColor(Color.Lime);
+			ellipse.Draw(g, 2, origin);
+			FilledFreeformShape box = new FilledFreeformShape(new[] { new Point(20, 300), new Point(60, 220) }, Color.Black, 1);
+			box.set_FillColor(Color.Yellow);
+			box.Draw(g, 2, origin);
+			LabelShape label = new LabelShape(new[] { new Point(100, 60), new Point(20, 20) }, Color.Black, 1) { Enabled = true, Bounds = new Rectangle(0, 0, 320, 320), FillColor = Purple };
+			label.Draw(g, 2, origin);
 			Assert.True(Near(bitmap, 190, 100, Color.Blue));
 			Assert.False(Near(bitmap, 250, 100, Color.Blue));
 			Assert.True(Near(bitmap, 100, 190, Color.Cyan));
 			Assert.True(Near(bitmap, 180, 160, Color.Red));
 			Assert.False(Near(bitmap, 260, 220, Color.Red));
-			Assert.True(Near(bitmap, 200, 290, Color.Green));
-			Assert.False(Near(bitmap, 260, 250, Color.Green));
+			Assert.True(Near(bitmap, 150, 175, Color.Green));
+			Assert.False(Near(bitmap, 200, 250, Color.Green));
+			Assert.True(Near(bitmap, 180, 60, Color.Lime));
+			Assert.True(Near(bitmap, 70, 180, Color.Yellow));
+			Assert.True(Near(bitmap, 70, 70, Purple));
 		}
 
 		[Fact]
@@ -159,6 +178,9 @@ namespace LEDPlayer.Tests
 			batches.AddRegions(batch);
 			batches.RemoveRegions(batch);
 			Assert.Empty(batches);
+			// A value that is not in the list is refused.
+			Assert.Throws<System.ArgumentException>(() => regions.RemoveRegion(dropped));
+			Assert.Throws<System.ArgumentException>(() => batches.RemoveRegions(batch));
 		}
 	}
 }

@@ -259,13 +259,14 @@ namespace App.Lists
 
         /// <summary>
         /// Once the application is idle after rows were added or removed, the list is repainted
-        /// in one go.
+        /// in one go, with no row drawn pressed.
         /// </summary>
         private void OnApplicationIdle(object sender, EventArgs e)
         {
             if (IsDragging)
             {
                 IsDragging = false;
+                IsMouseDown = false;
                 Invalidate(true);
             }
         }

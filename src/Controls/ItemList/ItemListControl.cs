@@ -36,9 +36,9 @@ namespace Controls.ItemList
             this.extraLabels = "|4#|对讲";
             this.SelectionChanged = new EventHandler<EventArgs>(this.OnSelectionChanged);
             this.InitializeComponent();
-            // The list starts with one full-width default region. RedrawItems rebuilds the same
-            // region.
-            this.items.Add(new FolderItem(0, 0, 640, 0x90, "default"));
+            // The list starts with one full-width default region, added as any region is, so that
+            // its click is handled. RedrawItems rebuilds the same region.
+            this.AddItem(0, 0, 640, 0x90, "default");
             // Settings character 0x12 must be a NUL char to keep the tab layout; any other char,
             // including '0', turns it off. The string must be at least 0x13 chars long or this
             // indexing throws.

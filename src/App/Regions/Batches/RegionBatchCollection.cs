@@ -29,8 +29,8 @@ namespace App.Regions.Batches
         }
 
         /// <summary>
-        /// Removes the first occurrence of the batch value; a batch that is not in the list
-        /// changes nothing.
+        /// Removes the first occurrence of the batch value; a batch that is not in the list throws
+        /// ArgumentException.
         /// </summary>
         public void RemoveRegions(System.Drawing.Region[] value) {
             List.Remove(value);

@@ -36,7 +36,8 @@ namespace App.Regions.Collections
         }
 
         /// <summary>
-        /// Removes the first occurrence of value; a value that is not in the list changes nothing.
+        /// Removes the first occurrence of value; a value that is not in the list throws
+        /// ArgumentException.
         /// </summary>
         public void RemoveRegion(System.Drawing.Region value) {
             List.Remove(value);

@@ -60,5 +60,22 @@ namespace App.Shapes.FilledCurves
 
 		}
 
+		/// <summary>
+		/// The fill is scaled about origin as the base scales the outline, and drawn under it.
+		/// </summary>
+		public override
+		void Draw(Graphics graphics, double scale, Point origin)
+		{
+			int p0x = (int)((Points[0].X - origin.X) * 1.0 / scale + origin.X);
+			int p0y = (int)((Points[0].Y - origin.Y) * 1.0 / scale + origin.Y);
+			int p1x = (int)((Points[1].X - origin.X) * 1.0 / scale + origin.X);
+			int p1y = (int)((Points[1].Y - origin.Y) * 1.0 / scale + origin.Y);
+			if (BaseColor != Color.Transparent)
+			{
+				graphics.FillEllipse(new SolidBrush(BaseColor), Math.Min(p0x, p1x), Math.Min(p0y, p1y), Math.Abs(p1x - p0x), Math.Abs(p1y - p0y));
+			}
+			base.Draw(graphics, scale, origin);
+		}
+
 	}
 }

@@ -182,7 +182,7 @@ namespace App.Shapes.Labels
 			Draw2(graphics);
 			// One is added so that a box between equal points still covers one cell, and each side
 			// is raised to at least 2.
-			Rectangle rectangle = new Rectangle(Points[0].X, Points[0].Y, Math.Abs(Points[1].X - Points[0].X) + 1, Math.Abs(Points[1].Y - Points[0].Y) + 1);
+			Rectangle rectangle = new Rectangle(Math.Min(Points[0].X, Points[1].X), Math.Min(Points[0].Y, Points[1].Y), Math.Abs(Points[1].X - Points[0].X) + 1, Math.Abs(Points[1].Y - Points[0].Y) + 1);
 			if (rectangle.Width < 2)
 				rectangle.Width = 2;
 			if (rectangle.Height < 2)
@@ -200,9 +200,7 @@ namespace App.Shapes.Labels
 			drawing2DHelper.Draw(new Pen(Color, LineWidth), graphics);
 			if (Text != null)
 			{
-				DrawLabelText(graphics, new Rectangle(0, Points[0].Y - 10
-					, (int)(0 + Math.Abs(Points[1].X - Points[0].X) / 2)
-					, Math.Abs(Points[1].Y - Points[0].Y)));
+				DrawLabelText(graphics, rectangle);
 			}
 		}
 
@@ -215,10 +213,10 @@ namespace App.Shapes.Labels
 		{
 			if (Enabled == false)
 				return;
-			Rectangle rectangle = new Rectangle(((int)((Points[0].X - point.X) * 1.0 / p + point.X))
-				, (int)((Points[0].Y - point.Y) * 1.0 / p + point.Y)
-				, (int)(0.5 + (Points[1].X - Points[0].X) * 1.0 / p)
-				, (int)(0.5 + (Points[1].Y - Points[0].Y) * 1.0 / p));
+			Rectangle rectangle = new Rectangle(((int)((Math.Min(Points[0].X, Points[1].X) - point.X) * 1.0 / p + point.X))
+				, (int)((Math.Min(Points[0].Y, Points[1].Y) - point.Y) * 1.0 / p + point.Y)
+				, (int)(0.5 + Math.Abs(Points[1].X - Points[0].X) * 1.0 / p)
+				, (int)(0.5 + Math.Abs(Points[1].Y - Points[0].Y) * 1.0 / p));
 			if (rectangle.Width < 1)
 				rectangle.Width = 1;
 			if (rectangle.Height < 1)

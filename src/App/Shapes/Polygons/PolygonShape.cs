@@ -29,35 +29,30 @@ namespace App.Shapes.Polygons
 		}
 
 		/// <summary>
-		/// Rotates every point about Points[0] by angle degrees, then draws a curve through them.
+		/// Every point is divided by scale, then a curve is drawn through them.
 		/// </summary>
 		public override
-		void Draw(Graphics graphics, double angle)
+		void Draw(Graphics graphics, double scale)
 		{
-			Draw(graphics, angle, Points[0]);
+			Draw(graphics, scale, new Point(0, 0));
 		}
 
 		/// <summary>
-		/// Rotates every point about point by angle degrees, then draws a curve through them.
+		/// Scales every point about point, then draws a curve through them.
 		/// </summary>
 		public override
-		void Draw(Graphics graphics, double angle, Point point)
+		void Draw(Graphics graphics, double scale, Point point)
 		{
-			Point[] rotated = new Point[Points.Length];
-			double cosValue = Math.Cos(angle * Math.PI / 180);
-			double sinValue = Math.Sin(angle * Math.PI / 180);
-			int dx, dy;
+			Point[] scaled = new Point[Points.Length];
 			int index = 0;
-			// point maps onto itself, since its dx and dy are both zero.
-			while (index < rotated.Length)
+			// point maps onto itself, since its offsets are both zero.
+			while (index < scaled.Length)
 			{
-				dx = Points[index].X - point.X;
-				dy = Points[index].Y - point.Y;
-				rotated[index].X = (int)(dx * cosValue - dy * sinValue + point.X);
-				rotated[index].Y = (int)(dx * sinValue + dy * cosValue + point.Y);
+				scaled[index].X = (int)(0.5 + (Points[index].X - point.X) * 1.0 / scale + point.X);
+				scaled[index].Y = (int)(0.5 + (Points[index].Y - point.Y) * 1.0 / scale + point.Y);
 				index++;
 			}
-			graphics.DrawCurve(new Pen(this.Color, LineWidth), rotated);
+			graphics.DrawCurve(new Pen(this.Color, LineWidth), scaled);
 		}
 	}
 }

@@ -38,11 +38,11 @@ namespace App.Shapes.TintedCurves
 			Drawing2DHelper helper=new Drawing2DHelper(10,rectangle,false,Color);
 			helper.Rotation=0.0f;
 			helper.SetDrawingSize((int)(0.5+Bounds.Width),(int)(0.5+Bounds.Height));
+			// Only the scaled draw fills with Tint, under its outline, and it is the only overload
+			// that disposes the helper.
+			helper.FillDraw(new SolidBrush(Tint),graphics,Bounds.Width,Bounds.Height);
 			graphics.DrawPath(new Pen(Color, LineWidth),helper.GetPath());
 			helper.Draw(new Pen(Color, LineWidth),graphics);
-			// Only the scaled draw fills with Tint, and it is the only overload that disposes the
-			// helper.
-			helper.FillDraw(new SolidBrush(Tint),graphics,Bounds.Width,Bounds.Height);
 			helper.Dispose();	//处理资源消耗过大问题
 		}
 
