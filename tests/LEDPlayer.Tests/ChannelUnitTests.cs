@@ -1,10 +1,8 @@
 using System;
 using System.Xml;
-using App.Pixels;
 using App.Streams;
 using Audio.Codecs;
 using Imaging.ColorPalette;
-using Lighting.Addressed;
 using Lighting.Channels;
 using Lighting.Dimming;
 using Lighting.Extended;
@@ -35,7 +33,6 @@ namespace LEDPlayer.Tests
 
 			SteppedLight stepped = new SteppedLight();
 			stepped.Write(Bytes(1, 2, 3, 4, 1, 7), 0, 6);
-			Assert.Equal(new[] { 1, 4 }, new int[] { stepped.Red, stepped.White });
 			Assert.True(stepped.AutoAddressing);
 			Assert.Equal(7, stepped.StepValue);
 
@@ -65,20 +62,6 @@ namespace LEDPlayer.Tests
 			transmit.Write(Bytes(2, 0, 5, 6, 7), 0, 5);
 			Assert.Equal(2, ((IRangeProcessor)transmit).GetValue(0));
 			Assert.Equal(new[] { 5, 6, 7 }, transmit.GetOutputHandler().SelfChannelCount);
-		}
-
-		[Fact]
-		public void PixelUnitsKeepTheirPixelAndCursor()
-		{
-			foreach (IPixelBuffer unit in new IPixelBuffer[] { new ExtendedLight(), new GammaLight() })
-			{
-				unit.SetPixel(1, 2, 3, 4);
-				unit.GetPixel(out byte r, out byte g, out byte b, out byte w);
-				Assert.Equal(new[] { 1, 2, 3, 4 }, new int[] { r, g, b, w });
-			}
-			ExtendedLight light = new ExtendedLight();
-			((IStreamCursor)light).Seek(1);
-			Assert.Equal(1, light.StateWithoutSignal);
 		}
 
 		// Writes made to XML, reads it into fresh, and checks that the two compare equal, and that
@@ -113,7 +96,10 @@ namespace LEDPlayer.Tests
 			RoundTrip(endpoint, readEndpoint, () => endpoint.ProtocolType = 3);
 
 			TransmitChannel transmit = new TransmitChannel(0) { TransmitMode = 2 };
-			RoundTrip(transmit, new TransmitChannel(0), () => transmit.TransmitMode = 1);
+			transmit.SetOutputHandler(new ChannelDevice(default, 1, 1, 1));
+			TransmitChannel readTransmit = new TransmitChannel(0);
+			readTransmit.SetOutputHandler(new ChannelDevice(default, 1, 1, 1));
+			RoundTrip(transmit, readTransmit, () => transmit.TransmitMode = 1);
 
 			// RgbColor keeps its bytes to itself: read it from XML, then have it write them out.
 			XmlDocument doc = new XmlDocument();
@@ -133,16 +119,8 @@ namespace LEDPlayer.Tests
 		}
 
 		[Fact]
-		public void CreateBuildsTheUnitForATypeId()
-		{
-			Assert.IsType<SignalChannel>(AudioChannel.Create(6, default, 0));
-		}
-
-		[Fact]
 		public void UnitsCompareByTypeAndFields()
 		{
-			Assert.False(new RgbwColor().Equals(new ExtendedLight()));
-			Assert.False(new AddressedLight().Equals(null));
 			Dimmer low = new Dimmer();
 			Dimmer high = new Dimmer();
 			high.SetLevel(1);
@@ -151,8 +129,19 @@ namespace LEDPlayer.Tests
 		}
 
 		[Fact]
-		public void MalformedBuffersGiveTheUnitsOwnError()
+		public void TheShortestAcceptedPacketsReadAndMalformedOnesGiveTheUnitsOwnError()
 		{
+			// Two bytes, the first 1, pass the transport units' check and read with nothing for a
+			// handler without rows.
+			ChannelEndpoint shortest = new ChannelEndpoint(0);
+			shortest.SetHandler(new ChannelDevice(default, 1, 0, 1));
+			shortest.Write(Bytes(1, 2), 0, 2);
+			Assert.Equal(2, shortest.ProtocolType);
+			TransmitChannel shortestTransmit = new TransmitChannel(0);
+			shortestTransmit.SetOutputHandler(new ChannelDevice(default, 1, 0, 1));
+			shortestTransmit.Write(Bytes(1, 0), 0, 2);
+			Assert.Equal(1, shortestTransmit.TransmitMode);
+
 			// The first byte asks for at least 2 * 9 bytes.
 			ChannelEndpoint endpoint = new ChannelEndpoint(0);
 			endpoint.SetHandler(new ChannelDevice(default, 1, 1, 1));

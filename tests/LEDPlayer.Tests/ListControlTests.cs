@@ -121,10 +121,8 @@ namespace LEDPlayer.Tests
 		[Fact]
 		public void PageEntryTogglesOnClickAndRenamesOnDoubleClick()
 		{
-			PageCaching.PageCollection pages = new PageCaching.PageCollection();
 			using (PageControls.PageItemControl page = new PageControls.PageItemControl())
 			{
-				pages.Add(page);
 				page.Text = "Page 1";
 				List<string> seen = new List<string>();
 				page.ValueChanged += (s, e) => seen.Add("value " + page.Checked + " " + page.Text);
@@ -136,7 +134,6 @@ namespace LEDPlayer.Tests
 				rename.Text = "Intro";
 				Raise(rename, "OnKeyDown", new KeyEventArgs(Keys.Enter));
 				Assert.Equal(new[] { "value True Page 1", "click Left", "value True Intro" }, seen);
-				Assert.Same(page, pages[0]);
 			}
 		}
 

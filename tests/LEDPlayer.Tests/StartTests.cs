@@ -14,8 +14,12 @@ namespace LEDPlayer.Tests
 				// Touching AppSettings runs its type initializer, which must not throw.
 				Assert.Same(form, AppSettings.ShellForm);
 				Assert.NotNull(form.MainMenuStrip);
-				// The capture window's title is the six settings characters from 0x52.
-				Assert.Equal("Screen", Program.FBB7WtaABKA1EBAkZW8.Substring(0x52, 6));
+				// The settings string is the settings file's first line; the controller link has
+				// the display size that the file gives.
+				string[] settings = System.IO.File.ReadAllLines(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, AppBootstrap.SettingsFileName));
+				Assert.Equal(settings[0], Program.FBB7WtaABKA1EBAkZW8);
+				Assert.Contains("DisplayWidth=" + AppBootstrap.PacketSender.Width, settings);
+				Assert.Contains("DisplayHeight=" + AppBootstrap.PacketSender.High, settings);
 			}
 		}
 	}

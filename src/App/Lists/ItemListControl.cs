@@ -196,8 +196,9 @@ namespace App.Lists
         private int pendingClickIndex = -1;
 
         /// <summary>
-        /// Set true only by a double-click and cleared by every single click, so HandleMouseDown
-        /// selects a row only right after a double-click.
+        /// Set by every left press and by a double-click, and cleared by the click that follows a
+        /// press and by a press with another mix of modifiers; HandleMouseDown selects a row only
+        /// while it is set.
         /// </summary>
         private bool canSelectOnClick;
 
@@ -377,8 +378,9 @@ namespace App.Lists
 
         public void SelectAll() //刷新列表行数等
         {
-            // Sets the three state flags and selects no items. Because IsDragging stays true,
-            // SelectItem stops repainting after the first AddItem or RemoveItem.
+            // Sets the three state flags and selects no items. While IsDragging is set, SelectItem
+            // does not repaint; OnApplicationIdle clears it and repaints once the adds or removes
+            // are done.
             IsDragging = true;
             IsMouseDown = true;
             IsFocusedItem = true;

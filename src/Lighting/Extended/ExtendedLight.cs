@@ -50,9 +50,12 @@ namespace Lighting.Extended
              protected set { m_Currrent = value; }
          }
 
+        /// <summary>
+        /// Reads no bytes of its own, so the transport units built on it read only their own
+        /// packets.
+        /// </summary>
         override public void Write(byte[] bValue, int nbegin, int len)
         {
-            base.Write(bValue, nbegin, len);
         }
         /// <summary>
         /// The colour as RgbwColor writes it, and the no-signal state in a StateWithoutSignal

@@ -107,10 +107,7 @@ namespace Transport.Channels
             base.LoadFromXml(doc, parent);
             parent.SetAttribute("CurrentPlus", Convert.ToString(this.currentPlus));
             parent.SetAttribute("ProtocolType", Convert.ToString(this.protocolType));
-            if (controlCommandStructData != null)
-            {
-                controlCommandStructData.LoadXml(doc, (XmlElement)parent.AppendChild(doc.CreateElement("ControlCommandStructData")));
-            }
+            controlCommandStructData.LoadXml(doc, (XmlElement)parent.AppendChild(doc.CreateElement("ControlCommandStructData")));
         }
 
         public override void SaveToXml(XmlElement element)

@@ -85,10 +85,7 @@ namespace Transport.Frames
         {
             base.LoadFromXml(doc, parent);
             parent.SetAttribute("TransmitMode", Convert.ToString(this.transmitMode));
-            if (controlCommandStructData != null)
-            {
-                controlCommandStructData.LoadXml(doc, (XmlElement)parent.AppendChild(doc.CreateElement("ControlCommandStructData")));
-            }
+            controlCommandStructData.LoadXml(doc, (XmlElement)parent.AppendChild(doc.CreateElement("ControlCommandStructData")));
         }
 
         public override void SaveToXml(XmlElement element)
