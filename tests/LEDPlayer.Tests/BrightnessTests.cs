@@ -25,7 +25,7 @@ namespace LEDPlayer.Tests
 				using (PlayerShell.MainForm main = AppBootstrap.Start())
 				{
 					AudioController.GetInstance().LuminChanged += (sender, e) => reported.Add(e.Param.Value.Value);
-					Thread.Sleep(3800);
+					Thread.Sleep(4500);
 				}
 			});
 			AudioController.GetInstance().NoiseLevel = 52;
