@@ -239,15 +239,12 @@ namespace AxPlaylistModel.Base
 
 	public class AxAnimationObject : _Item
 	{
-		public AxAnimationObject(string name, string fileName)
+		public AxAnimationObject(string name)
 		{
 			Name = name;
-			FileName = fileName;
 		}
 
 		public string Name { get; private set; }
-
-		public string FileName { get; private set; }
 	}
 
 	public class AxGroupObject
@@ -257,7 +254,6 @@ namespace AxPlaylistModel.Base
 		public GroupObjectData GroupObjectData
 		{
 			get { return Data; }
-			set { Data = value; }
 		}
 	}
 
@@ -347,7 +343,7 @@ namespace AxPlaylistModel.Xml
 		public AxAnimationObject LoadAnimation(string path)
 		{
 			XElement background = XDocument.Load(path).Root.Elements("Group").Elements("Background").FirstOrDefault();
-			return background == null ? null : new AxAnimationObject((string)background.Attribute(PlaylistKeys.Name), (string)background.Attribute(PlaylistKeys.FileName));
+			return background == null ? null : new AxAnimationObject((string)background.Attribute(PlaylistKeys.Name));
 		}
 
 		/// <summary>

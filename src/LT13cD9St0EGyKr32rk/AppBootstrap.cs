@@ -42,8 +42,7 @@ namespace LT13cD9St0EGyKr32rk
 		{
 			// The program names its files relative to its own folder.
 			Directory.SetCurrentDirectory(System.AppDomain.CurrentDomain.BaseDirectory);
-			string path = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, SettingsFileName);
-			string[] lines = File.ReadAllLines(path);
+			string[] lines = File.ReadAllLines(SettingsPath);
 			Program.FBB7WtaABKA1EBAkZW8 = lines[0];
 			Settings = new Dictionary<string, string>();
 			for (int i = 1; i < lines.Length; i++)
@@ -68,9 +67,9 @@ namespace LT13cD9St0EGyKr32rk
 				AppSettings.ShellForm.Disposed += (sender, e) => audio.StopMonitoring();
 			}
 			ScheduleTimer.GetInstance().Start();
+			AppSettings.ShellForm.Disposed += (sender, e) => ScheduleTimer.GetInstance().SetPaused(false);
 			// The external control service runs with the main window as its host.
 			ExternalControlHost.ExternalControlService.GetInstance().ShowForm(AppSettings.ShellForm, AppSettings.ShellForm.Left, AppSettings.ShellForm.Top);
-			AppSettings.ShellForm.Disposed += (sender, e) => ScheduleTimer.GetInstance().SetPaused(false);
 			return AppSettings.ShellForm;
 		}
 
@@ -82,7 +81,12 @@ namespace LT13cD9St0EGyKr32rk
 			List<string> lines = new List<string> { Program.FBB7WtaABKA1EBAkZW8 };
 			foreach (KeyValuePair<string, string> setting in Settings)
 				lines.Add(setting.Key + "=" + setting.Value);
-			File.WriteAllLines(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, SettingsFileName), lines);
+			File.WriteAllLines(SettingsPath, lines);
+		}
+
+		private static string SettingsPath
+		{
+			get { return Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, SettingsFileName); }
 		}
 
 		internal static int IntSetting(string key)
