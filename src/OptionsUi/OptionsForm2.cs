@@ -156,10 +156,7 @@ namespace OptionsUi
                 Bitmap output = this.ScaleRadio.Checked
                     ? NativeGdi.GdiHelper.ResizeBitmap(region, this.widthTextBox.Value, this.heightTextBox.Value)
                     : NativeGdi.GdiHelper.CropBitmap(region, 0, 0, Math.Min(region.Width, this.widthTextBox.Value), Math.Min(region.Height, this.heightTextBox.Value));
-                Image old = this.PreviewHost.BackgroundImage;
-                this.PreviewHost.BackgroundImage = output;
-                if (old != null)
-                    old.Dispose();
+                this.ShowPreview(output);
             }
             this.sizeLabel.Text = this.PreviewHost.BackgroundImage.Width + " x " + this.PreviewHost.BackgroundImage.Height;
         }
@@ -373,12 +370,20 @@ namespace OptionsUi
         {
             using (Bitmap screen = Startup.Configuration.AppSettings.GdiHelper.CaptureRegion(true, 0, 0, 0, 0))
             {
-                Image old = this.PreviewHost.BackgroundImage;
-                this.PreviewHost.BackgroundImage = NativeGdi.GdiHelper.ResizeBitmap(screen, this.PreviewHost.ClientSize.Width, this.PreviewHost.ClientSize.Height);
-                if (old != null)
-                    old.Dispose();
+                this.ShowPreview(NativeGdi.GdiHelper.ResizeBitmap(screen, this.PreviewHost.ClientSize.Width, this.PreviewHost.ClientSize.Height));
             }
             this.isDragging = true;
+        }
+
+        /// <summary>
+        /// The preview shows picture in place of the one it showed, which is released.
+        /// </summary>
+        private void ShowPreview(Image picture)
+        {
+            Image old = this.PreviewHost.BackgroundImage;
+            this.PreviewHost.BackgroundImage = picture;
+            if (old != null)
+                old.Dispose();
         }
 
         /// <summary>

@@ -105,11 +105,20 @@ namespace OverlayUi
         }
 
         /// <summary>
+        /// The marked area on the screen: the window less its frame.
+        /// </summary>
+        private Rectangle Area
+        {
+            get { return new Rectangle(Left + OffsetX, Top + OffsetY, Width - 2 * OffsetX, Height - 2 * OffsetY); }
+            set { Bounds = new Rectangle(value.X - OffsetX, value.Y - OffsetY, value.Width + 2 * OffsetX, value.Height + 2 * OffsetY); }
+        }
+
+        /// <summary>
         /// Whether the area, with its top-left corner at x, y, lies on the screen.
         /// </summary>
         public bool IsInsideBounds(int x, int y)
         {
-            return SystemInformation.VirtualScreen.Contains(new Rectangle(x, y, Width - 2 * OffsetX, Height - 2 * OffsetY));
+            return SystemInformation.VirtualScreen.Contains(new Rectangle(new Point(x, y), Area.Size));
         }
 
         /// <summary>
@@ -122,7 +131,7 @@ namespace OverlayUi
                 return false;
             Location = new Point(x - OffsetX, y - OffsetY);
             if (notify && ResizeRequested != null)
-                ResizeRequested(this, new SizeChangedEventArgs(new Point(x, y), Width - 2 * OffsetX, Height - 2 * OffsetY));
+                ResizeRequested(this, new SizeChangedEventArgs(Area.Location, Area.Width, Area.Height));
             return true;
         }
 
@@ -193,7 +202,7 @@ namespace OverlayUi
             else if (m.Msg == WM_MOUSEMOVE && isDragging)
             {
                 int dx = cursor.X - dragStartX, dy = cursor.Y - dragStartY;
-                Rectangle area = new Rectangle(Left + OffsetX, Top + OffsetY, Width - 2 * OffsetX, Height - 2 * OffsetY);
+                Rectangle area = Area;
                 if (lastHitTest == HTCAPTION)
                     area.Offset(dx, dy);
                 if (lastHitTest == HTLEFT || lastHitTest == HTTOPLEFT || lastHitTest == HTBOTTOMLEFT)
@@ -206,7 +215,7 @@ namespace OverlayUi
                     area.Height += dy;
                 if (area.Width > 0 && area.Height > 0 && SystemInformation.VirtualScreen.Contains(area))
                 {
-                    Bounds = new Rectangle(area.X - OffsetX, area.Y - OffsetY, area.Width + 2 * OffsetX, area.Height + 2 * OffsetY);
+                    Area = area;
                     dragStartX = cursor.X;
                     dragStartY = cursor.Y;
                     if (ResizeRequested != null)
