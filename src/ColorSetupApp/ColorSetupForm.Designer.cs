@@ -143,6 +143,7 @@ namespace ColorSetupApp
 			this.Controls.Add(this.button2);
 			this.Name = "ColorSetupForm";
 			this.Text = "ColorSetupForm";
+			this.Load += (sender, e) => this.RefreshOutputs();
 			this.groupBox1.ResumeLayout(false);
 			this.outputPanel.ResumeLayout(false);
 			this.ResumeLayout(false);

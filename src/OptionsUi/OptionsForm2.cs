@@ -47,7 +47,7 @@ namespace OptionsUi
         }
 
         /// <summary>
-        /// The overlay is placed over the saved region and followed from then on.
+        /// The overlay takes the saved region, position and size, and is followed from then on.
         /// </summary>
         private void HandleLoad(object sender, EventArgs e)
         {
@@ -56,8 +56,9 @@ namespace OptionsUi
             overlay.ResizeRequested += this.HandleOverlayResize;
             overlay.SetPosition((int)this.xUpDown.Value, (int)this.yUpDown.Value);
             this.isInitialized = true;
+            this.ResizeOverlay();
             this.UpdateControls();
-            this.RefreshPreview();
+            this.IsDirty = false;
         }
 
         /// <summary>
@@ -355,6 +356,8 @@ namespace OptionsUi
 
         private void ResizeOverlay()
         {
+            this.originalWidth = (int)this.widthUpDown.Value;
+            this.originalHeight = (int)this.heightUpDown.Value;
             if (!this.isInitialized)
                 return;
             OverlayUi.OverlayForm overlay = Startup.Configuration.AppSettings.OverlayForm;
@@ -408,8 +411,8 @@ namespace OptionsUi
         }
 
         /// <summary>
-        /// Public counterpart of the reset button handler: the region at the screen's top-left
-        /// corner with the size the dialog was made for, scaled to the display's size.
+        /// Public counterpart of the reset button handler: the region moves to the screen's
+        /// top-left corner with its size kept, scaled to the display's size.
         /// </summary>
         public void ResetDefaults()
         {
@@ -668,7 +671,6 @@ namespace OptionsUi
             // 
             // OptionsForm2
             // 
-            this.AcceptButton = this.okButton;
             this.CancelButton = this.cancelButton;
             this.ClientSize = new Size(600, 340);
             this.Controls.AddRange(new Control[] { this.headerPanel, this.sourceGroupBox, this.regionGroupBox, this.outputGroupBox, this.hintLabel, this.PreviewHost, this.sizeLabel, this.footerPanel });

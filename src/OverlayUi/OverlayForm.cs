@@ -28,8 +28,6 @@ namespace OverlayUi
         /// <summary>
         /// IsResizable decides whether sizing through the border is allowed. It is also a public
         /// field that can change after construction.
-        /// </summary>
-        /// <summary>
         /// The window is a frame OffsetX and OffsetY thick around an area of width by height; its
         /// inside is left out of the window, so the screen under it shows and can be captured.
         /// </summary>

@@ -85,7 +85,6 @@ namespace PlayerShell
 			MenuHost.MenuController document = new MenuHost.MenuController(AppBootstrap.PacketSender.Width, AppBootstrap.PacketSender.High);
 			App.Controls.DrawingCanvas canvas = new App.Controls.DrawingCanvas(document) { Dock = DockStyle.Fill };
 			document.Execute(canvas);
-			document.Overlay = new Overlay.OverlayControl(canvas.GetGridRect(), Overlay.OverlayStyle.DottedLine | Overlay.OverlayStyle.ResizeInside);
 			Editing.EditorRegistry.ActiveEditor = new Editing.PixelEditor();
 			Form window = new Form { Text = "LED canvas", ClientSize = new Size(400, 300) };
 			window.Controls.Add(canvas);
@@ -143,8 +142,8 @@ namespace PlayerShell
 		}
 
 		/// <summary>
-		/// The dialog writes into the window's colour model, whose values the title shows on each
-		/// change.
+		/// The dialog writes into the window's colour model, whose values the title shows after
+		/// each Apply and OK.
 		/// </summary>
 		private void OpenColourSettings(object sender, EventArgs e)
 		{
@@ -157,11 +156,12 @@ namespace PlayerShell
 		}
 
 		/// <summary>
-		/// The colour setup across nine outputs, from the first.
+		/// The colour setup across nine outputs, from the first. Each opening is handed the same
+		/// flags, so the outputs chosen are shown again.
 		/// </summary>
 		private void OpenColourSetup(object sender, EventArgs e)
 		{
-			AppSettings.ColorSetupForm = new ColorSetupApp.ColorSetupForm(0, 0, new int[9], false);
+			AppSettings.ColorSetupForm = new ColorSetupApp.ColorSetupForm(0, 0, this.outputFlags, false);
 			AppSettings.ColorSetupForm.ShowDialog(this);
 		}
 
@@ -179,6 +179,7 @@ namespace PlayerShell
 		}
 
 		private AxPlaylistModel.Tools.Channel4ColorModel colorModel = new AxPlaylistModel.Tools.Channel4ColorModel();
+		private int[] outputFlags = new int[9];
 		private MenuStrip mainMenu;
 		private ToolStripMenuItem windowsMenu;
 		private string lastName = "";

@@ -157,10 +157,10 @@ namespace Scheduling2
                     };
                     this.brightnessTask.Start();
                 }
-                else if (BrightnessAdjuster.Current != null)
+                else
                 {
-                    // When not running, the gains are reset to 1 for all three channels; with no
-                    // adjuster there is nothing to reset.
+                    // When not running, the gains are reset to 1 for all three channels. Any
+                    // exception here is swallowed by the catch below.
                     BrightnessAdjuster.Current.SetGains(new[] { 1f, 1, 1 });
                 }
             }

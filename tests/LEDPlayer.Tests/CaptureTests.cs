@@ -118,6 +118,15 @@ namespace LEDPlayer.Tests
 					options.CropRadio.Checked = true;
 					width.Value = 400;
 					Assert.Equal(240, height.Value);
+					// The ratio is the one before each change, typed while cropping too: 400x240 to 500 gives 300.
+					options.ScaleRadio.Checked = true;
+					width.Value = 500;
+					Assert.Equal(300, height.Value);
+					options.CropRadio.Checked = true;
+					// Enter in a field is the field's, and does not close the dialog.
+					Message enter = Message.Create(width.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+					width.PreProcessMessage(ref enter);
+					Assert.True(options.Visible);
 					// A position that would put the region off the screen is refused.
 					x.Value = SystemInformation.VirtualScreen.Right - 100;
 					Assert.Equal(30, x.Value);
@@ -128,7 +137,7 @@ namespace LEDPlayer.Tests
 					Cursor.Position = new Point(overlay.Right + 18, overlay.Bottom + 8);
 					Press(overlay, 0x200);
 					Press(overlay, 0x202);
-					Assert.Equal(new[] { 30m, 40m, 420m, 250m }, new[] { x.Value, y.Value, width.Value, height.Value });
+					Assert.Equal(new[] { 30m, 40m, 520m, 310m }, new[] { x.Value, y.Value, width.Value, height.Value });
 
 					DialogTests.Click(DialogTests.Find<Button>(options, "okButton"));
 					Assert.False(overlay.Visible);
@@ -137,8 +146,11 @@ namespace LEDPlayer.Tests
 				{
 					Run.Menu(main, "Screen capture");
 					OptionsUi.OptionsForm2 options = AppSettings.OptionsForm;
-					Assert.Equal(new[] { 30m, 40m, 420m, 250m }, new[] { "xUpDown", "yUpDown", "widthUpDown", "heightUpDown" }.Select(name => Field<NumericUpDown>(options, name).Value));
+					Assert.Equal(new[] { 30m, 40m, 520m, 310m }, new[] { "xUpDown", "yUpDown", "widthUpDown", "heightUpDown" }.Select(name => Field<NumericUpDown>(options, name).Value));
 					Assert.True(options.CropRadio.Checked);
+					// The overlay takes the saved region's size, not the display's.
+					OverlayUi.OverlayForm overlay = AppSettings.OverlayForm;
+					Assert.Equal(new Size(520 + 2 * overlay.OffsetX, 310 + 2 * overlay.OffsetY), overlay.ClientSize);
 					options.Close();
 				}
 			}

@@ -89,6 +89,33 @@ namespace LEDPlayer.Tests
 				DialogTests.Click(DialogTests.Find<PictureBox>(setup, "pictureBox2"));
 				Assert.All(boxes, box => Assert.False(box.Visible));
 			}
+
+			// From the menu: the outputs chosen are shown again on the next opening.
+			using (PlayerShell.MainForm main = AppBootstrap.Start())
+			{
+				main.Show();
+				bool[] shown = null;
+				Timer user = new Timer { Interval = 100 };
+				user.Tick += (sender, e) =>
+				{
+					Form dialog = AppSettings.ColorSetupForm;
+					if (dialog == null || !dialog.Visible)
+						return;
+					user.Stop();
+					if (shown == null)
+					{
+						Add(dialog, 3);
+						Add(dialog, 5);
+					}
+					shown = Enumerable.Range(1, 9).Select(i => DialogTests.Find<PictureBox>(dialog, "outputBox" + i).Visible).ToArray();
+					DialogTests.Click(DialogTests.Find<Button>(dialog, "button2"));
+				};
+				user.Start();
+				Run.Menu(main, "Colour setup");
+				user.Start();
+				Run.Menu(main, "Colour setup");
+				Assert.Equal(new[] { false, false, true, false, true, false, false, false, false }, shown);
+			}
 		}
 	}
 }

@@ -31,13 +31,15 @@ namespace LEDPlayer.Tests
 				App.Playlist.Editor.PlaylistEditorForm editor = presenter.View;
 				Assert.False(main.Visible);
 				Assert.True(editor.Visible);
-				// The default playlist's animation is loaded, so Play can be pressed.
+				// The default playlist's animation is loaded, so Play can be pressed, and its name is shown.
 				Assert.True(DialogTests.Find<Button>(editor, "playButton").Enabled);
+				TextBox name = editor.Controls.Find("buttonPanel", false)[0].Controls.OfType<TextBox>().Single();
+				Assert.Equal(AppBootstrap.Settings["DefaultPlaylist"], name.Text);
 
 				string mine = Path.Combine(Path.GetTempPath(), "mine.xml");
 				File.WriteAllText(mine, "<Playlist><Group><Background Name='Logo' Type='Image' FileName='logo.rdm'/></Group></Playlist>");
 				editor.LoadFileCommand.Execute(mine);
-				Assert.Equal("mine.xml", editor.Controls.Find("buttonPanel", false)[0].Controls.OfType<TextBox>().Single().Text);
+				Assert.Equal("mine.xml", name.Text);
 				Assert.Equal("Logo", ((AxPlaylistModel.Base.AxAnimationObject)Field(editor, "animation")).Name);
 
 				// A file that does not parse: the message box is answered, the status says so, the editor stays.

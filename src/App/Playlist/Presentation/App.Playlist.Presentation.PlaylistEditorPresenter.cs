@@ -182,6 +182,7 @@ namespace App.Playlist.Presentation
 					this.xmlHelper.LoadAnimation(this.GetPlaylistPath())
 				};
 				this.Refresh(false);
+				this.View.ShowFileName(Path.GetFileName(this.GetPlaylistPath()));
 				this.ApplyMode(this.mode);
 			}
 			catch (Exception e)
