@@ -213,9 +213,9 @@ namespace OptionsUi
             if (settings.TryGetValue("CaptureY", out value))
                 this.yUpDown.Value = int.Parse(value);
             if (settings.TryGetValue("CaptureWidth", out value))
-                this.widthUpDown.Value = this.originalWidth = int.Parse(value);
+                this.widthUpDown.Value = int.Parse(value);
             if (settings.TryGetValue("CaptureHeight", out value))
-                this.heightUpDown.Value = this.originalHeight = int.Parse(value);
+                this.heightUpDown.Value = int.Parse(value);
             if (settings.TryGetValue("CaptureFullScreen", out value))
                 this.fullScreenRadio.Checked = !(this.regionRadio.Checked = value != "1");
             if (settings.TryGetValue("CaptureScale", out value))
@@ -395,8 +395,8 @@ namespace OptionsUi
         public void SetPreviewBounds(int x, int y, int width, int height)
         {
             this.isLoading = true;
-            this.widthUpDown.Value = this.originalWidth = width;
-            this.heightUpDown.Value = this.originalHeight = height;
+            this.widthUpDown.Value = width;
+            this.heightUpDown.Value = height;
             this.xUpDown.Value = x;
             this.yUpDown.Value = y;
             this.isLoading = false;
