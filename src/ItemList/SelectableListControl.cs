@@ -129,7 +129,7 @@ namespace ItemList
 
         private void OnKeyDownRemember(object a, KeyEventArgs b)
         {
-            pressedKey = b.KeyCode;
+            pressedKey = b.KeyCode == Keys.ShiftKey ? Keys.Shift : b.KeyData;
         }
 
         private void OnRightMouseDown(object a, MouseEventArgs b)
@@ -246,9 +246,7 @@ namespace ItemList
 
             Point location = PointToClient(Control.MousePosition);
             location.Offset(scrollBar.Value, 0);
-            // pressedKey holds only one KeyCode from KeyDown, and KeyCode never has modifier bits.
-            // So the combined Shift cases can never match, and a pressed Shift arrives here as
-            // ShiftKey, not Shift. In practice the default branch runs.
+            // pressedKey holds the last key pressed with its modifiers, and Shift alone as Shift.
             switch (pressedKey)
             {
                 case Keys.Shift | Keys.NumPad7:
@@ -317,8 +315,9 @@ namespace ItemList
                     {
                         if (items[i].ReadClipRegion().IsVisible(location))
                         {
-                            // SelectionChanged is raised before the item is toggled, so handlers
-                            // still see the old checked state.
+                            // The item is toggled before SelectionChanged is raised, so handlers
+                            // see the new checked state.
+                            items[i].WriteChecked(!items[i].ReadChecked());
                             if (suppressNotify == false)
                             {
                                 if (SelectionChanged != null)
@@ -332,7 +331,6 @@ namespace ItemList
 
                             this.Invalidate();
 
-                            items[i].WriteChecked(!items[i].ReadChecked());
                             break;
                         }
                     }
@@ -419,7 +417,10 @@ namespace ItemList
             // The back buffer is rebuilt only when the control size changes. Each paint clears it
             // and draws into it again, then copies it to the screen in one step.
             if (this.backBuffer == null || this.backBuffer.Size != this.Size)
+            {
+                this.backBuffer?.Dispose();
                 this.backBuffer = new Bitmap(this.Size.Width, this.Size.Height, b.Graphics);
+            }
             Bitmap image = this.backBuffer;
             Graphics graphic = Graphics.FromImage(image);
             graphic.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
@@ -562,7 +563,9 @@ namespace ItemList
                     int fontSize = Math.Max(1, p.ReadHitBounds().Width / Math.Max(1, startMax * 2 - 1));
 
                     // The 20 px band sits on the bottom edge of the item bounds.
-                    g.DrawString(p.Text, new System.Drawing.Font("Arial", fontSize, System.Drawing.FontStyle.Regular), new System.Drawing.SolidBrush(System.Drawing.Color.LightGray), new System.Drawing.RectangleF(p.ReadBounds().X, p.ReadBounds().Y + p.ReadBounds().Height - 20, p.ReadBounds().Width, 20));
+                    using (System.Drawing.Font font = new System.Drawing.Font("Arial", fontSize, System.Drawing.FontStyle.Regular))
+                    using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.LightGray))
+                        g.DrawString(p.Text, font, brush, new System.Drawing.RectangleF(p.ReadBounds().X, p.ReadBounds().Y + p.ReadBounds().Height - 20, p.ReadBounds().Width, 20));
 
 
                     g.DrawRectangle(pen, p.ReadHitBounds());
@@ -575,12 +578,14 @@ namespace ItemList
                 {
                     // The fill uses the item's accent color. It is never set in this control, so
                     // it stays at the default Color value unless a caller sets it.
-                    g.FillRegion(new System.Drawing.SolidBrush(p.ReadAccentColor()), p.ReadClipRegion());
+                    using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(p.ReadAccentColor()))
+                        g.FillRegion(brush, p.ReadClipRegion());
                     // The inner outline is inset by 1 px on each side, so a checked item shows a
                     // doubled border.
                     System.Drawing.Rectangle r = new Rectangle(p.ReadHitBounds().X + 1, p.ReadHitBounds().Y + 1, p.ReadHitBounds().Width - 2, p.ReadHitBounds().Height - 2);
                     g.DrawRectangle(pen, r);
                 }
+                pen.Dispose();
                 g.ResetTransform();
             }
         }

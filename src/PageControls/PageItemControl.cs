@@ -295,13 +295,18 @@ namespace PageControls
         }
 
         /// <summary>
-        /// Only the components container is disposed here; the brushes, fonts and bitmaps are
-        /// separate fields and are not released by this method.
+        /// Disposes the components container and the brushes and string format that this control
+        /// makes; the fonts are the control's or the caller's.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
                 components.Dispose();
+            if (disposing)
+            {
+                brush_BackLabel?.Dispose(); ForeBrush?.Dispose(); brush_Text?.Dispose();
+                stringFormat_ItemText.Dispose();
+            }
 
             base.Dispose(disposing);
         }

@@ -51,6 +51,7 @@ namespace LEDPlayer.Tests
 				Click(list, MouseButtons.Left, 20, 100);
 				Assert.Equal(new[] { "content", "content", "content", "content", "content", "content", "selection", "click 1 Left", "range 1-3", "selection", "click 3 Left" }, seen);
 				Assert.Equal(new[] { false, true, true, true }, list.GetItems().ConvertAll(item => item.GetIsSelected()));
+				Assert.Equal(new[] { 1, 2, 3 }, list.GetSelectedIndices());
 				Assert.Equal(88, list.GetTotalHeight());
 				// Once idle after the adds, the selected rows are drawn selected, not pressed.
 				Application.RaiseIdle(EventArgs.Empty);
@@ -65,6 +66,13 @@ namespace LEDPlayer.Tests
 				Raise(list, "OnKeyDown", new KeyEventArgs(Keys.ShiftKey | Keys.Shift));
 				Click(list, MouseButtons.Left, 20, 10);
 				Assert.Equal(new[] { true, false, false, false }, list.GetItems().ConvertAll(item => item.GetIsSelected()));
+
+				// With more than 50 rows the scroll range reaches the range's end.
+				for (int i = 0; i < 60; i++)
+					list.AddItem("more " + i);
+				list.SelectRange(0, 63);
+				Assert.Equal(63, ((ScrollBar)list.Controls.Find("vScrollBar1", false)[0]).Maximum);
+				list.Dispose();
 			}
 		}
 
@@ -108,11 +116,13 @@ namespace LEDPlayer.Tests
 				grid.SetFocusedIndex(8);
 				Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7", "8" }, Array.ConvertAll(grid.GetItems(), item => item.Text));
 				int changes = 0;
-				grid.SelectionChanged += (s, e) => changes++;
+				int[] checkedWhenNotified = null;
+				grid.SelectionChanged += (s, e) => { changes++; checkedWhenNotified = grid.GetCheckedIndices(); };
 				Rectangle third = grid.GetItems()[2].ReadBounds();
 				Cursor.Position = grid.PointToScreen(new Point(third.X + third.Width / 2, third.Y + third.Height / 2));
 				Raise(grid, "OnClick", EventArgs.Empty);
 				Assert.Equal(new[] { 2 }, grid.GetCheckedIndices());
+				Assert.Equal(new[] { 2 }, checkedWhenNotified);
 				Assert.True(grid.GetItems()[2].Checked);
 				Assert.Equal(1, changes);
 			}

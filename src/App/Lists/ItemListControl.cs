@@ -85,23 +85,19 @@ namespace App.Lists
         }
 
         /// <summary>
-        /// Returns one entry per item, in list order, holding each item's own Index. It does not
-        /// filter by selection state.
+        /// Returns the list position of each selected item, in list order.
         /// </summary>
         public int[] GetSelectedIndices()
         {
-            int[] ret = null;
+            List<int> ret = new List<int>();
             lock (items)
             {
-                ret = new int[items.Count];
                 for (int i = 0; i < items.Count; i++)
                 {
-                    // Index is set from items.Count when the item is added and RemoveItem does not
-                    // renumber, so after a removal these values can differ from list positions.
-                    ret[i] = items[i].Index;
+                    if (items[i].GetIsSelected()) ret.Add(i);
                 }
             }
-            return ret;
+            return ret.ToArray();
         }
         #endregion
 
@@ -286,7 +282,7 @@ namespace App.Lists
         }
 
         /// <summary>
-        /// end is not used. With more than 50 items Maximum becomes start; the old value is
+        /// start is not used. With more than 50 items Maximum becomes end; the old value is
         /// restored only if it still fits.
         /// </summary>
         public void SelectRange(int start, int end)
@@ -300,7 +296,7 @@ namespace App.Lists
                 }
                 else
                 {
-                    vScrollBar.Maximum = start;
+                    vScrollBar.Maximum = end;
                     // The catch block swallows all exceptions, including out-of-range scroll
                     // values.
                     vScrollBar.LargeChange = ClientRectangle.Height / itemHeight;
@@ -329,11 +325,12 @@ namespace App.Lists
 
         /// <summary>
         /// The base class is disposed first, then the timers and handlers. Each timer is set to
-        /// null, so a second Dispose call throws NullReferenceException.
+        /// null, so a second Dispose call returns once the base class is done.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             base.Dispose(disposing);
+            if (freezeTimer == null) return;
             Application.Idle -= OnApplicationIdle;
             freezeTimer.Enabled = false;
             freezeTimer = null;
@@ -578,8 +575,8 @@ namespace App.Lists
         }
 
         /// <summary>
-        /// Draws on the graphics it is given; the per-row bitmaps and their graphics are not
-        /// disposed.
+        /// Draws on the graphics it is given; each row is drawn on a bitmap of its own, disposed
+        /// once copied.
         /// </summary>
         private void DrawItems(Graphics picGra) //将列表描画在控件上
         {
@@ -613,6 +610,7 @@ namespace App.Lists
                         Graphics gra = Graphics.FromImage(image);
                         DrawItem(ref gra, items[i]);
                         picGra.DrawImage(image, 0, (i - firstIndex) * itemHeight);
+                        gra.Dispose(); image.Dispose();
                     }
                 }
                 else if (ClientRectangle.Height >= items.Count * itemHeight)
@@ -623,6 +621,7 @@ namespace App.Lists
                         Graphics gra = Graphics.FromImage(image);
                         DrawItem(ref gra, items[i]);
                         picGra.DrawImage(image, 0, i * itemHeight);
+                        gra.Dispose(); image.Dispose();
                     }
                 }
                 else
@@ -647,6 +646,7 @@ namespace App.Lists
                         Graphics gra = Graphics.FromImage(image);
                         DrawItem(ref gra, items[i]);
                         picGra.DrawImage(image, 0, i * rowHeight - scrollOffset);
+                        gra.Dispose(); image.Dispose();
                     }
                 }
             }
@@ -668,7 +668,7 @@ namespace App.Lists
 
         private void HandleDrawRequest(object sender, EventArgs e)
         {
-            DrawItems(CreateGraphics());
+            using (Graphics graphics = CreateGraphics()) DrawItems(graphics);
         }
         #endregion
 

@@ -53,6 +53,7 @@ namespace Controls.ItemList
                 // 24, 2 gives 21, 3 gives 17 and 4 gives 14.
                 this.visibleCount = ((64 - (num * 8)) * 4) / 9;
             }
+            this.itemFont.Dispose();
             this.itemFont = new Font("微软雅黑", 11f);
             this.firstLabel = Program.FBB7WtaABKA1EBAkZW8[3] + "#";
             this.secondLabel = Program.FBB7WtaABKA1EBAkZW8[4] + "#";
@@ -183,6 +184,7 @@ namespace Controls.ItemList
             }
             this.items.Clear();
             this.items = null;
+            this.itemFont.Dispose();
         }
 
         private void DrawItemText(ref Graphics graphics, FolderItem item, int offset)
@@ -194,7 +196,9 @@ namespace Controls.ItemList
             Rectangle rect = new Rectangle(item.Left + offset, item.Top, item.Width, item.Height);
             format.Alignment = StringAlignment.Center;
             format.LineAlignment = StringAlignment.Center;
-            graphics.DrawString(item.FolderName, this.itemFont, new SolidBrush(Color.White), rect, format);
+            using (SolidBrush brush = new SolidBrush(Color.White))
+                graphics.DrawString(item.FolderName, this.itemFont, brush, rect, format);
+            format.Dispose();
         }
 
         /// <summary>
