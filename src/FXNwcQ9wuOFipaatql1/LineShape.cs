@@ -41,6 +41,7 @@ namespace FXNwcQ9wuOFipaatql1 {
             pen.StartCap = StartCap;
             pen.EndCap = EndCap;
             graphics.DrawLine(pen, this.StartPoint, this.EndPoint);
+            pen.Dispose();
         }
 
         /// <summary>
@@ -63,6 +64,7 @@ namespace FXNwcQ9wuOFipaatql1 {
                 (int)System.Math.Round(1.0 * EndPoint.Y / scale)
                 );
             graphics.DrawLine(pen, start, end);
+            pen.Dispose();
         }
 
         /// <summary>
@@ -80,6 +82,7 @@ namespace FXNwcQ9wuOFipaatql1 {
                 (int)System.Math.Round((EndPoint.X - origin.X) * 1.0 / scale + origin.X),
                 (int)System.Math.Round((EndPoint.Y - origin.Y) * 1.0 / scale + origin.Y));
             graphics.DrawLine(pen, start, end);
+            pen.Dispose();
         }
 
     }

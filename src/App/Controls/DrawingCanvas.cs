@@ -74,6 +74,7 @@ namespace App.Controls
 			// The grid fills the computed rectangle with one cell per LED of the display.
 			e.Graphics.DrawRectangle(Pens.Black, gridRect);
 			e.Graphics.FillRectangle(brush, gridRect);
+			brush.Dispose();
 			int row, column;
 			// Every fourth line is black and the others gray, so cells show in groups of four; for
 			// example, rows 4, 8 and 12 are black.

@@ -28,7 +28,7 @@ namespace App.Shapes.Curves
 		public override
 		void Draw(Graphics graphics)
 		{
-			graphics.DrawEllipse(new Pen(this.Color, LineWidth), Math.Min(Points[0].X, Points[1].X), Math.Min(Points[0].Y, Points[1].Y), Math.Abs(Points[1].X - Points[0].X),Math.Abs(Points[1].Y - Points[0].Y));
+			using (Pen pen = new Pen(this.Color, LineWidth)) graphics.DrawEllipse(pen, Math.Min(Points[0].X, Points[1].X), Math.Min(Points[0].Y, Points[1].Y), Math.Abs(Points[1].X - Points[0].X),Math.Abs(Points[1].Y - Points[0].Y));
 		}
 
 		public override
@@ -40,7 +40,7 @@ namespace App.Shapes.Curves
 			int p0y = (int)Math.Round(Points[0].Y * 1.0 / p);
 			int p1x = (int)Math.Round(Points[1].X * 1.0 / p);
 			int p1y = (int)Math.Round(Points[1].Y * 1.0 / p);
-			graphics.DrawEllipse(new Pen(this.Color, LineWidth), Math.Min(p0x, p1x), Math.Min(p0y, p1y), Math.Abs(p1x - p0x), Math.Abs(p1y - p0y));
+			using (Pen pen = new Pen(this.Color, LineWidth)) graphics.DrawEllipse(pen, Math.Min(p0x, p1x), Math.Min(p0y, p1y), Math.Abs(p1x - p0x), Math.Abs(p1y - p0y));
 		}
 
 		public override
@@ -52,7 +52,7 @@ namespace App.Shapes.Curves
 			int p1x = (int)((Points[1].X - point.X) * 1.0 / p + point.X);
 			int p1y = (int)((Points[1].Y - point.Y) * 1.0 / p + point.Y);
 
-			graphics.DrawEllipse(new Pen(this.Color, LineWidth), Math.Min(p0x, p1x), Math.Min(p0y, p1y), Math.Abs(p1x - p0x), Math.Abs(p1y - p0y));
+			using (Pen pen = new Pen(this.Color, LineWidth)) graphics.DrawEllipse(pen, Math.Min(p0x, p1x), Math.Min(p0y, p1y), Math.Abs(p1x - p0x), Math.Abs(p1y - p0y));
 		}
 
     }

@@ -25,7 +25,7 @@ namespace App.Shapes.FilledCurves
 			// still call FillEllipse.
 			if (BaseColor != Color.Transparent)
 			{
-				graphics.FillEllipse(new SolidBrush(BaseColor), Math.Min(Points[0].X, Points[1].X), Math.Min(Points[0].Y, Points[1].Y), Math.Abs(Points[1].X - Points[0].X), Math.Abs(Points[1].Y -Points[0].Y));
+				using (SolidBrush brush = new SolidBrush(BaseColor)) graphics.FillEllipse(brush, Math.Min(Points[0].X, Points[1].X), Math.Min(Points[0].Y, Points[1].Y), Math.Abs(Points[1].X - Points[0].X), Math.Abs(Points[1].Y -Points[0].Y));
 			}
 		}
 
@@ -54,9 +54,9 @@ namespace App.Shapes.FilledCurves
 			// The fill is scaled with the outline, so the two line up at any scale.
 			if (BaseColor != Color.Transparent)
 			{
-				graphics.FillEllipse(new SolidBrush(BaseColor), box);
+				using (SolidBrush brush = new SolidBrush(BaseColor)) graphics.FillEllipse(brush, box);
 			}
-			graphics.DrawEllipse(new Pen(this.Color, LineWidth), box);
+			using (Pen pen = new Pen(this.Color, LineWidth)) graphics.DrawEllipse(pen, box);
 
 		}
 
@@ -72,7 +72,7 @@ namespace App.Shapes.FilledCurves
 			int p1y = (int)((Points[1].Y - origin.Y) * 1.0 / scale + origin.Y);
 			if (BaseColor != Color.Transparent)
 			{
-				graphics.FillEllipse(new SolidBrush(BaseColor), Math.Min(p0x, p1x), Math.Min(p0y, p1y), Math.Abs(p1x - p0x), Math.Abs(p1y - p0y));
+				using (SolidBrush brush = new SolidBrush(BaseColor)) graphics.FillEllipse(brush, Math.Min(p0x, p1x), Math.Min(p0y, p1y), Math.Abs(p1x - p0x), Math.Abs(p1y - p0y));
 			}
 			base.Draw(graphics, scale, origin);
 		}

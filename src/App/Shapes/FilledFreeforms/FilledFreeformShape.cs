@@ -25,7 +25,7 @@ namespace App.Shapes.FilledFreeforms
 			// Transparent.
 			if (BaseColor != Color.Transparent)
 			{
-				graphics.FillRectangle(new SolidBrush(BaseColor), Math.Min(Points[0].X, Points[1].X), Math.Min(Points[0].Y, Points[1].Y), Math.Abs(Points[1].X - Points[0].X), Math.Abs(Points[1].Y -Points[0].Y));
+				using (SolidBrush brush = new SolidBrush(BaseColor)) graphics.FillRectangle(brush, Math.Min(Points[0].X, Points[1].X), Math.Min(Points[0].Y, Points[1].Y), Math.Abs(Points[1].X - Points[0].X), Math.Abs(Points[1].Y -Points[0].Y));
 			}
 		}
 
@@ -55,7 +55,7 @@ namespace App.Shapes.FilledFreeforms
 			// The fill is scaled as the base scales the outline, so the two line up at any scale.
 			if (BaseColor != Color.Transparent)
 			{
-				graphics.FillRectangle(new SolidBrush(BaseColor), box);
+				using (SolidBrush brush = new SolidBrush(BaseColor)) graphics.FillRectangle(brush, box);
 			}
 			base.Draw(graphics, scale);
 
@@ -73,7 +73,7 @@ namespace App.Shapes.FilledFreeforms
 			int p1y = (int)(0.5 + (Points[1].Y - origin.Y) * 1.0 / scale + origin.Y);
 			if (BaseColor != Color.Transparent)
 			{
-				graphics.FillRectangle(new SolidBrush(BaseColor), Math.Min(p0x, p1x), Math.Min(p0y, p1y), Math.Abs(p1x - p0x), Math.Abs(p1y - p0y));
+				using (SolidBrush brush = new SolidBrush(BaseColor)) graphics.FillRectangle(brush, Math.Min(p0x, p1x), Math.Min(p0y, p1y), Math.Abs(p1x - p0x), Math.Abs(p1y - p0y));
 			}
 			base.Draw(graphics, scale, origin);
 		}

@@ -37,6 +37,7 @@ namespace App.Shapes.Rectangles
 			Pen pen = new Pen(this.Color);
 			pen.DashStyle = Dash;
 			graphics.DrawRectangle(pen, Bounds);
+			pen.Dispose();
 		}
 
 		/// <summary>
@@ -49,6 +50,7 @@ namespace App.Shapes.Rectangles
 			Pen pen = new Pen(this.Color);
 			pen.DashStyle = Dash;
 			graphics.DrawRectangle(pen, (int)(0.5 + Bounds.X * 1.0 / scale), (int)(0.5 + Bounds.Y * 1.0 / scale), (int)(0.5 + Bounds.Width * 1.0 / scale), (int)(0.5 + Bounds.Height * 1.0 / scale));
+			pen.Dispose();
 		}
 
 		/// <summary>
@@ -61,6 +63,7 @@ namespace App.Shapes.Rectangles
 			Pen pen = new Pen(this.Color);
 			pen.DashStyle = Dash;
 			graphics.DrawRectangle(pen, (int)(0.5 + (Bounds.X - point.X) * 1.0 / scale + point.X), (int)(0.5 + (Bounds.Y - point.Y) * 1.0 / scale + point.Y), (int)(0.5 + Bounds.Width * 1.0 / scale), (int)(0.5 + Bounds.Height * 1.0 / scale));
+			pen.Dispose();
 		}
 	}
 }
