@@ -196,7 +196,7 @@ namespace AudioControl
             // keeps its own brightness.
             if (this.currentSource != null)
             {
-                Luminance luminance = new Luminance(luminanceRatio);
+                Luminance luminance = new Luminance(luminanceRatio * 100f);
                 this.currentSource.SetLuminanceLevel(luminance, this);
 
                 this.currentSource.Stop();
@@ -224,7 +224,7 @@ namespace AudioControl
                 {
                     // LuminChanged fires only when the whole-number brightness changes, not on
                     // every 500 ms poll.
-                    if (this.currentSource.Brightness.Value != this.lastBrightness)
+                    if ((int)this.currentSource.Brightness.Value != this.lastBrightness)
                     {
                         this.lastBrightness = (int)this.currentSource.Brightness.Value;
                         this.OnLuminChanged(new Playback4.AudioStateValue(this.Source, Playback4.AudioStateKind.Luminance, this.currentSource.Brightness, null));

@@ -696,6 +696,7 @@ namespace ColorSetupApp
 			}
 			catch (Exception)
 			{
+				Cursor.Current = Cursors.Default;
 			}
 		}
 

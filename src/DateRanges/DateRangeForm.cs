@@ -43,6 +43,7 @@ namespace DateRanges
         {
             //手动模式
             manualButton.BackColor = Color.FromArgb(155, 155, 150);
+            autoButton.BackColor = Color.Empty;
             manualPanel.Visible = true;
         }
 
@@ -85,6 +86,7 @@ namespace DateRanges
         {
             //自动模式
             autoButton.BackColor = Color.FromArgb(0, 118, 214);
+            manualButton.BackColor = Color.Empty;
             if (manualPanel.Visible == true)
             {
                 manualPanel.Visible = false;

@@ -207,11 +207,10 @@ namespace Interop
 		public static extern int FindWindow(string lpClassName, string lpWindowName);
 
 		/// <summary>
-		/// Native timeGetTime returns a 32-bit millisecond count that wraps after about 49.7 days;
-		/// the long return type does not widen that range.
+		/// Native timeGetTime returns a 32-bit millisecond count that wraps after about 49.7 days.
 		/// </summary>
 		[DllImport("winmm", EntryPoint = "timeGetTime")]
-		public static extern long timeGetTime();
+		public static extern uint timeGetTime();
 
 		/// <summary>
 		/// Returns the address in network byte order; it returns INADDR_NONE for text it cannot

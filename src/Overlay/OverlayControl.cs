@@ -73,7 +73,7 @@ namespace Overlay
 		/// match the native layout.
 		/// </summary>
 		[DllImport("user32.dll", EntryPoint="GetMessage", SetLastError=true)]
-		private static extern int GetMessage(ref NativeMessage message, int window, int filterMin, int filterMax);
+		private static extern int GetMessage(ref NativeMessage message, IntPtr window, int filterMin, int filterMax);
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected void ResetState()
@@ -614,13 +614,13 @@ namespace Overlay
 		/// </summary>
 		private struct NativeMessage
 		{
-			public int Hwnd;
+			public IntPtr Hwnd;
 
 			public int Message;
 
-			public int WParam;
+			public IntPtr WParam;
 
-			public int LParam;
+			public IntPtr LParam;
 
 			public int Time;
 

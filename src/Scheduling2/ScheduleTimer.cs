@@ -85,6 +85,7 @@ namespace Scheduling2
                 {
                     this.autoBrightness = false;
                     this.running = false;
+                    this.RunBrightnessLoop();
                 }
             }
             else

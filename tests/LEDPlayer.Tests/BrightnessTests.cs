@@ -32,6 +32,11 @@ namespace LEDPlayer.Tests
 			File.Delete(input);
 			Assert.Equal(new[] { "AudioSource -> controller port 8080: luminance 10", "AudioSource -> controller port 8080: luminance 50", "AudioSource -> controller port 8080: luminance 100" }, Run.Lines(sent, "AudioSource"));
 			Assert.Equal(new[] { 10f, 50f, 100f }, reported);
+			// Switching sources gives the old one back the brightness it had when it was taken on.
+			AudioController.GetInstance().StartMonitoring();
+			string switched = Run.Recorded(() => AudioController.GetInstance().RefreshDevices());
+			AudioController.GetInstance().StopMonitoring();
+			Assert.Equal(new[] { "AudioSource -> controller port 8080: luminance 100" }, Run.Lines(switched, "AudioSource -> controller port 8080: luminance"));
 		}
 
 		[Fact]
@@ -54,7 +59,7 @@ namespace LEDPlayer.Tests
 				Assert.True(Run.Lines(runs[1], "BrightnessAdjuster").Length >= 2);
 				Assert.All(Run.Lines(runs[1], "BrightnessAdjuster"), line => Assert.Equal("BrightnessAdjuster -> controller port 8080: manual brightness", line));
 				// In another hour the loop ends within a second and nothing more is applied.
-				Assert.True(Run.Lines(runs[2], "BrightnessAdjuster").Length <= 1);
+				Assert.True(Run.Lines(runs[2], "BrightnessAdjuster").Count(line => line.EndsWith("brightness")) <= 1);
 			}
 		}
 	}

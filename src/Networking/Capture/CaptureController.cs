@@ -117,7 +117,7 @@ namespace Networking.Capture
         private void OnEditorFormClosed(object sender, FormClosedEventArgs e)
         {
             this.DebuggingForm = null;
-            this.captureForm.Hide();
+            this.captureForm?.Hide();
             if (this.workItem != null)
             {
                 this.workItem.Close();
