@@ -311,7 +311,7 @@ namespace AxPlaylistModel.Xml
 	/// </summary>
 	public class PlaylistXmlHelper
 	{
-		private readonly byte[] data;
+		private byte[] data;
 		private List<AxGroupObject> groups;
 
 		public PlaylistXmlHelper(byte[] data)
@@ -356,13 +356,14 @@ namespace AxPlaylistModel.Xml
 		}
 
 		/// <summary>
-		/// The playlist's bytes with these groups.
+		/// The playlist's bytes with these groups, which the helper holds from then on.
 		/// </summary>
 		public byte[] UpdateGroups(List<AxGroupObject> changed)
 		{
 			MemoryStream output = new MemoryStream();
 			new XDocument(new XElement("Playlist", changed.Select(WriteGroup))).Save(output);
-			return output.ToArray();
+			data = output.ToArray();
+			return data;
 		}
 
 		private static AxGroupObject ReadGroup(XElement group)

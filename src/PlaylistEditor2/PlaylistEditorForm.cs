@@ -161,6 +161,7 @@ namespace PlaylistEditor2
             HostDialogForm lightForm = new HostDialogForm("LED灯版面设置", feContentPanel);
             lightForm.ClosedCallback = LightForm_Closed;
             lightForm.ShowDialog();
+            lightForm.Dispose();
         }
 
         private void LightPanel_ResetRequested(object sender, EventArgs e)

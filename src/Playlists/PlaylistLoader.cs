@@ -99,16 +99,6 @@ namespace Playlists
                 this.OnLoadFailed(null, null);
                 return;
             }
-            this.sendTask = SendTaskFactory.Create(this.encodedData, MessageBaseType.Playlist);
-            this.sendTask.onSEvent += (sender, e) =>
-            {
-                this.pendingCount--;
-                if (this.pendingCount == 0)
-                {
-                    this.OnLoadFailed(null, null);
-                }
-            };
-            this.sendTask.Start();
             this.groups.FindAll(s => s.Data != null).ForEach(s =>
                  {
                      System.Collections.Hashtable groupTable = GroupDataParser.ToHashtable(s.Data, false);
@@ -200,7 +190,8 @@ namespace Playlists
                          var rdmObject = new AxPlaylistModel.RDMAnimationObject();
                          rdmObject.SaveToXml(rdmTable, frameCount, layoutTable, loop, rdmPath);
                          rdmObject.SaveToRdmFile(rdmPath.GetPath(FileExtensions.Rdm));
-                         AxPlaylistModel.AxPlaylistModelHelper.FillTextProperty(s.Data, textItems.ToArray(), 0);
+                         if (textItems != null)
+                             AxPlaylistModel.AxPlaylistModelHelper.FillTextProperty(s.Data, textItems.ToArray(), 0);
                          CommonClass.Msg.Domain.SendRdmFile(this.packetSender, rdmPath.GetPath(FileExtensions.Rdm), this.isRemote);
                          // This assumes the file was written; File.Delete throws if the directory
                          // is missing.
@@ -240,8 +231,21 @@ namespace Playlists
                      }
                  }
             );
-            // The changed groups are written back into the helper, and its bytes are saved.
+            // The changed groups are written back into the helper, and its bytes are saved and,
+            // encoded again, sent.
             this.fileData = this.xmlHelper.UpdateGroups(this.groups);
+            this.encodedData = this.xmlHelper.Encode(
+                  CommonClass.Msg.Domain.GetDeviceKey(), CommonClass.Msg.Domain.KeyVersion);
+            this.sendTask = SendTaskFactory.Create(this.encodedData, MessageBaseType.Playlist);
+            this.sendTask.onSEvent += (sender, e) =>
+            {
+                this.pendingCount--;
+                if (this.pendingCount == 0)
+                {
+                    this.OnLoadFailed(null, null);
+                }
+            };
+            this.sendTask.Start();
             string outputDir = System.IO.Path.Combine(PlayerPaths.RootDirectory, PlayerPaths.PlaylistFolder);
             if (!System.IO.Directory.Exists(outputDir))
             {

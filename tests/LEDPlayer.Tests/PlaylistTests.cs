@@ -32,11 +32,15 @@ namespace LEDPlayer.Tests
 			File.WriteAllText(source, "<Playlist><Group><Background Name='Menu' Type='Template' FileName='menu.tpl'/><Table Key='5'><Row Line='Tea'/></Table></Group>"
 				+ "<Group><Background Name='Board' Type='Template' FileName='board.tpl'/><Table Key='3'><Row Line='Tea'/></Table></Group>"
 				+ "<Group><Background Name='Logo' Type='Image' FileName='logo.rdm'/><Table Key='.rdm'><Row Frame='0'/></Table><Value Key='FrameCount' Type='int'>1</Value>"
-				+ "<Table Key='RdmLayout'><Row X='0'/></Table><Value Key='RdmLoop' Type='bool'>true</Value><List Key='TextItems'><Text>Logo</Text></List></Group></Playlist>");
+				+ "<Table Key='RdmLayout'><Row X='0'/></Table><Value Key='RdmLoop' Type='bool'>true</Value><List Key='TextItems'><Text>Logo</Text></List></Group>"
+				+ "<Group><Background Name='Clip' Type='Video' FileName='clip.rdm'/><Table Key='.rdm'><Row Frame='0'/></Table><Value Key='FrameCount' Type='int'>1</Value>"
+				+ "<Table Key='RdmLayout'><Row X='0'/></Table><Value Key='RdmLoop' Type='bool'>false</Value></Group></Playlist>");
 			string sent = Import(source);
 
 			XElement[] backgrounds = XDocument.Load(Path.Combine(folder, "two-groups.xml")).Descendants("Background").ToArray();
-			Assert.Equal(new[] { "InfoWindow menu.inf", "Template board.tpl", "ImageInfoWindow logo.inf" }, backgrounds.Select(b => (string)b.Attribute("Type") + " " + (string)b.Attribute("FileName")));
+			Assert.Equal(new[] { "InfoWindow menu.inf", "Template board.tpl", "ImageInfoWindow logo.inf", "VideoInfoWindow clip.inf" }, backgrounds.Select(b => (string)b.Attribute("Type") + " " + (string)b.Attribute("FileName")));
+			// The playlist sent is the one written, with its groups retyped.
+			Assert.Contains("PacketSender -> peer 17: Playlist " + new FileInfo(Path.Combine(folder, "two-groups.xml")).Length + " bytes", sent);
 			Assert.Contains("PacketSender -> controller port 8080: file TXT3_17_.rdm", sent);
 			Assert.False(File.Exists(Path.Combine(folder, "TXT3_17_.rdm")));
 			Assert.Contains("PacketSender -> peer 17: Playlist", sent);
