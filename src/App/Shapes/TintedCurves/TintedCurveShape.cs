@@ -24,8 +24,11 @@ namespace App.Shapes.TintedCurves
 			Drawing2DHelper helper=new Drawing2DHelper(10,rectangle,false,Color);
 			helper.Rotation=0.0f;
 			helper.SetDrawingSize((int)(0.5+Bounds.Width),(int)(0.5+Bounds.Height));
-			using (Pen pen = new Pen(Color, LineWidth)) graphics.DrawPath(pen,helper.GetPath());
-			using (Pen pen = new Pen(Color, LineWidth)) helper.Draw(pen,graphics);
+			using (Pen pen = new Pen(Color, LineWidth))
+			{
+				graphics.DrawPath(pen,helper.GetPath());
+				helper.Draw(pen,graphics);
+			}
 		}
 
 		public override
@@ -41,8 +44,11 @@ namespace App.Shapes.TintedCurves
 			// Only the scaled draw fills with Tint, under its outline, and it is the only overload
 			// that disposes the helper.
 			using (SolidBrush brush = new SolidBrush(Tint)) helper.FillDraw(brush,graphics,Bounds.Width,Bounds.Height);
-			using (Pen pen = new Pen(Color, LineWidth)) graphics.DrawPath(pen,helper.GetPath());
-			using (Pen pen = new Pen(Color, LineWidth)) helper.Draw(pen,graphics);
+			using (Pen pen = new Pen(Color, LineWidth))
+			{
+				graphics.DrawPath(pen,helper.GetPath());
+				helper.Draw(pen,graphics);
+			}
 			helper.Dispose();	//处理资源消耗过大问题
 		}
 
