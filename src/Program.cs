@@ -5,7 +5,7 @@ internal sealed class Program
     /// <summary>
     /// The settings string, read by position; AppBootstrap fills it from the settings file.
     /// </summary>
-    internal static string FBB7WtaABKA1EBAkZW8;
+    internal static string SettingsString;
 
     /// <summary>
     /// Windows Forms needs a single-threaded apartment on the UI thread for dialogs, clipboard and

@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using TP0un9M205MNZKamhe9;
-using DiskWriterApp;
 
 namespace DiskWriterApp
 {
@@ -100,26 +99,16 @@ namespace DiskWriterApp
 			/// </summary>
 			internal int Compare(DirectoryInfo x, DirectoryInfo y)
 			{
-				bool flag = x.Name == "SWWDisplay" && y.Name == "LEDPlayer";
-				int result;
-				if (flag)
+				if (x.Name == "SWWDisplay" && y.Name == "LEDPlayer")
 				{
-					result = -1;
+					return -1;
 				}
-				else
+				if (x.Name == "LEDPlayer" && y.Name == "SWWDisplay")
 				{
-					bool flag2 = x.Name == "LEDPlayer" && y.Name == "SWWDisplay";
-					if (flag2)
-					{
-						result = 1;
-					}
-					else
-					{
-						// Case-sensitive, so names differing only in case still get a fixed order.
-						result = string.Compare(x.Name, y.Name, false);
-					}
+					return 1;
 				}
-				return result;
+				// Case-sensitive, so names differing only in case still get a fixed order.
+				return string.Compare(x.Name, y.Name, false);
 			}
 		}
 

@@ -43,7 +43,7 @@ namespace LT13cD9St0EGyKr32rk
 			// The program names its files relative to its own folder.
 			Directory.SetCurrentDirectory(System.AppDomain.CurrentDomain.BaseDirectory);
 			string[] lines = File.ReadAllLines(SettingsPath);
-			Program.FBB7WtaABKA1EBAkZW8 = lines[0];
+			Program.SettingsString = lines[0];
 			Settings = new Dictionary<string, string>();
 			for (int i = 1; i < lines.Length; i++)
 			{
@@ -78,7 +78,7 @@ namespace LT13cD9St0EGyKr32rk
 		/// </summary>
 		internal static void SaveSettings()
 		{
-			List<string> lines = new List<string> { Program.FBB7WtaABKA1EBAkZW8 };
+			List<string> lines = new List<string> { Program.SettingsString };
 			foreach (KeyValuePair<string, string> setting in Settings)
 				lines.Add(setting.Key + "=" + setting.Value);
 			File.WriteAllLines(SettingsPath, lines);

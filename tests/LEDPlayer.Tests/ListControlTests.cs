@@ -79,7 +79,7 @@ namespace LEDPlayer.Tests
 		[Fact]
 		public void RegionListTakesItsCountFromTheSettingsAndAClickSelectsARegion()
 		{
-			if (Program.FBB7WtaABKA1EBAkZW8 == null)
+			if (Program.SettingsString == null)
 				AppBootstrap.Start().Dispose();
 			using (Controls.ItemList.ItemListControl regions = new Controls.ItemList.ItemListControl())
 			{

@@ -17,7 +17,7 @@ namespace LEDPlayer.Tests
 				// The settings string is the settings file's first line; the controller link has
 				// the display size that the file gives.
 				string[] settings = System.IO.File.ReadAllLines(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, AppBootstrap.SettingsFileName));
-				Assert.Equal(settings[0], Program.FBB7WtaABKA1EBAkZW8);
+				Assert.Equal(settings[0], Program.SettingsString);
 				Assert.Contains("DisplayWidth=" + AppBootstrap.PacketSender.Width, settings);
 				Assert.Contains("DisplayHeight=" + AppBootstrap.PacketSender.High, settings);
 			}

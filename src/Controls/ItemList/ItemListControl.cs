@@ -42,10 +42,10 @@ namespace Controls.ItemList
             // Settings character 0x12 must be a NUL char to keep the tab layout; any other char,
             // including '0', turns it off. The string must be at least 0x13 chars long or this
             // indexing throws.
-            this.useTabLayout = Program.FBB7WtaABKA1EBAkZW8[0x12] == '\0';
+            this.useTabLayout = Program.SettingsString[0x12] == '\0';
             // Character 1 must be a decimal digit, or int.Parse throws and the control cannot be
             // built.
-            int num = int.Parse(Program.FBB7WtaABKA1EBAkZW8[1] + "");
+            int num = int.Parse(Program.SettingsString[1] + "");
             // Only 1 to 4 change the count; 0 and digits 5 to 9 keep the default of 20.
             if ((num < 5) && (num > 0))
             {
@@ -55,13 +55,13 @@ namespace Controls.ItemList
             }
             this.itemFont.Dispose();
             this.itemFont = new Font("微软雅黑", 11f);
-            this.firstLabel = Program.FBB7WtaABKA1EBAkZW8[3] + "#";
-            this.secondLabel = Program.FBB7WtaABKA1EBAkZW8[4] + "#";
-            this.thirdLabel = Program.FBB7WtaABKA1EBAkZW8[5] + "#";
+            this.firstLabel = Program.SettingsString[3] + "#";
+            this.secondLabel = Program.SettingsString[4] + "#";
+            this.thirdLabel = Program.SettingsString[5] + "#";
             char[] separator = new char[] { ',' };
             // Takes six chars starting at index 6 and splits on commas. For example "5,6,7," gives
             // "5", "6", "7" and "", so the labels end with an empty "#" entry.
-            string[] strArray = Program.FBB7WtaABKA1EBAkZW8.Substring(6, 6).Split(separator);
+            string[] strArray = Program.SettingsString.Substring(6, 6).Split(separator);
             // Clears the design-time default before the labels are rebuilt, so "|4#" does not stay
             // in front.
             this.extraLabels = "";
@@ -73,7 +73,7 @@ namespace Controls.ItemList
             // settings.
             this.extraLabels = this.extraLabels + "|对讲";
             // Any char except '0' turns this mode on, including a NUL.
-            this.extendedMode = Program.FBB7WtaABKA1EBAkZW8[12] != '0';
+            this.extendedMode = Program.SettingsString[12] != '0';
         }
 
         private void OnSelectionChanged(object sender, EventArgs e)

@@ -48,9 +48,9 @@ namespace Networking.Capture
             }
             // The title is six settings characters starting at 0x52. The string must be at least
             // 0x58 long.
-            if (this.captureForm.Text != Program.FBB7WtaABKA1EBAkZW8.Substring(0x52, 6))
+            if (this.captureForm.Text != Program.SettingsString.Substring(0x52, 6))
             {
-                this.captureForm.Text = Program.FBB7WtaABKA1EBAkZW8.Substring(0x52, 6);
+                this.captureForm.Text = Program.SettingsString.Substring(0x52, 6);
             }
             if (this.captureForm.Height != 200)
             {

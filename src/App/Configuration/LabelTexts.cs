@@ -5,7 +5,7 @@ namespace App.Configuration
 {
 	public static partial class Strings
 	{
-		public partial class Labels2
+		public partial class LabelTexts
 		{
 			/// <summary>
 			/// No code in this part assigns these label fields. Until something else sets them,
@@ -57,7 +57,7 @@ namespace App.Configuration
 			/// An empty public constructor. It creates an instance but sets none of the static
 			/// fields.
 			/// </summary>
-			public Labels2()
+			public LabelTexts()
 			{
 			}
 		}

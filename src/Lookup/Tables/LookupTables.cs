@@ -4,7 +4,7 @@ using System.Security.Cryptography;
 
 namespace Lookup.Tables
 {
-    class LookupTables2
+    class LookupTables
     {
         /// <summary>
         /// 4 rows of 32769 bytes each, with column indices 0..32768.
