@@ -1,5 +1,5 @@
 // Types that the program names only as the types of AppSettings fields: plain declarations, each in
-// the namespace that AppSettings names, until a window or service of its own brings its members in.
+// the namespace that AppSettings names.
 namespace NetworkCapture { public class PacketCapture2 { } }
 namespace TextEffects { public class TextEffectForm { } }
 namespace Forms.Settings2 { public class MainForm { } }
