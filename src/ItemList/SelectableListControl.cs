@@ -65,10 +65,10 @@ namespace ItemList
             return this.visibleCount;
         }
 
-        public void SetFocusedIndex(int value)
+        public void SetVisibleCount(int value)
         {
-            // Despite the name, this sets the item count and rebuilds the whole grid, which also
-            // clears all checked states.
+            // Sets the item count and rebuilds the whole grid, which also clears all checked
+            // states.
             this.visibleCount = value;
             this.BuildItems();
             this.Invalidate();
@@ -91,7 +91,7 @@ namespace ItemList
         private bool hasFocus;
         Keys pressedKey;
         private System.Collections.Generic.List<int> rowStarts;
-        private void OnScrollUpTimerElapsed(object a, ElapsedEventArgs b)
+        private void OnScrollUpTimerElapsed(object sender, ElapsedEventArgs e)
         {
             // System.Timers.Timer raises Elapsed on a thread-pool thread, so this handler touches
             // the scrollbar off the UI thread.
@@ -105,7 +105,7 @@ namespace ItemList
         System.Timers.Timer scrollUpTimer;
         System.Timers.Timer scrollDownTimer;
         private bool isPressed;
-        private void OnScrollDownTimerElapsed(object a, ElapsedEventArgs b)
+        private void OnScrollDownTimerElapsed(object sender, ElapsedEventArgs e)
         {
             scrollDownTimer.Enabled = false;
             if (scrollBar.Value < scrollBar.Maximum)
@@ -122,19 +122,19 @@ namespace ItemList
             return checkedIndices.ToArray();
         }
 
-        private void OnKeyUpReset(object a, KeyEventArgs b)
+        private void OnKeyUpReset(object sender, KeyEventArgs e)
         {
             pressedKey = Keys.None;
         }
 
-        private void OnKeyDownRemember(object a, KeyEventArgs b)
+        private void OnKeyDownRemember(object sender, KeyEventArgs e)
         {
-            pressedKey = b.KeyCode == Keys.ShiftKey ? Keys.Shift : b.KeyData;
+            pressedKey = e.KeyCode == Keys.ShiftKey ? Keys.Shift : e.KeyData;
         }
 
-        private void OnRightMouseDown(object a, MouseEventArgs b)
+        private void OnRightMouseDown(object sender, MouseEventArgs e)
         {
-            MouseButtons mouseButtons = b.Button;
+            MouseButtons mouseButtons = e.Button;
             if (mouseButtons == MouseButtons.Right)
             {
                 this.Focus();
@@ -155,9 +155,9 @@ namespace ItemList
             }
         }
 
-        private void OnRightMouseUp(object a, MouseEventArgs b)
+        private void OnRightMouseUp(object sender, MouseEventArgs e)
         {
-            MouseButtons mouseButtons = b.Button;
+            MouseButtons mouseButtons = e.Button;
             if (mouseButtons != MouseButtons.Left)
             {
                 if (mouseButtons == MouseButtons.Right)
@@ -176,22 +176,22 @@ namespace ItemList
             }
         }
 
-        private void OnMouseWheelScroll(object a, MouseEventArgs b)
+        private void OnMouseWheelScroll(object sender, MouseEventArgs e)
         {
             // Integer division turns one standard wheel notch (Delta 120) into 120 / 100 * 3 = 3
             // steps. Deltas below 100 move nothing. Wheeling up (positive Delta) lowers the value.
-            int value = scrollBar.Value - b.Delta / 100 * 3;
+            int value = scrollBar.Value - e.Delta / 100 * 3;
             // Clamped into the scrollbar's range, because setting Value outside Minimum to Maximum
             // throws.
             scrollBar.Value = Math.Max(scrollBar.Minimum, Math.Min(scrollBar.Maximum, value));
             OnScrollValueChanged(null, null);
         }
 
-        private void OnRightDoubleClick(object a, MouseEventArgs b)
+        private void OnRightDoubleClick(object sender, MouseEventArgs e)
         {
 
 
-            switch (b.Button)
+            switch (e.Button)
             {
                 case MouseButtons.Right:
                     {
@@ -233,7 +233,7 @@ namespace ItemList
         }
 
 
-        private void OnItemClick(object a, EventArgs b)
+        private void OnItemClick(object sender, EventArgs e)
         {
 
             // This consumes the one Click that follows a right-button press, then clears the flag
@@ -342,25 +342,25 @@ namespace ItemList
         /// Only positive values are taken, so once firstIndex has moved it cannot be set back to 0
         /// through this method.
         /// </summary>
-        public void SelectItem(int a)
+        public void SetFirstIndex(int index)
         {
-            if (a > 0)
+            if (index > 0)
             {
-                firstIndex = a;
+                firstIndex = index;
             }
         }
 
-        private void OnMouseEnterFocus(object a, EventArgs b)
+        private void OnMouseEnterFocus(object sender, EventArgs e)
         {
             this.Focus();
         }
 
-        private void OnFocusLost(object a, EventArgs b)
+        private void OnFocusLost(object sender, EventArgs e)
         {
             hasFocus = false;
         }
 
-        private void OnFocusGained(object a, EventArgs b)
+        private void OnFocusGained(object sender, EventArgs e)
         {
             hasFocus = true;
         }
@@ -368,12 +368,12 @@ namespace ItemList
 
 
 
-        public void ClearSelection()
+        public void TakeFocus()
         {
             this.Focus();
         }
 
-        private void OnScrollValueChanged(object a, EventArgs b)
+        private void OnScrollValueChanged(object sender, EventArgs e)
         {
             this.Redraw();
         }
@@ -391,9 +391,9 @@ namespace ItemList
 
 
 
-        private void OnLeftMouseDown(object a, MouseEventArgs b)
+        private void OnLeftMouseDown(object sender, MouseEventArgs e)
         {
-            MouseButtons mouseButtons = b.Button;
+            MouseButtons mouseButtons = e.Button;
             if (mouseButtons == MouseButtons.Left)
             {
                 this.Focus();
@@ -412,14 +412,14 @@ namespace ItemList
             }
         }
 
-        private void OnPaintItems(object a, PaintEventArgs b)
+        private void OnPaintItems(object sender, PaintEventArgs e)
         {
             // The back buffer is rebuilt only when the control size changes. Each paint clears it
             // and draws into it again, then copies it to the screen in one step.
             if (this.backBuffer == null || this.backBuffer.Size != this.Size)
             {
                 this.backBuffer?.Dispose();
-                this.backBuffer = new Bitmap(this.Size.Width, this.Size.Height, b.Graphics);
+                this.backBuffer = new Bitmap(this.Size.Width, this.Size.Height, e.Graphics);
             }
             Bitmap image = this.backBuffer;
             Graphics graphic = Graphics.FromImage(image);
@@ -429,7 +429,7 @@ namespace ItemList
             for (int i = 0; i < this.items.Length; i++)
             {
                 // Only items from firstIndex up to firstIndex + visibleCount - 1 are drawn.
-                // firstIndex only changes through SelectItem, which ignores 0 and negative values.
+                // firstIndex only changes through SetFirstIndex, which ignores 0 and negative values.
                 if (i >= this.firstIndex && i - this.firstIndex < this.visibleCount)
                 {
                     this.DrawItem(ref graphic, this.items[i]);
@@ -437,7 +437,7 @@ namespace ItemList
             }
 
             graphic.Dispose();
-            b.Graphics.DrawImage(backBuffer, new Rectangle(0, 0, Width, Height));
+            e.Graphics.DrawImage(backBuffer, new Rectangle(0, 0, Width, Height));
         }
 
         private bool isDragging;
@@ -493,7 +493,7 @@ namespace ItemList
 
         private void BuildItems()
         {
-            // Items exist only after SetFocusedIndex; until then the array stays empty, so every
+            // Items exist only after SetVisibleCount; until then the array stays empty, so every
             // loop over items does nothing and Count is 0.
             items = new ListItems.ListItem[Math.Max(0, visibleCount)];
             rowStarts = new System.Collections.Generic.List<int>();
@@ -593,9 +593,9 @@ namespace ItemList
 
 
         /// <summary>
-        /// Despite the name, this unchecks every item before repainting.
+        /// Unchecks every item before repainting.
         /// </summary>
-        public void RedrawAll()
+        public void UncheckAll()
         {
             for (int i = 0; i < this.items.Length; i++)
             {
@@ -605,9 +605,9 @@ namespace ItemList
         }
 
         /// <summary>
-        /// Despite the name, this checks every item and does not change the scroll position.
+        /// Checks every item and does not change the scroll position.
         /// </summary>
-        public void ScrollToTop()
+        public void CheckAll()
         {
             for (int i = 0; i < items.Length; i++)
             {
@@ -625,11 +625,11 @@ namespace ListItems
         /// The clip region and hit bounds both start as the same rectangle as the bounds. The
         /// control uses the clip region for hit tests and fill, and the hit bounds for outlines.
         /// </summary>
-        public ListItem(int i, string s, System.Drawing.Rectangle rect)
+        public ListItem(int index, string text, System.Drawing.Rectangle rect)
         {
-            this.text = s;
+            this.text = text;
             this.bounds = rect;
-            this.Index = i;
+            this.Index = index;
             this.WriteClipRegion(new System.Drawing.Region(rect));
             this.WriteHitBounds(rect);
         }
@@ -665,9 +665,9 @@ namespace ListItems
             return caption;
         }
 
-        public void WriteText(string a)
+        public void WriteText(string value)
         {
-            caption = a;
+            caption = value;
         }
 
         public System.Drawing.Rectangle ReadBounds()
@@ -675,9 +675,9 @@ namespace ListItems
             return this.bounds;
         }
 
-        private void WriteBounds(System.Drawing.Rectangle a)
+        private void WriteBounds(System.Drawing.Rectangle value)
         {
-            bounds = a;
+            bounds = value;
         }
         int order;
         System.Drawing.Rectangle hitBounds;
@@ -687,9 +687,9 @@ namespace ListItems
             return hitBounds;
         }
 
-        public void WriteHitBounds(System.Drawing.Rectangle a)
+        public void WriteHitBounds(System.Drawing.Rectangle value)
         {
-            hitBounds = a;
+            hitBounds = value;
         }
 
         public System.Drawing.Color ReadAccentColor()
@@ -697,9 +697,9 @@ namespace ListItems
             return accentColor;
         }
 
-        public void WriteAccentColor(System.Drawing.Color a)
+        public void WriteAccentColor(System.Drawing.Color value)
         {
-            accentColor = a;
+            accentColor = value;
         }
 
         System.Drawing.Region region;
@@ -715,9 +715,9 @@ namespace ListItems
             return clipRegion;
         }
 
-        private void WriteClipRegion(System.Drawing.Region a)
+        private void WriteClipRegion(System.Drawing.Region value)
         {
-            clipRegion = a;
+            clipRegion = value;
         }
 
         System.Drawing.Region clipRegion;
@@ -743,9 +743,9 @@ namespace ListItems
             return isChecked;
         }
 
-        public void WriteChecked(bool a)
+        public void WriteChecked(bool value)
         {
-            isChecked = a;
+            isChecked = value;
         }
     }
 }
@@ -761,9 +761,9 @@ namespace WiringModel
             return definition;
         }
 
-        public void SetDefinition(uPy2BmEUwTKdTwDQs3e.CaptureOptions a)
+        public void SetDefinition(uPy2BmEUwTKdTwDQs3e.CaptureOptions value)
         {
-            definition = a;
+            definition = value;
         }
 
         int quantity;
@@ -780,9 +780,9 @@ namespace WiringModel
             return layers;
         }
 
-        public void SetLayers(LayerModel.LayerEntry[] a)
+        public void SetLayers(LayerModel.LayerEntry[] value)
         {
-            layers = a;
+            layers = value;
         }
 
         int rowCount;
@@ -790,18 +790,18 @@ namespace WiringModel
         {
             return rowCount;
         }
-        public void SetRowCount(int y)
+        public void SetRowCount(int value)
         {
-            rowCount = y;
+            rowCount = value;
         }
         int layerIndex;
         public int GetLayerIndex()
         {
             return layerIndex;
         }
-        public void SetLayerIndex(int u)
+        public void SetLayerIndex(int value)
         {
-            layerIndex = u;
+            layerIndex = value;
         }
         OfXNvZECicrdTo8dPR0.Material wiringType;
         public OfXNvZECicrdTo8dPR0.Material WiringType
@@ -846,9 +846,9 @@ namespace LayerModel
             return this.colorSpace;
         }
 
-        public void SetColorSpace(Domain.ColorSpace a)
+        public void SetColorSpace(Domain.ColorSpace value)
         {
-            this.colorSpace = a;
+            this.colorSpace = value;
         }
 
         int sizeX;
@@ -858,9 +858,9 @@ namespace LayerModel
             return this.sizeX;
         }
 
-        public void SetSizeX(int a)
+        public void SetSizeX(int value)
         {
-            this.sizeX = a;
+            this.sizeX = value;
         }
 
         int sizeY;
@@ -868,9 +868,9 @@ namespace LayerModel
         {
             return this.sizeY;
         }
-        public void SetSizeY(int a)
+        public void SetSizeY(int value)
         {
-            this.sizeY = a;
+            this.sizeY = value;
         }
         Slots.SlotGroup rgbStyle;
         public Slots.SlotGroup RGBStyle
@@ -893,9 +893,9 @@ namespace LayerModel
             return this.coordinates;
         }
 
-        public void SetCoordinates(int[] a)
+        public void SetCoordinates(int[] value)
         {
-            this.coordinates = a;
+            this.coordinates = value;
         }
 
         public int[] Current
@@ -905,12 +905,12 @@ namespace LayerModel
         }
         int[] snapshot;
 
-        public override bool Equals(object a)
+        public override bool Equals(object obj)
         {
-            var b = a as LayerModel.LayerEntry;
+            var other = obj as LayerModel.LayerEntry;
             // This compares array references, not contents, so two entries are equal only when
             // they share the same coordinates array. GetHashCode is not overridden to match.
-            return b != null && (this.GetCoordinates() == b.GetCoordinates());
+            return other != null && (this.GetCoordinates() == other.GetCoordinates());
         }
     }
 }

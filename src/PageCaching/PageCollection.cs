@@ -90,11 +90,11 @@ namespace PageCaching
             Items = new List<PageItemControl>();
         }
 
-        public void Add(PageItemControl a)
+        public void Add(PageItemControl page)
         {
             // The event reports the new page's index, which is always the last position, Count -
             // 1.
-            Items.Add(a);
+            Items.Add(page);
             if (m_PageAdded != null)
                 m_PageAdded(this, new PageIndexEventArgs(Items.Count - 1));
         }
@@ -108,33 +108,33 @@ namespace PageCaching
                 m_Cleared(this, EventArgs.Empty);
         }
 
-        public bool Contains(PageItemControl a)
+        public bool Contains(PageItemControl page)
         {
-            return Items.Contains(a);
+            return Items.Contains(page);
         }
 
         /// <summary>
         /// A page not in the list gives IndexOf -1, which RemoveAt ignores, so no event fires.
         /// </summary>
-        public void Remove(PageItemControl a)
+        public void Remove(PageItemControl page)
         {
-            RemoveAt(Items.IndexOf(a));
+            RemoveAt(Items.IndexOf(page));
         }
 
-        public void RemoveAt(int a)
+        public void RemoveAt(int index)
         {
-            // Invalid indexes are ignored silently; PageRemoved fires only after a real removal
+            // Invalid indexes are ignored silently; PageRemoved fires only after index real removal
             // and carries the old index.
-            if (a >= 0 && a < Items.Count)
+            if (index >= 0 && index < Items.Count)
             {
-                Items.RemoveAt(a);
+                Items.RemoveAt(index);
                 if (m_PageRemoved != null)
-                    m_PageRemoved(this, new PageIndexEventArgs(a));
+                    m_PageRemoved(this, new PageIndexEventArgs(index));
             }
         }
 
-        public int IndexOf(PageItemControl a){
-            return Items.IndexOf(a);
+        public int IndexOf(PageItemControl page){
+            return Items.IndexOf(page);
         }
     }
 }

@@ -65,9 +65,9 @@ namespace PageControls
             return m_Font;
         }
 
-        public void SetFont(Font a)
+        public void SetFont(Font value)
         {
-            m_Font = a;
+            m_Font = value;
         }
 
         public Color GetBackColor()
@@ -75,9 +75,9 @@ namespace PageControls
             return m_BackColor;
         }
 
-        public void SetBackColor(Color a)
+        public void SetBackColor(Color value)
         {
-            m_BackColor = a;
+            m_BackColor = value;
         }
 
         public Color GetBorderColor()
@@ -89,9 +89,9 @@ namespace PageControls
         /// The old brush is disposed before being replaced so GDI handles do not pile up with each
         /// colour change. The border colour is held in LabelBackground.
         /// </summary>
-        public void SetBorderColor(Color a)
+        public void SetBorderColor(Color value)
         {
-            LabelBackground = a;
+            LabelBackground = value;
             if (brush_BackLabel != null)
                 brush_BackLabel.Dispose();
 
@@ -149,9 +149,9 @@ namespace PageControls
         /// Same replace-and-dispose pattern as the border brush, keeping ForeBrush in step with
         /// m_ForeColor.
         /// </summary>
-        public void SetHighlightColor(Color a)
+        public void SetHighlightColor(Color value)
         {
-            m_ForeColor = a;
+            m_ForeColor = value;
             if (ForeBrush != null)
                 ForeBrush.Dispose();
 
