@@ -22,8 +22,7 @@ namespace ComboPickerApp
 			// network port) and start 3 yields six, beginning at 485-4.
 			for (int i = start; i < 9; i++)
 			{
-				int num;
-				switch (num = i + 1)
+				switch (i + 1)
 				{
 				case 1:
 					this.portComboBox.Items.Add("485-1");

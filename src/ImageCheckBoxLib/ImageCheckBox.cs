@@ -80,8 +80,7 @@ namespace ImageCheckBoxLib
 
 		private void cb_CheckedChanged(object sender, EventArgs e)
 		{
-			bool flag = this.ValueChanged != null;
-			if (flag)
+			if (this.ValueChanged != null)
 			{
 				this.ValueChanged(this, e);
 			}
@@ -99,8 +98,7 @@ namespace ImageCheckBoxLib
 			}
 			this.pressed = false;
 			EventHandler<MouseEventArgs> click = e.Button == MouseButtons.Left ? this.LeftClick : e.Button == MouseButtons.Right ? this.RightClick : e.Button == MouseButtons.Middle ? this.MiddleClick : null;
-			bool flag = click != null;
-			if (flag)
+			if (click != null)
 			{
 				click(this, e);
 			}
@@ -113,8 +111,7 @@ namespace ImageCheckBoxLib
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

@@ -70,7 +70,7 @@ namespace LEDPlayer.Tests
 				// With more than 50 rows the scroll range reaches the range's end.
 				for (int i = 0; i < 60; i++)
 					list.AddItem("more " + i);
-				list.SelectRange(0, 63);
+				list.SetScrollRange(0, 63);
 				Assert.Equal(63, ((ScrollBar)list.Controls.Find("vScrollBar1", false)[0]).Maximum);
 				list.Dispose();
 			}
@@ -113,7 +113,7 @@ namespace LEDPlayer.Tests
 				Assert.Equal(255, grid.BackColor.A);
 				form.Controls.Add(grid);
 				form.Show();
-				grid.SetFocusedIndex(8);
+				grid.SetVisibleCount(8);
 				Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7", "8" }, Array.ConvertAll(grid.GetItems(), item => item.Text));
 				int changes = 0;
 				int[] checkedWhenNotified = null;

@@ -52,7 +52,7 @@ namespace App.Lists
         /// Clears every item's selection, then selects only the item at index. An index outside
         /// 0..Count-1 leaves nothing selected.
         /// </summary>
-        public void SetItemHeight(int index)
+        public void SelectOnly(int index)
         {
             // The clear and the select run under one lock, so another locked reader never sees a
             // half-updated selection.
@@ -162,7 +162,7 @@ namespace App.Lists
         protected bool IsEnabledState = false; //点击下拉控制
 
         /// <summary>
-        /// Per the note this is scaled by 100 pixels, but SelectItem stores a row index here
+        /// Per the note this is scaled by 100 pixels, but SetScrollValue stores a row index here
         /// directly.
         /// </summary>
         private int scrollValue = 0; //滚动条滚动值(像素*100)
@@ -272,7 +272,7 @@ namespace App.Lists
         /// Stores the row index in scrollValue and repaints; no item's selection flag is changed.
         /// While IsDragging is set, nothing is repainted.
         /// </summary>
-        public void SelectItem(int index)
+        public void SetScrollValue(int index)
         {
             scrollValue = index;
             if (IsDragging == false)
@@ -285,7 +285,7 @@ namespace App.Lists
         /// start is not used. With more than 50 items Maximum becomes end; the old value is
         /// restored only if it still fits.
         /// </summary>
-        public void SelectRange(int start, int end)
+        public void SetScrollRange(int start, int end)
         {
             int gbValue = vScrollBar.Value;
             try
@@ -368,14 +368,14 @@ namespace App.Lists
             RefreshControl();
         }
 
-        public void ClearSelection() //重绘整个控件
+        public void Redraw() //重绘整个控件
         {
             Invalidate();
         }
 
-        public void SelectAll() //刷新列表行数等
+        public void DeferRedraw() //刷新列表行数等
         {
-            // Sets the three state flags and selects no items. While IsDragging is set, SelectItem
+            // Sets the three state flags and selects no items. While IsDragging is set, SetScrollValue
             // does not repaint; OnApplicationIdle clears it and repaints once the adds or removes
             // are done.
             IsDragging = true;
@@ -404,7 +404,7 @@ namespace App.Lists
                 if (items.IndexOf(item) == -1)
                 {
                     items.Add(item);
-                    SelectAll();
+                    DeferRedraw();
                     // Maximum is set to the count, not count minus one, so one row of scrolling
                     // lies beyond the last item.
                     vScrollBar.Maximum = items.Count;
@@ -430,7 +430,7 @@ namespace App.Lists
             lock (items)
             {
                 items.RemoveAt(index);
-                SelectAll();
+                DeferRedraw();
                 vScrollBar.Maximum = items.Count;
                 try
                 {
@@ -450,13 +450,10 @@ namespace App.Lists
         private int GetItemIndexAt(System.Drawing.Point point)
         {
             int ret = -1;
-            int itemHeigh;
-            int firstIndex;
-            itemHeigh = itemHeight;
-            firstIndex = vScrollBar.Value;
+            int firstIndex = vScrollBar.Value;
             // Integer division floors only for Y of 0 or more; a negative Y is truncated toward
             // zero.
-            int i = firstIndex + (int)((point.Y) / itemHeigh);
+            int i = firstIndex + point.Y / itemHeight;
 
             int rowHeight = 0;
             int textLeft = 0;
@@ -548,7 +545,7 @@ namespace App.Lists
                 }
                 // Centres the text vertically, but never less than 2 pixels. Example: a row of 22
                 // and text 16 high gives 3.
-                int stringMemoHeight = (int)(itemHeight - stringHeight) / 2;
+                int stringMemoHeight = (itemHeight - stringHeight) / 2;
                 if (stringMemoHeight < 2)
                 {
                     stringMemoHeight = 2;
@@ -565,7 +562,7 @@ namespace App.Lists
                 catch
                 {
                 }
-                int stringMemoHeight = (int)(itemHeight - stringHeight) / 2;
+                int stringMemoHeight = (itemHeight - stringHeight) / 2;
                 if (stringMemoHeight < 2)
                 {
                     stringMemoHeight = 2;
@@ -581,16 +578,14 @@ namespace App.Lists
         private void DrawItems(Graphics picGra) //将列表描画在控件上
         {
             BeforeDraw();
-            int firstIndex;
-
-            firstIndex = vScrollBar.Value;
+            int firstIndex = vScrollBar.Value;
 
             // Counts rows that are fully or partly visible. Example: 228/22 gives 10, and
             // remainder 8 adds a row, so 11.
-            int num = ClientRectangle.Height / itemHeight;
+            int visibleRows = ClientRectangle.Height / itemHeight;
             if (ClientRectangle.Height % itemHeight > 0)
             {
-                num += 1;
+                visibleRows += 1;
             }
 
             if (items.Count > 0) //项目数大于0
@@ -602,7 +597,7 @@ namespace App.Lists
 
                 // Used only when a full page fits after firstIndex. The loop still draws to the
                 // end of the list, and rows past the bottom are clipped.
-                if (firstIndex >= 0 && firstIndex + num <= items.Count && items.Count > num)
+                if (firstIndex >= 0 && firstIndex + visibleRows <= items.Count && items.Count > visibleRows)
                 {
                     for (int i = firstIndex; i < items.Count; i++)
                     {

@@ -5,12 +5,12 @@ namespace App.Selection
     /// <summary>
     /// Reads values from the text of a key=value file, one setting a line.
     /// </summary>
-    internal static class sWd42KL7oBxVmF4xv
+    internal static class KeyValueFile
     {
         /// <summary>
         /// The integer value of key, or dflt when the key is absent or its value is not a number.
         /// </summary>
-        internal static int V1uWmu8lhkD(string text, string key, int dflt)
+        internal static int ReadInt(string text, string key, int dflt)
         {
             foreach (string line in text.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {

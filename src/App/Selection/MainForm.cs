@@ -64,10 +64,10 @@ namespace App.Selection
                     // Each result becomes a SelectedIndex, so it must be -1 or below the list's
                     // item count, or WinForms throws ArgumentOutOfRangeException. The lists must
                     // be filled before this runs.
-                    this.redComboBox.SelectedIndex = sWd42KL7oBxVmF4xv.V1uWmu8lhkD(content, "RedGrayValue", 0);
-                    this.greenComboBox.SelectedIndex = sWd42KL7oBxVmF4xv.V1uWmu8lhkD(content, "GreenGrayValue", 0);
-                    this.blueComboBox.SelectedIndex = sWd42KL7oBxVmF4xv.V1uWmu8lhkD(content, "BlueGrayValue", 0);
-                    this.whiteComboBox.SelectedIndex = sWd42KL7oBxVmF4xv.V1uWmu8lhkD(content, "ColdWhiteGrayValue", 0);
+                    this.redComboBox.SelectedIndex = KeyValueFile.ReadInt(content, "RedGrayValue", 0);
+                    this.greenComboBox.SelectedIndex = KeyValueFile.ReadInt(content, "GreenGrayValue", 0);
+                    this.blueComboBox.SelectedIndex = KeyValueFile.ReadInt(content, "BlueGrayValue", 0);
+                    this.whiteComboBox.SelectedIndex = KeyValueFile.ReadInt(content, "ColdWhiteGrayValue", 0);
                     // Runs once, after all four indexes are set, with a throwaway sender and empty
                     // args.
                     this.OnGrayValueChanged(new object(), new EventArgs());

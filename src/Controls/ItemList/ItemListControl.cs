@@ -45,13 +45,13 @@ namespace Controls.ItemList
             this.useTabLayout = Program.SettingsString[0x12] == '\0';
             // Character 1 must be a decimal digit, or int.Parse throws and the control cannot be
             // built.
-            int num = int.Parse(Program.SettingsString[1] + "");
+            int layoutDigit = int.Parse(Program.SettingsString[1] + "");
             // Only 1 to 4 change the count; 0 and digits 5 to 9 keep the default of 20.
-            if ((num < 5) && (num > 0))
+            if ((layoutDigit < 5) && (layoutDigit > 0))
             {
                 // Integer maths, so each step truncates. For example 1 gives (64-8)*4/9 = 224/9 =
                 // 24, 2 gives 21, 3 gives 17 and 4 gives 14.
-                this.visibleCount = ((64 - (num * 8)) * 4) / 9;
+                this.visibleCount = ((64 - (layoutDigit * 8)) * 4) / 9;
             }
             this.itemFont.Dispose();
             this.itemFont = new Font("微软雅黑", 11f);
