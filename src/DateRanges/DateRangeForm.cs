@@ -36,8 +36,8 @@ namespace DateRanges
         }
 
         /// <summary>
-        /// The mode buttons only set colour and panel visibility; clicking the other button does
-        /// not restore the first one's colour.
+        /// The mode buttons only set colour and panel visibility; each puts the other's colour
+        /// back to the default.
         /// </summary>
         private void ManualButton_Click(object sender, EventArgs e)
         {
