@@ -70,8 +70,8 @@ namespace LEDPlayer.Tests
 		{
 			XmlDocument doc = new XmlDocument();
 			XmlElement element = (XmlElement)doc.AppendChild(doc.CreateElement("Unit"));
-			made.LoadFromXml(doc, element);
-			fresh.SaveToXml(element);
+			made.WriteToXml(doc, element);
+			fresh.ReadFromXml(element);
 			Assert.True(made.Equals(fresh));
 			change();
 			Assert.False(made.Equals(fresh));
@@ -106,14 +106,14 @@ namespace LEDPlayer.Tests
 			XmlElement element = doc.CreateElement("Colour");
 			element.SetAttribute("lineColor", "FF102030");
 			RgbColor colour = new RgbColor(2, 3);
-			colour.SaveToXml(element);
+			colour.ReadFromXml(element);
 			byte[] written = new byte[4];
 			colour.Write(written, 0, 4);
 			Assert.Equal(Bytes(0xFF, 0x10, 0x20, 0x30), written);
 			XmlElement copy = doc.CreateElement("Colour");
-			colour.LoadFromXml(doc, copy);
+			colour.WriteToXml(doc, copy);
 			RgbColor read = new RgbColor(2, 3);
-			read.SaveToXml(copy);
+			read.ReadFromXml(copy);
 			Assert.True(colour.Equals(read));
 			Assert.False(colour.Equals(new RgbColor(2, 4)));
 		}

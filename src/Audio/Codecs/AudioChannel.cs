@@ -42,11 +42,11 @@ namespace Audio.Codecs
             return ColorSpace.uqi3dsvFkc01fh7FIjU(this, other);
         }
 
-        public virtual void LoadFromXml(XmlDocument xmlDoc, XmlElement chdef)
+        public virtual void WriteToXml(XmlDocument xmlDoc, XmlElement chdef)
         {
         }
 
-        public virtual void SaveToXml(XmlElement chdef)
+        public virtual void ReadFromXml(XmlElement chdef)
         {
         }
 

@@ -45,10 +45,10 @@ namespace Imaging.ColorPalette
         }
 
         /// <summary>
-        /// Despite the name, this writes the colour out as an attribute of eight uppercase hex
+        /// Writes the colour out as an attribute of eight uppercase hex
         /// digits, RRGGBBWW. For example red 255 with the rest 0 gives "FF000000".
         /// </summary>
-        public void LoadFromXml(XmlDocument xmlDoc, XmlElement chdef)
+        public void WriteToXml(XmlDocument xmlDoc, XmlElement chdef)
         {
             XmlAttribute node = xmlDoc.CreateAttribute("lineColor");
             string str = this.red.ToString("X2") + this.green.ToString("X2") + this.blue.ToString("X2") + this.white.ToString("X2");
@@ -58,10 +58,10 @@ namespace Imaging.ColorPalette
         }
 
         /// <summary>
-        /// Despite the name, this reads the attribute back. It needs "lineColor" with at least 8
+        /// Reads the attribute back. It needs "lineColor" with at least 8
         /// hex chars, or it throws.
         /// </summary>
-        public void SaveToXml(XmlElement chdef)
+        public void ReadFromXml(XmlElement chdef)
         {
             this.red = Convert.ToByte(chdef.Attributes["lineColor"].Value.Substring(0, 2), 0x10);
             this.green = Convert.ToByte(chdef.Attributes["lineColor"].Value.Substring(2, 2), 0x10);

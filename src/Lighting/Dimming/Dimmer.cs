@@ -27,11 +27,11 @@ namespace Lighting.Dimming
             SetLevel(System.BitConverter.ToInt32(bValue, nbegin));
         }
 
-        public override void LoadFromXml(XmlDocument xmlParent, XmlElement xe)
+        public override void WriteToXml(XmlDocument xmlParent, XmlElement xe)
         {
         }
 
-        public override void SaveToXml(XmlElement xe)
+        public override void ReadFromXml(XmlElement xe)
         {
         }
 

@@ -61,14 +61,14 @@ namespace Lighting.Extended
         /// The colour as RgbwColor writes it, and the no-signal state in a StateWithoutSignal
         /// child, as SignalChannel writes it.
         /// </summary>
-        override public void LoadFromXml(XmlDocument xmlParent, XmlElement xe)
+        override public void WriteToXml(XmlDocument xmlParent, XmlElement xe)
         {
-            base.LoadFromXml(xmlParent, xe);
+            base.WriteToXml(xmlParent, xe);
             xe.AppendChild(xmlParent.CreateElement("StateWithoutSignal")).InnerText = System.Convert.ToString(StateWithoutSignal);
         }
-        override public void SaveToXml(XmlElement xe)
+        override public void ReadFromXml(XmlElement xe)
         {
-            base.SaveToXml(xe);
+            base.ReadFromXml(xe);
             StateWithoutSignal = System.Convert.ToInt32(xe.SelectSingleNode("StateWithoutSignal").InnerText);
         }
         /// <summary>

@@ -42,11 +42,11 @@ namespace Lighting.Gamma
             GammaType = bValue[nbegin];
         }
 
-        override public void LoadFromXml(XmlDocument xmlParent, XmlElement xe)
+        override public void WriteToXml(XmlDocument xmlParent, XmlElement xe)
         {
         }
 
-        override public void SaveToXml(XmlElement xe)
+        override public void ReadFromXml(XmlElement xe)
         {
         }
 

@@ -50,12 +50,12 @@ namespace Lighting.Rgbw
         /// Writes the colour as the attribute "lineColor" of eight hex digits, RRGGBBWW, as
         /// RgbColor does.
         /// </summary>
-        public override void LoadFromXml(XmlDocument xmlParent, XmlElement xe)
+        public override void WriteToXml(XmlDocument xmlParent, XmlElement xe)
         {
             xe.SetAttribute("lineColor", Red.ToString("X2") + Green.ToString("X2") + Blue.ToString("X2") + White.ToString("X2"));
         }
 
-        public override void SaveToXml(XmlElement xe)
+        public override void ReadFromXml(XmlElement xe)
         {
             string lineColor = xe.GetAttribute("lineColor");
             Red = System.Convert.ToByte(lineColor.Substring(0, 2), 0x10);

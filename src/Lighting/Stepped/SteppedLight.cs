@@ -27,13 +27,13 @@ namespace Lighting.Stepped
             base.Write(bValue, nbegin, len);
             StepValue = bValue[nbegin + 5];
         }
-        override public void LoadFromXml(XmlDocument xmlParent, XmlElement xe)
+        override public void WriteToXml(XmlDocument xmlParent, XmlElement xe)
         {
-            base.LoadFromXml(xmlParent, xe);
+            base.WriteToXml(xmlParent, xe);
         }
-        override public void SaveToXml(XmlElement xe)
+        override public void ReadFromXml(XmlElement xe)
         {
-            base.SaveToXml(xe);
+            base.ReadFromXml(xe);
         }
 
         /// <summary>

@@ -102,17 +102,17 @@ namespace Transport.Channels
             }
         }
 
-        public override void LoadFromXml(XmlDocument doc, XmlElement parent)
+        public override void WriteToXml(XmlDocument doc, XmlElement parent)
         {
-            base.LoadFromXml(doc, parent);
+            base.WriteToXml(doc, parent);
             parent.SetAttribute("CurrentPlus", Convert.ToString(this.currentPlus));
             parent.SetAttribute("ProtocolType", Convert.ToString(this.protocolType));
             controlCommandStructData.LoadXml(doc, (XmlElement)parent.AppendChild(doc.CreateElement("ControlCommandStructData")));
         }
 
-        public override void SaveToXml(XmlElement element)
+        public override void ReadFromXml(XmlElement element)
         {
-            base.SaveToXml(element);
+            base.ReadFromXml(element);
             // Convert.ToByte on a missing attribute's empty string throws. A value above 255
             // overflows and also throws.
             this.currentPlus = Convert.ToByte(element.GetAttribute("CurrentPlus"));

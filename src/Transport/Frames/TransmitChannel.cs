@@ -81,16 +81,16 @@ namespace Transport.Frames
             }
         }
 
-        public override void LoadFromXml(XmlDocument doc, XmlElement parent)
+        public override void WriteToXml(XmlDocument doc, XmlElement parent)
         {
-            base.LoadFromXml(doc, parent);
+            base.WriteToXml(doc, parent);
             parent.SetAttribute("TransmitMode", Convert.ToString(this.transmitMode));
             controlCommandStructData.LoadXml(doc, (XmlElement)parent.AppendChild(doc.CreateElement("ControlCommandStructData")));
         }
 
-        public override void SaveToXml(XmlElement element)
+        public override void ReadFromXml(XmlElement element)
         {
-            base.SaveToXml(element);
+            base.ReadFromXml(element);
             // This throws if the TransmitMode attribute is absent, empty or above 255.
             this.transmitMode = Convert.ToByte(element.GetAttribute("TransmitMode"));
             if ((element.SelectSingleNode("ControlCommandStructData") as XmlElement) != null)

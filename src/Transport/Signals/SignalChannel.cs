@@ -54,16 +54,16 @@ namespace Transport.Signals
             }
         }
 
-        public override void LoadFromXml(XmlDocument doc, XmlElement parent)
+        public override void WriteToXml(XmlDocument doc, XmlElement parent)
         {
             XmlElement element;
-            // This writes a child element holding the state as decimal text. SaveToXml reads the
+            // This writes a child element holding the state as decimal text. ReadFromXml reads the
             // same element back.
             element = (XmlElement)parent.AppendChild(doc.CreateElement("StateWithoutSignal"));
             element.InnerText = Convert.ToString(this.StateWithoutSignal);
         }
 
-        public override void SaveToXml(XmlElement element)
+        public override void ReadFromXml(XmlElement element)
         {
             // This throws if the StateWithoutSignal child is missing or its text is not an
             // integer.
