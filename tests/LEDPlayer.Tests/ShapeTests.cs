@@ -31,10 +31,10 @@ namespace LEDPlayer.Tests
 			shapes.AddShape(new LineShape(new Point(20, 10), new Point(100, 10), Color.Blue, DashStyle.Solid, LineCap.Flat, LineCap.Flat));
 			shapes.AddShape(new CurveShape(new[] { new Point(100, 100), new Point(20, 20) }, Color.Red, 1));
 			FilledCurveShape filledEllipse = new FilledCurveShape(new[] { new Point(120, 20), new Point(200, 100) }, Color.Black, 1);
-			((App.Display.Contracts.IColorDisplay)filledEllipse).set_FillColor(Color.Lime);
+			((App.Display.Contracts.IColorDisplay)filledEllipse).SetFillColor(Color.Lime);
 			shapes.AddShape(filledEllipse);
 			FilledFreeformShape filledRectangle = new FilledFreeformShape(new[] { new Point(200, 200), new Point(120, 120) }, Color.Black, 1);
-			filledRectangle.set_FillColor(Color.Yellow);
+			filledRectangle.SetFillColor(Color.Yellow);
 			shapes.AddShape(filledRectangle);
 			shapes.AddShape(new FreeformShape(new[] { new Point(100, 200), new Point(20, 120) }, Color.Magenta, 5));
 			shapes.AddShape(new SplineShape(new[] { new Point(260, 60), new Point(260, 100) }, Color.Cyan, 1));
@@ -142,10 +142,10 @@ namespace LEDPlayer.Tests
 			new CurveShape(new[] { new Point(300, 300), new Point(220, 220) }, Color.Red, 1).Draw(g, 2, origin);
 			new PolygonShape(new[] { new Point(300, 300), new Point(200, 250), new Point(300, 200) }, Color.Green, 1).Draw(g, 2, origin);
 			FilledCurveShape ellipse = new FilledCurveShape(new[] { new Point(300, 100), new Point(220, 20) }, Color.Black, 1);
-			ellipse.set_FillColor(Color.Lime);
+			ellipse.SetFillColor(Color.Lime);
 			ellipse.Draw(g, 2, origin);
 			FilledFreeformShape box = new FilledFreeformShape(new[] { new Point(20, 300), new Point(60, 220) }, Color.Black, 1);
-			box.set_FillColor(Color.Yellow);
+			box.SetFillColor(Color.Yellow);
 			box.Draw(g, 2, origin);
 			LabelShape label = new LabelShape(new[] { new Point(100, 60), new Point(20, 20) }, Color.Black, 1) { Enabled = true, Bounds = new Rectangle(0, 0, 320, 320), FillColor = Purple };
 			label.Draw(g, 2, origin);

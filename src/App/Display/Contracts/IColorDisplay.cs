@@ -7,12 +7,8 @@ namespace App.Display.Contracts
         /// <summary>
         /// The Graphics object belongs to the caller, which creates and disposes it.
         /// </summary>
-        void Draw2(Graphics g);
-        Color TintColor();
-        /// <summary>
-        /// Despite the accessor-style name, this is a plain interface method that callers invoke
-        /// directly.
-        /// </summary>
-        void set_FillColor(Color p0);
+        void DrawFill(Graphics graphics);
+        Color GetFillColor();
+        void SetFillColor(Color color);
     }
 }

@@ -32,14 +32,14 @@ namespace App.Shapes.Curves
 		}
 
 		public override
-		void Draw(Graphics graphics, double p)
+		void Draw(Graphics graphics, double scale)
 		{
 			// Math.Round rounds halves to even, so 2.5 becomes 2, while the filled and tinted
 			// variants add 0.5 and truncate.
-			int p0x = (int)Math.Round(Points[0].X * 1.0 / p);
-			int p0y = (int)Math.Round(Points[0].Y * 1.0 / p);
-			int p1x = (int)Math.Round(Points[1].X * 1.0 / p);
-			int p1y = (int)Math.Round(Points[1].Y * 1.0 / p);
+			int p0x = (int)Math.Round(Points[0].X * 1.0 / scale);
+			int p0y = (int)Math.Round(Points[0].Y * 1.0 / scale);
+			int p1x = (int)Math.Round(Points[1].X * 1.0 / scale);
+			int p1y = (int)Math.Round(Points[1].Y * 1.0 / scale);
 			using (Pen pen = new Pen(this.Color, LineWidth)) graphics.DrawEllipse(pen, Math.Min(p0x, p1x), Math.Min(p0y, p1y), Math.Abs(p1x - p0x), Math.Abs(p1y - p0y));
 		}
 

@@ -19,7 +19,7 @@ namespace App.Shapes.FilledCurves
 		/// <summary>
 		///面绘制函数
 		/// </summary>
-		public void Draw2(Graphics graphics)
+		public void DrawFill(Graphics graphics)
 		{
 			// The fill is skipped only for Color.Transparent itself; other colours with zero alpha
 			// still call FillEllipse.
@@ -29,18 +29,18 @@ namespace App.Shapes.FilledCurves
 			}
 		}
 
-		public new Color TintColor(){
+		public Color GetFillColor(){
 			return BaseColor;
 		}
 
-		public new void set_FillColor(Color color){
+		public void SetFillColor(Color color){
 			BaseColor=color;
 		}
 
 		public override
 		void Draw(Graphics graphics)
 		{
-			Draw2(graphics);
+			DrawFill(graphics);
 			base.Draw(graphics);
 		}
 

@@ -19,9 +19,9 @@ namespace App.Shapes.FilledFreeforms
 		/// <summary>
 		///面绘制函数
 		/// </summary>
-		public void Draw2(Graphics graphics)
+		public void DrawFill(Graphics graphics)
 		{
-			// A default Color is not Color.Transparent, so the fill runs until set_FillColor sets
+			// A default Color is not Color.Transparent, so the fill runs until SetFillColor sets
 			// Transparent.
 			if (BaseColor != Color.Transparent)
 			{
@@ -29,11 +29,11 @@ namespace App.Shapes.FilledFreeforms
 			}
 		}
 
-		public new Color TintColor(){
+		public Color GetFillColor(){
 			return BaseColor;
 		}
 
-		public new void set_FillColor(Color color){
+		public void SetFillColor(Color color){
 			BaseColor=color;
 		}
 
@@ -41,7 +41,7 @@ namespace App.Shapes.FilledFreeforms
 		void Draw(Graphics graphics)
 		{
 			// The fill goes first so that the outline is drawn over it.
-			Draw2(graphics);
+			DrawFill(graphics);
 			base.Draw(graphics);
 		}
 

@@ -36,11 +36,11 @@ namespace App.Shapes.Freeforms
 		/// 15 with p 2 gives 8.
 		/// </summary>
 		public override
-		void Draw(Graphics graphics, double p)
+		void Draw(Graphics graphics, double scale)
 		{
 			Point[] points =new Point[2];
-            points[0] = new Point((int)(0.5 + Points[0].X * 1.0 / p),(int)( 0.5 +Points[0].Y * 1.0 / p));
-			points[1] = new Point((int)(0.5 + Points[1].X * 1.0 / p), (int)(0.5 + Points[1].Y * 1.0 / p));
+            points[0] = new Point((int)(0.5 + Points[0].X * 1.0 / scale),(int)( 0.5 +Points[0].Y * 1.0 / scale));
+			points[1] = new Point((int)(0.5 + Points[1].X * 1.0 / scale), (int)(0.5 + Points[1].Y * 1.0 / scale));
 			graphics.DrawRectangle(new Pen(this.Color, LineWidth), Math.Min(points[0].X, points[1].X), Math.Min(points[0].Y, points[1].Y), Math.Abs(points[1].X - points[0].X),Math.Abs(points[1].Y - points[0].Y));
 		}
 

@@ -148,7 +148,7 @@ namespace App.Shapes.Labels
 		/// <summary>
 		///面绘制函数
 		/// </summary>
-		public void Draw2(Graphics graphics)
+		public void DrawFill(Graphics graphics)
 		{
 			if (FillColor != Color.Transparent)
 			{
@@ -165,11 +165,11 @@ namespace App.Shapes.Labels
 		{
 		}
 
-		public new Color TintColor(){
+		public Color GetFillColor(){
 			return FillColor;
 		}
 
-		public new void set_FillColor(Color color){
+		public void SetFillColor(Color color){
 			FillColor=color;
 		}
 
@@ -179,7 +179,7 @@ namespace App.Shapes.Labels
 		public override
 		void Draw(Graphics graphics)
 		{
-			Draw2(graphics);
+			DrawFill(graphics);
 			// One is added so that a box between equal points still covers one cell, and each side
 			// is raised to at least 2.
 			Rectangle rectangle = new Rectangle(Math.Min(Points[0].X, Points[1].X), Math.Min(Points[0].Y, Points[1].Y), Math.Abs(Points[1].X - Points[0].X) + 1, Math.Abs(Points[1].Y - Points[0].Y) + 1);

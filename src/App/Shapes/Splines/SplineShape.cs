@@ -56,10 +56,8 @@ namespace App.Shapes.Splines
 			// distance between them as its diameter.
 			StartPoint = new Point((int)(0.5 + (Points[0].X - point.X) * 1.0 / scale + point.X), (int)(0.5 + (Points[0].Y - point.Y) * 1.0 / scale + point.Y));
 			EndPoint = new Point((int)(0.5 + (Points[1].X - point.X) * 1.0 / scale + point.X), (int)(0.5 + (Points[1].Y - point.Y) * 1.0 / scale + point.Y));
-			float num1 = (float)Math.Pow(Math.Pow(StartPoint.X - EndPoint.X, 2) + Math.Pow(StartPoint.Y - EndPoint.Y, 2), 0.5);
-			int x = (int)num1;
-			int y = (int)num1;
-			graphics.DrawArc(new Pen(this.Color, LineWidth), StartPoint.X - (int)(num1 / 2), StartPoint.Y - (int)(num1 / 2), x, y, (180), (180));
+			float diameter = (float)Math.Pow(Math.Pow(StartPoint.X - EndPoint.X, 2) + Math.Pow(StartPoint.Y - EndPoint.Y, 2), 0.5);
+			graphics.DrawArc(new Pen(this.Color, LineWidth), StartPoint.X - (int)(diameter / 2), StartPoint.Y - (int)(diameter / 2), (int)diameter, (int)diameter, 180, 180);
 		}
 
 	}
