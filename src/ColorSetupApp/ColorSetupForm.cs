@@ -536,9 +536,8 @@ namespace ColorSetupApp
 		{
 			for (int i = 0; i < this.outputPanel.Controls.Count; i++)
 			{
-				bool flag = i == index;
 				PictureBox pictureBox;
-				if (flag)
+				if (i == index)
 				{
 					pictureBox = (PictureBox)this.outputPanel.Controls[i].Controls[EO1KPjkP884svrCQ0gO.mP0JrAQmLK95h(new byte[]
 					{
@@ -574,24 +573,22 @@ namespace ColorSetupApp
 			for (int i = 0; i < 9; i++)
 			{
 				this.SelectOutput(i);
-				bool flag = this.outputBoxes[i].BackColor == Color.FromArgb(255, 117, 207, 39);
-				int num;
-				if (flag)
+				int mappedOutput;
+				if (this.outputBoxes[i].BackColor == Color.FromArgb(255, 117, 207, 39))
 				{
 					this.outputBoxes[i].BackColor = Color.White;
-					num = i;
+					mappedOutput = i;
 				}
 				else
 				{
-					num = -1;
+					mappedOutput = -1;
 				}
 				// Row is currentOutput - firstOutput, so current must not be below first. For
 				// example first 2 and current 5 write row 3.
-				this.swatchPanel.displayOs[this.currentOutput - this.firstOutput].displayOutputs[i] = num;
+				this.swatchPanel.displayOs[this.currentOutput - this.firstOutput].displayOutputs[i] = mappedOutput;
 				// A flag of 1 means the box is still waiting to be shown. Showing it sets the flag
 				// back to 0.
-				bool flag2 = this.outputFlags[i] == 1;
-				if (flag2)
+				if (this.outputFlags[i] == 1)
 				{
 					this.outputBoxes[i].Visible = true;
 					this.outputFlags[i] = 0;
@@ -626,8 +623,7 @@ namespace ColorSetupApp
 
 		private void modeComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			bool flag = this.modeComboBox.SelectedIndex == 0;
-			if (flag)
+			if (this.modeComboBox.SelectedIndex == 0)
 			{
 				this.outputAdjustPanel.Enabled = (this.allAdjustPanel.Enabled = false);
 				// Each mode sets one gain value on both panels: mode 0 uses 1023 with both panels
@@ -637,8 +633,7 @@ namespace ColorSetupApp
 			}
 			else
 			{
-				bool flag2 = this.modeComboBox.SelectedIndex == 1;
-				if (flag2)
+				if (this.modeComboBox.SelectedIndex == 1)
 				{
 					this.allAdjustPanel.Enabled = true;
 					this.outputAdjustPanel.Enabled = false;
@@ -663,8 +658,7 @@ namespace ColorSetupApp
 			{
 				// A green channel of 207 together with Visible marks the green selected box. The
 				// first match becomes the one cleared below.
-				bool flag = (int)this.outputBoxes[i].BackColor.G == 207 && this.outputBoxes[i].Visible;
-				if (flag)
+				if (this.outputBoxes[i].BackColor.G == 207 && this.outputBoxes[i].Visible)
 				{
 					this.selectedOutput = i;
 					break;
@@ -672,8 +666,7 @@ namespace ColorSetupApp
 			}
 			// An output that is already visible is left alone. Only a hidden one becomes the new
 			// green selection and takes it from the previous box.
-			bool flag2 = !pictureBox.Visible;
-			if (flag2)
+			if (!pictureBox.Visible)
 			{
 				this.outputBoxes[this.selectedOutput].BackColor = Color.White;
 				pictureBox.Visible = true;
@@ -704,8 +697,7 @@ namespace ColorSetupApp
 		{
 			// Only the right button goes on. A mask is used because Button can hold more than one
 			// flag.
-			bool flag = (e.Button & MouseButtons.Right) == MouseButtons.None;
-			if (!flag)
+			if ((e.Button & MouseButtons.Right) != MouseButtons.None)
 			{
 				try
 				{
@@ -744,8 +736,7 @@ namespace ColorSetupApp
 				// Starts at firstOutput, so boxes below it are never cleared here.
 				for (int i = this.firstOutput; i < 9; i++)
 				{
-					bool flag = (int)this.outputBoxes[i].BackColor.G == 207 && this.outputBoxes[i].Visible;
-					if (flag)
+					if (this.outputBoxes[i].BackColor.G == 207 && this.outputBoxes[i].Visible)
 					{
 						// Clears the green boxes in the colour table and in the swatch panel with
 						// -1, then hides them.
@@ -773,11 +764,10 @@ namespace ColorSetupApp
 				// In modes 0 and 1 every output from firstOutput up maps to itself, and the form
 				// then drops to mode 0 with a gain of 1023. Setting index 0 runs the mode handler,
 				// which disables both panels.
-				bool flag = this.modeComboBox.SelectedIndex == 0 || this.modeComboBox.SelectedIndex == 1;
+				bool mapsEveryOutput = this.modeComboBox.SelectedIndex == 0 || this.modeComboBox.SelectedIndex == 1;
 				for (int i = this.firstOutput; i < 9; i++)
 				{
-					bool flag2 = flag;
-					if (flag2)
+					if (mapsEveryOutput)
 					{
 						this.swatchPanel.displayOs[this.currentOutput - this.firstOutput].displayOutputs[i] = i;
 						this.modeComboBox.SelectedIndex = 0;
@@ -788,8 +778,7 @@ namespace ColorSetupApp
 					{
 						// In mode 2 only visible boxes whose blue channel is not 255 are mapped,
 						// which leaves the white, unselected ones out.
-						bool flag3 = this.outputBoxes[i].Visible && (int)this.outputBoxes[i].BackColor.B != 255;
-						if (flag3)
+						if (this.outputBoxes[i].Visible && this.outputBoxes[i].BackColor.B != 255)
 						{
 							this.swatchPanel.displayOs[this.currentOutput - this.firstOutput].displayOutputs[i] = i;
 						}
@@ -803,8 +792,7 @@ namespace ColorSetupApp
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
