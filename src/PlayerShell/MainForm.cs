@@ -173,7 +173,7 @@ namespace PlayerShell
 		{
 			AppSettings.GdiHelper = new NativeGdi.GdiHelper();
 			AppSettings.OverlayForm = new OverlayUi.OverlayForm(AppBootstrap.PacketSender.Width, AppBootstrap.PacketSender.High, true);
-			AppSettings.OptionsForm = new OptionsUi.OptionsForm2(AppBootstrap.PacketSender.Width, AppBootstrap.PacketSender.High);
+			AppSettings.OptionsForm = new OptionsUi.OptionsForm(AppBootstrap.PacketSender.Width, AppBootstrap.PacketSender.High);
 			AppSettings.OptionsForm.FormClosed += (s, args) => AppSettings.OverlayForm.Close();
 			AppSettings.OptionsForm.Show(this);
 		}

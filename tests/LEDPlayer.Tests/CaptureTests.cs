@@ -103,7 +103,7 @@ namespace LEDPlayer.Tests
 				{
 					main.Show();
 					Run.Menu(main, "Screen capture");
-					OptionsUi.OptionsForm2 options = AppSettings.OptionsForm;
+					OptionsUi.OptionsForm options = AppSettings.OptionsForm;
 					OverlayUi.OverlayForm overlay = AppSettings.OverlayForm;
 					Assert.True(overlay.Visible);
 					NumericUpDown x = Field<NumericUpDown>(options, "xUpDown"), y = Field<NumericUpDown>(options, "yUpDown");
@@ -145,7 +145,7 @@ namespace LEDPlayer.Tests
 				using (PlayerShell.MainForm main = AppBootstrap.Start())
 				{
 					Run.Menu(main, "Screen capture");
-					OptionsUi.OptionsForm2 options = AppSettings.OptionsForm;
+					OptionsUi.OptionsForm options = AppSettings.OptionsForm;
 					Assert.Equal(new[] { 30m, 40m, 520m, 310m }, new[] { "xUpDown", "yUpDown", "widthUpDown", "heightUpDown" }.Select(name => Field<NumericUpDown>(options, name).Value));
 					Assert.True(options.CropRadio.Checked);
 					// The overlay takes the saved region's size, not the display's.

@@ -1,6 +1,6 @@
 // Types that the program names only as the types of AppSettings fields: plain declarations, each in
 // the namespace that AppSettings names.
-namespace NetworkCapture { public class PacketCapture2 { } }
+namespace NetworkCapture { public class PacketCapture { } }
 namespace TextEffects { public class TextEffectForm { } }
 namespace Forms.Settings2 { public class MainForm { } }
 namespace Configurator { public class ConfiguratorForm { } }

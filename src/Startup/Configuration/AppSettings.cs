@@ -25,8 +25,8 @@ namespace Startup.Configuration
     /// </summary>
     public static class AppSettings
     {
-        public static NetworkCapture.PacketCapture2 PrimaryAnimationFormat;
-        public static NetworkCapture.PacketCapture2 SecondaryAnimationFormat;
+        public static NetworkCapture.PacketCapture PrimaryAnimationFormat;
+        public static NetworkCapture.PacketCapture SecondaryAnimationFormat;
         /// <summary>
         /// 10,000,000 bytes, a decimal limit of about 9.5 MiB rather than a power of two.
         /// </summary>
@@ -50,7 +50,7 @@ namespace Startup.Configuration
         public static OverlayUi.OverlayForm SecondOverlayForm;
         public static TextEffects.TextEffectForm TextEffectForm;
         public static Forms.Settings2.MainForm SettingsMainForm;
-        public static OptionsUi.OptionsForm2 OptionsForm;
+        public static OptionsUi.OptionsForm OptionsForm;
         public static Configurator.ConfiguratorForm ConfiguratorForm;
         public static AudioAnimation.Picker.AnimationPickerForm AnimationPickerForm;
         public static AnimationExportUi.AnimationExportForm AnimationExportForm;

@@ -11,7 +11,7 @@ namespace OptionsUi
     /// Options dialog for the capture source, the region, scale or crop mode, and the colour
     /// panels. It works together with an overlay that reports resizes through SizeChangedEventArgs.
     /// </summary>
-    public class OptionsForm2 : Form
+    public class OptionsForm : Form
     {
         /// <summary>
         /// The public state fields IsCapturing, ElapsedTicks and IsDirty can be written by other
@@ -36,7 +36,7 @@ namespace OptionsUi
         /// <summary>
         /// The dialog for a region of width by height, itself resizable or not.
         /// </summary>
-        public OptionsForm2(int width, int height, bool resizable = false)
+        public OptionsForm(int width, int height, bool resizable = false)
         {
             this.InitializeComponent();
             this.InitializeColorPanels();
