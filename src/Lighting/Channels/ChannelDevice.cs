@@ -44,27 +44,22 @@ public void Write(byte[] bValue, int nbegin, int len)
 			m_arrPixelRow[i] = bValue[nbegin + i];
 	}
 
-	public void aNrgHjgKwy(byte[] bValue, int nbegin)
+	public void WriteFrom(byte[] bValue, int nbegin)
 	{
 		Write(bValue, nbegin, bValue.Length - nbegin);
 	}
 
-	public void jJLgHJjtR7(System.Xml.XmlElement xe)
-	{
-		SaveXml(xe);
-	}
-
-               public void LoadXml(System.Xml.XmlDocument xmlParent, System.Xml.XmlElement xe)
+               public void WriteXml(System.Xml.XmlDocument xmlParent, System.Xml.XmlElement xe)
       {}
 
-       public void SaveXml(System.Xml.XmlElement xe)
+       public void ReadXml(System.Xml.XmlElement xe)
     {}
 
 
 
 		/// <summary>
 		/// Units with the same channels and rows compare equal. Only this method is virtual here;
-		/// Write, LoadXml and SaveXml are not.
+		/// Write, WriteXml and ReadXml are not.
 		/// </summary>
 		public virtual bool Equals(ChannelDevice drCurrent){
 			return drCurrent != null && StartChannel == drCurrent.StartChannel && ChannelSpan == drCurrent.ChannelSpan && System.Linq.Enumerable.SequenceEqual(m_arrPixelRow, drCurrent.m_arrPixelRow);

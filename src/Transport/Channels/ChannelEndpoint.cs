@@ -92,7 +92,7 @@ namespace Transport.Channels
                 this.protocolType = aryLoop[1];
                 // This throws if no handler was set with SetHandler, because the field starts as
                 // null. The catch below replaces that error with the generic message.
-                controlCommandStructData.aNrgHjgKwy(aryLoop, 2);
+                controlCommandStructData.WriteFrom(aryLoop, 2);
             }
             catch
             {
@@ -107,7 +107,7 @@ namespace Transport.Channels
             base.WriteToXml(doc, parent);
             parent.SetAttribute("CurrentPlus", Convert.ToString(this.currentPlus));
             parent.SetAttribute("ProtocolType", Convert.ToString(this.protocolType));
-            controlCommandStructData.LoadXml(doc, (XmlElement)parent.AppendChild(doc.CreateElement("ControlCommandStructData")));
+            controlCommandStructData.WriteXml(doc, (XmlElement)parent.AppendChild(doc.CreateElement("ControlCommandStructData")));
         }
 
         public override void ReadFromXml(XmlElement element)
@@ -121,7 +121,7 @@ namespace Transport.Channels
             {
                 // The nested element is read only when it is present. The handler must already be
                 // set, or this call throws.
-                controlCommandStructData.jJLgHJjtR7((XmlElement)element.SelectSingleNode("ControlCommandStructData"));
+                controlCommandStructData.ReadXml((XmlElement)element.SelectSingleNode("ControlCommandStructData"));
             }
         }
 

@@ -73,7 +73,7 @@ namespace Transport.Frames
                 MemoryStream memorystm= new MemoryStream(aryLoop,2,(aryLoop.Length-2));
                 // This throws if no handler was set with SetOutputHandler, and the catch then
                 // rethrows it as the generic error.
-                this.controlCommandStructData.aNrgHjgKwy(memorystm.ToArray(), 0);
+                this.controlCommandStructData.WriteFrom(memorystm.ToArray(), 0);
             }
             catch
             {
@@ -85,7 +85,7 @@ namespace Transport.Frames
         {
             base.WriteToXml(doc, parent);
             parent.SetAttribute("TransmitMode", Convert.ToString(this.transmitMode));
-            controlCommandStructData.LoadXml(doc, (XmlElement)parent.AppendChild(doc.CreateElement("ControlCommandStructData")));
+            controlCommandStructData.WriteXml(doc, (XmlElement)parent.AppendChild(doc.CreateElement("ControlCommandStructData")));
         }
 
         public override void ReadFromXml(XmlElement element)
@@ -95,7 +95,7 @@ namespace Transport.Frames
             this.transmitMode = Convert.ToByte(element.GetAttribute("TransmitMode"));
             if ((element.SelectSingleNode("ControlCommandStructData") as XmlElement) != null)
             {
-                controlCommandStructData.jJLgHJjtR7((XmlElement)element.SelectSingleNode("ControlCommandStructData"));
+                controlCommandStructData.ReadXml((XmlElement)element.SelectSingleNode("ControlCommandStructData"));
             }
 
 
