@@ -139,8 +139,7 @@ namespace cC1J6QiokCTVGh4aBfy
 
 		private void ApplyTextEffect()
 		{
-			PictureAnimationModel obj = this.textEffectStyle.CreateAnimation();
-			this.ApplyAnimation(obj);
+			this.ApplyAnimation(this.textEffectStyle.CreateAnimation());
 		}
 
 		private void HideView()
