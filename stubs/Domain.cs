@@ -7,9 +7,9 @@ namespace Domain
 		/// The comparer behind AudioChannel.Equals: two units match when they are of one type and
 		/// have the same channel count.
 		/// </summary>
-		public static bool uqi3dsvFkc01fh7FIjU(Audio.Codecs.AudioChannel a, Audio.Codecs.AudioChannel b)
+		public static bool uqi3dsvFkc01fh7FIjU(Audio.Codecs.AudioChannel unit, Audio.Codecs.AudioChannel other)
 		{
-			return b != null && a.GetType() == b.GetType() && a.ChannelCount == b.ChannelCount;
+			return other != null && unit.GetType() == other.GetType() && unit.ChannelCount == other.ChannelCount;
 		}
 	}
 }
