@@ -80,16 +80,16 @@ namespace PageControls
             m_BackColor = value;
         }
 
-        public Color GetBorderColor()
+        public Color GetLabelColor()
         {
             return LabelBackground;
         }
 
         /// <summary>
         /// The old brush is disposed before being replaced so GDI handles do not pile up with each
-        /// colour change. The border colour is held in LabelBackground.
+        /// colour change. The label box's colour is held in LabelBackground.
         /// </summary>
-        public void SetBorderColor(Color value)
+        public void SetLabelColor(Color value)
         {
             LabelBackground = value;
             if (brush_BackLabel != null)
@@ -146,7 +146,7 @@ namespace PageControls
         }
 
         /// <summary>
-        /// Same replace-and-dispose pattern as the border brush, keeping ForeBrush in step with
+        /// Same replace-and-dispose pattern as the label brush, keeping ForeBrush in step with
         /// m_ForeColor.
         /// </summary>
         public void SetHighlightColor(Color value)
@@ -277,7 +277,7 @@ namespace PageControls
         public void ResetColors()
         {
             SetBackColor(Color.White);
-            SetBorderColor(Color.LightGray);
+            SetLabelColor(Color.LightGray);
             SetHighlightColor(Color.RoyalBlue);
             brush_Text = new SolidBrush(Color.Black);
             Invalidate();

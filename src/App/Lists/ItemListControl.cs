@@ -29,8 +29,7 @@ namespace App.Lists
         /// </summary>
         public int GetTotalHeight()
         {
-            int ret = items.Count * itemHeight;
-            return ret;
+            return items.Count * itemHeight;
         }
         /// <summary>
         /// Returns the first row selected so far, or -1. HandleMouseDown calls it before selecting:
