@@ -123,7 +123,7 @@ namespace PageCaching
 
         public void RemoveAt(int index)
         {
-            // Invalid indexes are ignored silently; PageRemoved fires only after index real removal
+            // Invalid indexes are ignored silently; PageRemoved fires only after a real removal
             // and carries the old index.
             if (index >= 0 && index < Items.Count)
             {

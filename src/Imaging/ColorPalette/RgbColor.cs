@@ -45,8 +45,8 @@ namespace Imaging.ColorPalette
         }
 
         /// <summary>
-        /// Writes the colour out as an attribute of eight uppercase hex
-        /// digits, RRGGBBWW. For example red 255 with the rest 0 gives "FF000000".
+        /// Writes the colour out as an attribute of eight uppercase hex digits, RRGGBBWW. For
+        /// example red 255 with the rest 0 gives "FF000000".
         /// </summary>
         public void WriteToXml(XmlDocument xmlDoc, XmlElement chdef)
         {
@@ -58,8 +58,7 @@ namespace Imaging.ColorPalette
         }
 
         /// <summary>
-        /// Reads the attribute back. It needs "lineColor" with at least 8
-        /// hex chars, or it throws.
+        /// Reads the attribute back. It needs "lineColor" with at least 8 hex chars, or it throws.
         /// </summary>
         public void ReadFromXml(XmlElement chdef)
         {
